@@ -1,0 +1,39 @@
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+
+/// <summary>
+/// DataRowのExtensionsクラス
+/// </summary>
+public static class DataRow_Extensions
+{
+    /// <summary>
+    /// List<string>にて返す
+    /// </summary>
+    /// <param name="first"></param>
+    public static List<string> GetFieldList(this DataRow first)
+    {
+        // Values come back in column order, and DBNull cells become an empty string through
+        // ToString.
+        return first.Table.Columns.Cast<DataColumn>().Select(x => first[x.ColumnName].ToString()).ToList();
+    }
+    public static void AddListData(this DataRow instance, List<object> second)
+    {
+        // ItemArray is assigned by position, and each value is converted to its column's DataType.
+        // A list longer than the column count throws.
+        instance.ItemArray = second.ToArray();
+    }
+
+    internal static void StartProperty()
+    {
+    }
+
+    internal static void PrintProperty()
+    {
+    }
+
+    internal static bool CountProperty()
+    {
+        return true;
+    }
+}

@@ -1,0 +1,32 @@
+using System.Collections.Generic;
+using System.Diagnostics.Contracts;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+namespace dalmetia
+{
+    /// <summary>
+    /// CheckedComboBoxEdit 扩展方法：以 MyCheckedComboItem 集合设置数据源，并读取已选中的项
+    /// </summary>
+    public static class CheckedComboBoxEditExtensions
+    {
+        public static void SetDataSourceEx(this CheckedComboBoxEdit task, IList<MyCheckedComboItem> caller)
+        {
+            task.Properties.Items.Clear();
+            // These member names must match the property names of the anonymous items added below,
+            // or the display and value bindings find nothing.
+            task.Properties.DisplayMember = "ChineseChar";
+            task.Properties.ValueMember = "ID";
+            caller.Select(o => new { ChineseChar = o.ChineseChar, ID = o.ID }).ToList().ForEach(existing =>
+                task.Properties.Items.Add(new { Choose = false, ChineseChar = existing.ChineseChar, ID = existing.ID }));
+        }
+
+        public static List<T> GetUserDataList<T>(this CheckedComboBoxEdit ident)
+        {
+            // Each checked item's Value is cast to T, so T must match the stored value's runtime
+            // type, or the cast throws InvalidCastException.
+            return ident.Properties.Items.Where((o => o.CheckState == CheckState.Checked)).Select(p => (T)p.Value).ToList() ?? null;
+        }
+    }
+}

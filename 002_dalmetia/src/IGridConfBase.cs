@@ -1,0 +1,26 @@
+using Newtonsoft.Json.Linq;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+
+namespace dalmetia
+{
+    public interface IGridConfBase
+    {
+        JArray JArrGridConf { get; set; }
+        /// <summary>
+        /// Returns a JArray, the same type as JArrGridConf, so a restored layout can be assigned
+        /// straight back to it.
+        /// </summary>
+        JArray ResumeConf();
+        // 获取子类的数据
+        void LoadCustomConf();
+
+        Task<bool> SaveCustomConfAsync();
+
+        bool UpdateColumnWidthByUser(string res, int IDconnection);
+        //获取要呈现的的字段名
+        List<string> GetShownFieldList();
+
+    }
+}

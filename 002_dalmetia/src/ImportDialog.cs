@@ -1,0 +1,174 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.IO;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraBars;
+using DevExpress.XtraTab;
+using ixnotia;
+using dalmetia.Controls;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraGrid;
+using DevExpress.Data.Filtering;
+
+namespace dalmetia
+{
+    public partial class ImportDialog : DevExpress.XtraEditors.XtraForm
+    {
+
+        /// <summary>
+        /// Shared with the calling page: this dialog reads and extends ContentList and calls
+        /// RefreshPageAction.
+        /// </summary>
+        public class SCrossPageData
+        {
+            public string Title { get; set; }
+            public string SubTitle { get; set; }
+            public string PromptText { get; set; }
+            public string Content { get; set; }
+            public List<string> ContentList { get; set; }
+            public Action<string> RefreshPageAction { get; set; }
+        }
+
+        private System.ComponentModel.IContainer components;
+        private DevExpress.XtraEditors.LabelControl lblPrompt;
+        private DevExpress.XtraEditors.SimpleButton btnBrowse;
+        private DevExpress.XtraEditors.MemoEdit txtName;
+        private DevExpress.XtraEditors.SimpleButton btnImport;
+        private DevExpress.XtraEditors.SimpleButton btnClose;
+
+        public SCrossPageData CrossPageData { get; set; }
+        public ImportDialog()
+        {
+            InitializeComponent();
+            InitWindow();
+        }
+
+        void CountInstance(object spec, EventArgs second)
+        {
+        }
+
+        protected void InitWindow()
+        {
+            this.btnImport.Click += NewInstance;
+            this.btnClose.Click += AwakeInstance;
+            this.txtName.KeyPress += RateInstance;
+        }
+
+        void NewInstance(object last, EventArgs ivk)
+        {
+            InsertInstance();
+
+            // The tab is hidden here even when the add was refused, because InsertInstance returns
+            // without saying whether it succeeded.
+            if (Parent != null && Parent is XtraTabPage)
+            {
+                ((XtraTabPage)Parent).PageVisible = false;
+            }
+        }
+
+        void AwakeInstance(object def, EventArgs caller)
+        {
+            // Closing also refreshes the caller, without adding anything.
+            if (CrossPageData.RefreshPageAction != null) CrossPageData.RefreshPageAction(null);
+            DestroyInstance();
+            if (Parent != null && Parent is XtraTabPage)
+            {
+                ((XtraTabPage)Parent).PageVisible = false;
+            }
+        }
+
+        void PatchInstance(object asset, EventArgs reg)
+        {
+
+        }
+
+        void CallInstance(object ident, KeyPressEventArgs second)
+        {
+
+        }
+
+
+        void RateInstance(object config, KeyPressEventArgs connection)
+        {
+            // Enter on an empty box opens the file picker instead of trying to add; with text it
+            // runs the same add as the Import button.
+            if (connection.KeyChar == KeyUtil.Enter)
+            {
+                if(txtName.Text.Length == 0)
+                {
+                    EnableInstance();
+                } else
+                {
+                    InsertInstance();
+                }
+            }
+        }
+
+        void LogoutInstance(object spec, EventArgs map)
+        {
+
+        }
+
+        protected override void Dispose(bool injectident)
+        {
+            base.Dispose(injectident);
+        }
+
+        void InsertInstance()
+        {
+            // Path.Combine with a single argument hands the text back unchanged, so the path is
+            // checked and stored exactly as typed.
+            var path = Path.Combine(txtName.Text);
+            if (File.Exists(path))
+            {
+                // The list is created on first use so the add below works when the caller supplied
+                // none.
+                if (CrossPageData.ContentList == null) CrossPageData.ContentList = new List<string>();
+                // An exact, case-sensitive string match, so the same file typed with different
+                // casing or separators is not caught as a duplicate.
+                if(CrossPageData.ContentList.Exists(a=>a==path))
+                {
+                    XtraMessageBox.Show("파일이 이미 목록에 존재합니다.", "캘리브레이션 도우미", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
+
+                CrossPageData.ContentList.Add(path);
+                // The refresh runs only after the path is added, so the calling page sees the new
+                // entry; it always receives null.
+                CrossPageData.RefreshPageAction?.Invoke(null);
+
+                if (Parent != null && Parent is XtraTabPage)
+                {
+                    ((XtraTabPage)Parent).PageVisible = false;
+                }
+
+            } else
+            {
+                XtraMessageBox.Show("파일이 존재하지 않습니다.", "캘리브레이션 도우미", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+        }
+
+        void EnableInstance()
+        {
+            var path = ixnotia.FileDialog.OpenDialog();
+            // A cancelled picker gives no path, and the typed text is then left as it was.
+            if (!string.IsNullOrEmpty(path))
+            {
+                txtName.Text = path;
+            }
+        }
+
+
+        void PrepareInstance(string i)
+        {
+
+        }
+
+        void StartInstance()
+        {
+            InsertInstance();
+        }
+    }
+}

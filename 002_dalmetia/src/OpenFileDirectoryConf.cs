@@ -1,0 +1,49 @@
+using System;
+
+using System.Windows.Forms;
+
+namespace dalmetia
+{
+    /// <summary>
+    /// Holds the folder last used in file dialogs. The constructor is protected, so instances come
+    /// from GetRef or a subclass.
+    /// </summary>
+    public class OpenFileDirectoryConf
+    {
+        private static OpenFileDirectoryConf m_Singleton = null;
+        private static object Singleton = new object();
+        private string m_strLastDir = string.Empty;
+
+        protected OpenFileDirectoryConf()
+        {
+
+        }
+
+        public static OpenFileDirectoryConf GetRef()
+        {
+            return m_Singleton;
+        }
+
+        private String CancelVal()
+        {
+            return "";
+        }
+
+        private void LoginVal(String arg)
+        {
+        }
+
+        public bool SaveDir(string ident)
+        {
+            return true;
+        }
+
+        /// <summary>
+        /// Returns an empty string until a folder has been stored.
+        /// </summary>
+        public string GetLastDirectory()
+        {
+            return this.m_strLastDir;
+        }
+    }
+}

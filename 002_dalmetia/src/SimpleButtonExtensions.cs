@@ -1,0 +1,50 @@
+using IXNOTIA;
+using DevExpress.XtraEditors;
+using DevExpress.XtraLayout;
+using DevExpress.XtraLayout.Utils;
+using Ext.Windows.Forms;
+
+namespace dalmetia
+{
+    /// <summary>
+    /// SimpleButton扩展方法（回访定制需求：根据回访权限和回访单状态设置是否显示“结单提示”按钮）。
+    /// </summary>
+    public static class SimpleButtonExtensions
+    {
+        /// <summary>
+        /// 针对“结单提示”单独做处理
+        /// </summary>
+        /// <param name="i"></param>
+        /// <param name="b"></param>
+        /// <param name="isrule"></param>
+        /// <returns></returns>
+        public static bool SetLayoutItemVisible(this SimpleButton i, LayoutControl b, bool isrule)
+        {
+            var itemJiedan = b.GetItemByControl(i);
+            // Returns false only when the button is not placed in the layout. Every other path
+            // returns true.
+            if (itemJiedan == null)
+            {
+                System.Windows.Forms.MessageBox.Show("找不到结单按钮实例。");
+                return false;
+            }
+            // Users without the right always have the button hidden. Users with it see the
+            // visibility change only when the status is the closed one; any other status leaves
+            // the current visibility untouched.
+            BSTConstString.Instance.UserQxStr.IsContainsEx(S_SALEBILL.RBILLRIGHTID).IfTrue(() =>
+            {
+                var strBILLSTATUS = b.DataBindings[S_SALEBILL.BILLSTAT].GetStringValue();
+                switch (strBILLSTATUS)
+                {
+                    case BSTConstString.RBILL_STATUS_YIJIEDAN:
+                        itemJiedan.Visibility = CtlTools.GetLayoutItemVisibleWhen(isrule);
+                        break;
+                }
+            }, () =>
+            {
+                itemJiedan.Visibility = LayoutVisibility.Never;
+            });
+            return true;
+        }
+    }
+}

@@ -1,0 +1,171 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using DevExpress.XtraTreeList;
+using Ext.Windows.Forms;
+using DevExpress.XtraTreeList.Columns;
+
+namespace dalmetia
+{
+    /// <summary>
+    /// TreeList控件运行方式扩展方法（新增/编辑）
+    /// </summary>
+    public static class TreeListExtensions_RunAs
+    {
+        /// <summary>
+        /// Each TreeList gets its own property bag; the weak table holds no strong reference, so
+        /// the bag goes away once the control is collected.
+        /// </summary>
+        private static readonly ConditionalWeakTable<TreeList, Dictionary<string, object>> m_Properties = new ConditionalWeakTable<TreeList, Dictionary<string, object>>();
+        // 绑定数据源模式-“通用”
+        private readonly static string m_UniversalVal = ListenerStrategy.GetValue(ColorCode.S_RUNASUNIVERSAL, ColorCode.S_RUNASUNIVERSAL_CNT).ToString();
+        private readonly static string m_PsiReaderVal = ListenerStrategy.GetValue(ColorCode.S_RUNASPSIREADER, ColorCode.S_RUNASPSIREADER_CNT).ToString();
+        private readonly static string m_PsiEditorVal = ListenerStrategy.GetValue(ColorCode.S_RUNASPSIEDITOR, ColorCode.S_RUNASPSIEDITOR_CNT).ToString();
+
+        private static Dictionary<string, object> GetProperties(TreeList treeList)
+        {
+            // GetOrCreateValue creates an empty dictionary on first access, so callers never
+            // receive null here.
+            return m_Properties.GetOrCreateValue(treeList);
+        }
+
+        private static object GetPropertyValue(TreeList treeList, string key)
+        {
+            object value;
+            // A key that was never set leaves value at null instead of throwing.
+            GetProperties(treeList).TryGetValue(key, out value);
+            return value;
+        }
+
+        /// <summary>
+        /// 指定只读列名
+        /// </summary>
+        /// <param name="config"></param>
+        /// <param name="counter"></param>
+        public static void SetReadColumnListProperty(this TreeList config, List<string> counter)
+        {
+            GetProperties(config)["S_READ_COLS"] = counter;
+        }
+
+        /// <summary>
+        /// 指定编辑列名
+        /// </summary>
+        /// <param name="param"></param>
+        /// <param name="visitor"></param>
+        public static void SetEditColumnListProperty(this TreeList param, List<string> visitor)
+        {
+            GetProperties(param)["S_EDIT_COLS"] = visitor;
+        }
+
+        /// <summary>
+        /// 获取属性“只读列名”
+        /// </summary>
+        /// <param name="spec"></param>
+        /// <returns></returns>
+        public static List<string> GetReadColumnListProperty(this TreeList spec)
+        {
+            return GetPropertyValue(spec, "S_READ_COLS") as List<string>;
+        }
+
+        /// <summary>
+        /// 设置控件运行方式
+        /// </summary>
+        /// <param name="ident"></param>
+        /// <param name="ivk"></param>
+        public static void SetRunAsProperty(this TreeList ident, EGridViewRunAs ivk)
+        {
+            GetProperties(ident)["RUNAS_PROP"] = ivk;
+        }
+        /// <summary>
+        /// 获取控件运行方式
+        /// </summary>
+        /// <param name="treeList"></param>
+        /// <returns></returns>
+        public static EGridViewRunAs GetRunAsProperty(this TreeList treeList)
+        {
+            // If SetRunAs has not been called, the stored value is null and this unboxing cast
+            // throws, so SetRunAs must come first.
+            return (EGridViewRunAs)GetPropertyValue(treeList, "RUNAS_PROP");
+        }
+
+
+        /// <summary>
+        /// 设置控件运行模式
+        /// </summary>
+        /// <param name="item"></param>
+        /// <param name="counter"></param>
+        /// <param name="isfield"></param>
+        public static void SetRunAs(this TreeList item, EGridViewRunAs counter, bool isfield = true)
+        {
+            item.SetRunAsProperty(counter);
+            // Passing false records the mode only and leaves any previously stored column lists as
+            // they are.
+            if (isfield)
+            {
+                // Only the two Psi modes set column lists. Each call replaces just its own list,
+                // so switching from PsiReader to PsiEditor leaves the read list in place.
+                switch (counter)
+                {
+                    case EGridViewRunAs.PsiReader:
+                        item.SetReadColumnListProperty(new List<string>() { "ID", "Y", "ZX", "SORT", "UNUSED" });
+                        break;
+                    case EGridViewRunAs.PsiEditor:
+                        item.SetEditColumnListProperty(new List<string>() { "Y", "YALIAS", "ZX", "ZXALIAS", "SORT", "MEMO" });
+                        break;
+                }
+            }
+        }
+        /// <summary>
+        /// 设置RunAs为“专用浏览”
+        /// </summary>
+        /// <param name="first"></param>
+        public static void RunAsReader(this TreeList first)
+        {
+            first.SetRunAs(EGridViewRunAs.Reader);
+        }
+        /// <summary>
+        /// 设置RunAs为“专用编辑”
+        /// </summary>
+        /// <param name="setup"></param>
+        public static void RunAsEditor(this TreeList setup, Func<bool> counter = null)
+        {
+            setup.SetRunAs(EGridViewRunAs.Editor);
+            // The callback runs after the mode is stored, so it can read the Editor mode through
+            // GetRunAsProperty. Its return value is ignored.
+            if (counter != null)
+                counter();
+        }
+        /// <summary>
+        /// 设置RunAs为“专用浏览”（私有）
+        /// </summary>
+        /// <param name="spec"></param>
+        public static void RunAsPsiReader(this TreeList spec)
+        {
+            spec.SetRunAs(EGridViewRunAs.PsiReader);
+        }
+        /// <summary>
+        /// 设置RunAs为“专用编辑”（私有）
+        /// </summary>
+        /// <param name="spec"></param>
+        public static void RunAsPsiEditor(this TreeList spec)
+        {
+            spec.SetRunAs(EGridViewRunAs.PsiEditor);
+        }
+
+        /// <summary>
+        /// 授权编辑
+        /// </summary>
+        /// <param name="instance"></param>
+        /// <param name="connection"></param>
+        public static void SetCanEdit(this TreeList instance, string connection)
+        {
+            // Both alias columns must exist. FirstOrDefault returns null when a column is missing,
+            // and the assignment below then throws. The connection argument is not used.
+            var yalias = instance.Columns.FirstOrDefault(p => p.FieldName.Equals("YALIAS"));
+            var zxalias = instance.Columns.FirstOrDefault(p => p.FieldName.Equals("ZXALIAS"));
+            yalias.ColumnEdit = null;
+            zxalias.ColumnEdit = null;
+        }
+    }
+}

@@ -1,0 +1,36 @@
+using alvonor;
+using DataCollect.Models;
+using Newtonsoft.Json;
+using System.Data;
+
+namespace app
+{
+    /// <summary>
+    /// Storage class for graph-index records, built on the shared SQLite_BaseBLL.
+    /// </summary>
+    public class BaiduGraphIndexBLL : SQLite_BaseBLL<BaiduGraphIndexModel>
+    {
+        public DataTable GetRecordDataTable(string filter, int sortType_modified, int sortOrder_modified)
+        {
+            return null;
+        }
+
+        public int GetRecordCount()
+        {
+            return 0;
+        }
+
+        public bool RemoveAll()
+        {
+            return true;
+        }
+
+        /// <summary>
+        /// 加载历史记录IDs
+        /// </summary>
+        public void LoadHistoryIds()
+        {
+            
+        }
+    }
+}

@@ -1,0 +1,338 @@
+using BaiduIndexApp;
+using BaiduIndexApp.Util;
+using CCL.Common.Helper;
+using System;
+using System.Linq;
+using System.Threading.Tasks;
+using Cross.Models.TempWebModels;
+using DataCollect.Helper;
+using DevExpress.Utils;
+using DevExpress.XtraEditors;
+using LiteDB;
+using Newtonsoft.Json.Linq;
+using System.Collections.Generic;
+using DevExpress.XtraGrid.Columns;
+using BaiduIndexApp.WcfService;
+using dalmetia;
+using alvonor;
+using BaiduIndexApp.Wrappers;
+
+
+namespace app
+{
+    public class BaiduSocialHobby_Default_GridConf : IGridConfBase
+    {
+        private static BaiduSocialHobby_Default_GridConf m_ExceptionPage;
+		private static object _StatePage;
+        private JArray _DecoratorPage = null;
+        private JArray _PredicatePage = null;
+        private JArray consumerPage = null;
+        private JArray m_AdvisorPage = null;
+        private string strategyPage = "BaiduSocialHobby_Default_Grid_Conf";
+        private JArray m_TemplatePage = null;
+        private Type refPage = typeof(BaiduSocialHobby_Default_GridConf);
+
+        private static BaiduSocialHobby_Default_GridConf ViewInfo;
+        protected BaiduSocialHobby_Default_GridConf()
+        {
+            this.PageId = this.strategyPage;
+            this.JArrGridConf = ResumeConf();
+        }
+        
+        /// <summary>
+        /// Returns one shared instance, created on first call without locking. A non-null type
+        /// replaces refPage on that shared instance for every caller.
+        /// </summary>
+        public static BaiduSocialHobby_Default_GridConf GetRef(Type last)
+        {
+            if (m_ExceptionPage == null) m_ExceptionPage = new BaiduSocialHobby_Default_GridConf();
+            if (last != default(Type))
+                m_ExceptionPage.refPage = last;
+            return m_ExceptionPage;
+        }
+
+        /// <summary>
+        /// Builds a separate instance. An empty id keeps the default page id, since the PageId
+        /// setter ignores empty values.
+        /// </summary>
+        public static BaiduSocialHobby_Default_GridConf GetNewInstance(Type selector, string counter)
+        {
+            BaiduSocialHobby_Default_GridConf ret = new BaiduSocialHobby_Default_GridConf();
+            if (selector != default(Type))
+                ret.refPage = selector;
+            if (!string.IsNullOrEmpty(counter))
+                ret.PageId = counter;
+            return ret;
+        }
+
+        public string PageId
+        {
+            get
+            {
+                return strategyPage;
+            }
+            set
+            {
+                if (!string.IsNullOrEmpty(value))
+                    strategyPage = value;
+            }
+        }
+
+        public JArray JArrGridConf
+        {
+            get
+            {
+                return m_TemplatePage;
+            }
+            set
+            {
+                // A null or empty assignment falls back to the default layout, so JArrGridConf is
+                // never left empty through this setter.
+                if (value == null || value.Count == 0)
+                    m_TemplatePage = ResumeConf();
+                else
+                    m_TemplatePage = value;
+            }
+        }
+
+        private string FillEvent()
+        {
+            // Synchronous read of the saved layout, used only to fill the message box when the
+            // async load returns text that is not a JSON array.
+            string colsStr = DBClient.GetPageGridConfiguration1(PageId);
+
+            return colsStr;
+        }
+
+
+        /// <summary>
+        /// Builds the default layout: a one-element array whose object holds the column list under
+        /// "config". Every reader indexes [0]["config"], so any replacement must keep this shape.
+        /// </summary>
+        public JArray ResumeConf()
+        {
+            JArray ret = null;
+            // Several columns share the name "word" and differ only in "disp", so name-keyed lists
+            // here contain duplicates.
+            JArray jArr = JArray.Parse("[{\"name\":\"keyword\",\"visible\":true,\"width\":-2,\"disp\":\"外文字母\",\"colcounter\":1},{\"name\":\"word\",\"visible\":true,\"width\":-3,\"disp\":\"关键词\",\"colcounter\":2},{\"name\":\"kwType\",\"visible\":true,\"width\":-2,\"disp\":\"类型\",\"colcounter\":3},{\"name\":\"region\",\"visible\":true,\"width\":-2,\"disp\":\"地区\",\"colcounter\":4},{\"name\":\"word\",\"visible\":true,\"width\":-3,\"disp\":\"搜索热度\",\"colcounter\":5},{\"name\":\"word\",\"visible\":true,\"width\":-3,\"disp\":\"浏览热度\",\"colcounter\":6},{\"name\":\"word\",\"visible\":true,\"width\":-3,\"disp\":\"搜索时长\",\"colcounter\":7},{\"name\":\"word\",\"visible\":true,\"width\":-3,\"disp\":\"移动搜索\",\"colcounter\":8},{\"name\":\"word\",\"visible\":true,\"width\":-3,\"disp\":\"小于25岁\",\"colcounter\":9},{\"name\":\"word\",\"visible\":true,\"width\":-3,\"disp\":\"25-35岁\",\"colcounter\":10},{\"name\":\"word\",\"visible\":true,\"width\":-3,\"disp\":\"35-49岁\",\"colcounter\":11},{\"name\":\"word\",\"visible\":true,\"width\":-3,\"disp\":\"50岁以上\",\"colcounter\":12},{\"name\":\"word\",\"visible\":true,\"width\":-3,\"disp\":\"男性\",\"colcounter\":13},{\"name\":\"word\",\"visible\":true,\"width\":-3,\"disp\":\"女性\",\"colcounter\":14}]");
+            JObject obj = new JObject();
+            obj.Add("config", jArr);
+            ret = new JArray();
+            ret.Add(obj);
+            return ret;
+        }
+
+        /// <summary>
+        /// Async void: callers cannot await it, and JArrGridConf changes some time after the call
+        /// returns. Errors from the server call are not caught here.
+        /// </summary>
+        public async void LoadCustomConf()
+        {
+            bool flag = WebClientCore.IsConnected;
+            if (flag)
+            {
+                string confStr = await DBClient.GetPageGridConfigurationAsync(PageId);
+                // An empty reply or an empty array keeps the current layout.
+                if (!string.IsNullOrEmpty(confStr))
+                {
+                    JArray jarrTmp;
+                    try
+                    {
+                        jarrTmp = JArray.Parse(confStr);
+                    }
+                    catch
+                    {
+                        XtraMessageBox.Show(this.FillEvent());
+                        return;
+                    }
+                    if (jarrTmp.Count > 0)
+                    {
+                        // Wraps the server's bare column array in the same [{config: ...}] shape
+                        // that ResumeConf produces.
+                        JObject obj = new JObject();
+                        obj.Add("config", jarrTmp);
+                        JArrGridConf = new JArray();
+                        JArrGridConf.Add(obj);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Keeps only entries whose "visible" reads as true, ignoring case; entries lacking the
+        /// property are dropped. Each kept entry is a reparsed copy, so edits to it do not touch
+        /// JArrGridConf.
+        /// </summary>
+        private JArray DeleteEvent(JArray item)
+        {
+            JArray ret = new JArray();
+            for (int i = 0; i < item.Count; i++)
+            {
+                JObject json = JObject.Parse(item[i].ToString());
+                JProperty one = json.Property("visible");
+                if (one != null && one.Value != null)
+                {
+                    if (one.Value.ToString().Equals("true", StringComparison.OrdinalIgnoreCase)) ret.Add(json);
+                }
+            }
+
+            return ret;
+        }
+
+        /// <summary>
+        /// Saves only the visible columns. When offline, it reports success without saving; any
+        /// exception yields false.
+        /// </summary>
+        public async Task<bool> SaveCustomConfAsync()
+        {
+            bool result;
+            try
+            {
+                if (WebClientCore.IsConnected)
+                {
+                    string colsStr = await WebClientCore.SaveGridConfigurationAsync(PageId, DeleteEvent(JArrGridConf[0]["config"].ToObject<JArray>()).ToString());
+                    // An empty or null reply from the server counts as a failed save.
+                    result = !string.IsNullOrEmpty(colsStr);
+                }
+                else
+                {
+                    result = true;
+                }
+            }
+            catch
+            {
+
+                result = false;
+            }
+            return result;
+        }
+
+        public bool UpdateColumnWidthByUser(string v, int contcounter)
+        {
+            return true;
+        }
+
+        public decimal GetConfVersion()
+        {
+            return default(decimal);
+        }
+
+        /// <summary>
+        /// Names of visible columns, in config order. Assumes every entry has "name" and "visible";
+        /// a missing one throws.
+        /// </summary>
+        public List<string> GetShownFieldList()
+        {
+            List<string> methodBuilder = new List<string>();
+            JContainer jArrGridConf1 = (JContainer)JArrGridConf[0]["config"];
+            foreach (JObject item in jArrGridConf1.ToList())
+            {
+                string fn = item.GetValue("name").ToString();
+                string isShow = item.GetValue("visible").ToString();
+
+                if (isShow.Equals("true", StringComparison.OrdinalIgnoreCase))
+                    methodBuilder.Add(fn);
+            }
+            return methodBuilder;
+        }
+
+        public List<string> GetAllFieldList()
+        {
+
+            List<string> methodBuilder = new List<string>();
+            JContainer jArrGridConf1 = (JContainer)JArrGridConf[0]["config"];
+            foreach (JObject item in jArrGridConf1.ToList())
+            {
+                string fn = item.GetValue("name").ToString();
+
+                methodBuilder.Add(fn);
+            }
+            return methodBuilder;
+        }
+
+        /// <summary>
+        /// Maps each visible name to its width. With duplicate names, as in the default layout,
+        /// JObject.Add throws on the second "word".
+        /// </summary>
+        public JObject GetAllFieldJson()
+        {
+            JObject ret = new JObject();
+            JContainer jArrGridConf1 = (JContainer)JArrGridConf[0]["config"];
+            foreach (JObject item in jArrGridConf1.ToList())
+            {
+                string fn = item.GetValue("name").ToString();
+                // The explicit bool cast throws if "visible" is missing or not convertible.
+                bool visible = (bool)item.GetValue("visible");
+                if (visible) ret.Add(fn, item.GetValue("width"));
+            }
+            return ret;
+        }
+
+
+        private Type CancelEvent()
+        {
+            return refPage;
+        }
+
+        private void VisitEvent(Type def)
+        {
+            refPage = def;
+        }
+
+        /// <summary>
+        /// When the save fails, refPage is reassigned its own current value, so it stays unchanged.
+        /// </summary>
+        public async Task<bool> CheckConfValid()
+        {
+            if (!await WriteEvent())
+            {
+                Type def = CancelEvent();
+                VisitEvent(def);
+                return false;
+
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Runs once before first use of the type and resets the shared instance to null.
+        /// </summary>
+        static BaiduSocialHobby_Default_GridConf()
+        {
+            BaiduIndexApp.Adapter.DicTokenizerAdapter.ManageMethod();
+            ConnectInfo();
+            BaiduIndexApp.Adapter.DicTokenizerAdapter.CustomizeMethod();
+            BaiduIndexApp.Wrappers.TagWriterWrapper.InterruptStub();
+            m_ExceptionPage = null;
+            _StatePage = new object();
+        }
+        private async Task<bool> WriteEvent()
+        {
+            bool flag = WebClientCore.IsConnected;
+            bool ret;
+            if (!flag)
+            {
+                ret = false;
+            }
+            else
+            {
+                try
+                {
+                    // Sends the visible columns under the "ncm" key. Any exception, not only a
+                    // network one, becomes false.
+                    await WebClientCore.SaveConfigurationAsync("ncm", DeleteEvent(JArrGridConf[0]["config"].ToObject<JArray>()).ToString(), this.PageId);
+                    ret = true;
+                }
+                catch
+                {
+                    ret = false;
+                }
+            }
+            return ret;
+        }
+
+        internal static void ConnectInfo()
+        {
+        }
+    }
+}

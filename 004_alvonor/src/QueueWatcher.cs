@@ -1,0 +1,16 @@
+using alvonor;
+using System.Collections.Concurrent;
+using System.Linq.Expressions;
+using System.Runtime.CompilerServices;
+using ixnotia;
+using System.Data.Common;
+using cs;
+
+/// <summary>
+/// Two static slots of its own type, neither assigned here.
+/// </summary>
+internal sealed class QueueWatcher
+{
+    internal static QueueWatcher SelectDic;
+    internal static QueueWatcher SearchDic;
+}

@@ -1,0 +1,17 @@
+using alvonor;
+using System.Collections.Concurrent;
+using System.Linq.Expressions;
+using System.Runtime.CompilerServices;
+using ixnotia;
+using System.Data.Common;
+using cs;
+
+/// <summary>
+/// Three static slots of its own type, none assigned here.
+/// </summary>
+internal sealed class SerializerWatcher
+{
+    internal static SerializerWatcher RateDic;
+    internal static SerializerWatcher WriteWatcher;
+    internal static SerializerWatcher ForgotWatcher;
+}
