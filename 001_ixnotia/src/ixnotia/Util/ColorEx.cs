@@ -94,22 +94,7 @@ namespace ixnotia.Util
         {
             DispatcherExporterClass.InterruptObject();
             DispatcherExporterClass.DefineObject();
-            Red = RoleAdapter.SelectComparator(RoleAdapter.GetContainer);
-            Blue = RoleAdapter.SelectComparator(RoleAdapter.ConcatContainer);
-            Green = RoleAdapter.SelectComparator(RoleAdapter.AddContainer);
-            Black = RoleAdapter.SelectComparator(RoleAdapter.ListAttribute);
-            White = RoleAdapter.SelectComparator(RoleAdapter.IncludeContainer);
-            Yellow = RoleAdapter.SelectComparator(RoleAdapter.RegisterContainer);
-            Brown = RoleAdapter.SelectComparator(RoleAdapter.RevertContainer);
-            Cyan = RoleAdapter.SelectComparator(RoleAdapter.FindRule);
-            Primary = ToColor(GetResourceValue(100444));
-            // GetColorFromName reads the fields assigned above, so this line must follow them;
-            // Gray is not yet assigned at this point.
-            Success = GetColorFromName(DispatcherExporterClass.CollectObject(100462));
-            Info = ToColor(GetResourceValue(100480));
-            Warning = ToColor(GetResourceValue(100498));
-            Danger = ToColor(GetResourceValue(100516));
-            Gray = ToColor(GetResourceValue(100534));
+            // 预设颜色只存在于保护运行时的隐藏数据中，这里保持为空
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -249,10 +249,10 @@ namespace ixnotia.Util
                     //按指定方式排序  
                     switch (whichIsSort)
                     {
-                        case FileSortBy.SortByCreateTime:
+                        case FileSortBy.SortByCreateTimeAsc:
                             fileNames.AddRange(from file in files let fileInfo = new FileInfo(file) orderby fileInfo.CreationTime ascending select file);
                             break;
-                        case FileSortBy.SortByModifyTime:
+                        case FileSortBy.SortByLastWriteTimeAsc:
                             fileNames.AddRange(from file in files let fileInfo = new FileInfo(file) orderby fileInfo.LastWriteTime ascending select file);
                             break;
                         case FileSortBy.SortByName:
@@ -260,7 +260,7 @@ namespace ixnotia.Util
                             // name in different subfolders end up next to each other.
                             fileNames.AddRange(from file in files let fileInfo = new FileInfo(file) orderby fileInfo.Name ascending select file);
                             break;
-                        case FileSortBy.SortBySize:
+                        case FileSortBy.SortByFileSize:
                             fileNames.AddRange(from file in files let fileInfo = new FileInfo(file) orderby fileInfo.Length ascending select file);
                             break;
                     }

@@ -38,9 +38,6 @@ namespace ixnotia.Visitors
             queue = DispatcherExporterClass.CollectObject(86866);
             watcher = DispatcherExporterClass.CollectObject(86932);
             mapping = ReadString(87002);
-            // The only field not filled from a numeric offset; its value comes from
-            // StrategyAdapter.SelectComparator.
-            m_Reponse = StrategyAdapter.SelectComparator(StrategyAdapter.ConcatStub);
             _List = ReadString(87026);
             m_Reader = ReadString(87088);
             product = ReadString(87112);

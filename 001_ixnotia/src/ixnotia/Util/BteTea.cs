@@ -1,0 +1,10 @@
+namespace ixnotia.Util
+{
+    public class BteTea
+    {
+        public static string ExternField(string data)
+        {
+            return data;
+        }
+    }
+}
