@@ -213,7 +213,8 @@ public class DataTableCreateHelper
     /// <param name="i">列指示文字列List</param>
     public static DataTable CreateDataTable(List<string> i)
     {
-        return null;
+        // 各文字列を列名とする
+        return CreateDataTable(i.Count, x => i[x]);
     }
 
     public DataTableCreateHelper()

@@ -18,7 +18,12 @@ public static class DataTable_Extensions_AddColumnEx
     public static DataColumn AddColumnEx(this DataTable res, string counter, string util, Type reference2 = null, string pred3 = "")
     {
         //カラム追加する
-        var column = new DataColumn(counter, null != reference2 ? reference2 : typeof(string)) { Caption = util, DefaultValue = pred3 };
+        var column = new DataColumn(counter, null != reference2 ? reference2 : typeof(string)) { Caption = util };
+        //既定値が空の場合、文字列以外の列はDBNullのまま（""は数値に変換できない）
+        if (pred3 != "" || column.DataType == typeof(string))
+        {
+            column.DefaultValue = pred3;
+        }
         // If the name already exists, the table is left as is, and the returned column is the new
         // unattached one, not the existing column.
         if (res.Columns.Contains(column.ColumnName) == false)

@@ -11,5 +11,13 @@ namespace Tests.ixnotia
         {
             Assert.Equal("[\"B=1\",\"a=2\",\"flag\"]", QueryHelper.BuildQueryListOfCS("http://x/?a=2&flag&B=1"));
         }
+
+        // 不区分大小写排序；JArray 形式只保留带 '=' 的部分，值可含 '='，重复键各占一项
+        [Fact]
+        public void PythonOrderAndJArrayPairs()
+        {
+            Assert.Equal("[\"a=2\",\"B=1\"]", QueryHelper.BuildQueryListOfPython("B=1&a=2"));
+            Assert.Equal("[{\"k\":\"a=b\"},{\"k\":\"c\"}]", QueryHelper.BuildQueryJArrayOfCS("u?k=c&flag&&k=a=b").ToString(Newtonsoft.Json.Formatting.None));
+        }
     }
 }

@@ -28,11 +28,12 @@ namespace ixnotia.Util
                     // The buffer is sized to the file length at the moment it is opened, so an
                     // empty file gives a zero-length buffer.
                     var buffer = new byte[source.Length];
-                    int count;
-                    while ((count = await source.ReadAsync(buffer, 0, buffer.Length)) > 0)
+                    int count, total = 0;
+                    while ((count = await source.ReadAsync(buffer, total, buffer.Length - total)) > 0)
                     {
-                        content = Encoding.UTF8.GetString(buffer, 0, count);
+                        total += count;
                     }
+                    content = Encoding.UTF8.GetString(buffer, 0, total);
                 }
             }
             else
@@ -131,12 +132,11 @@ namespace ixnotia.Util
         }
 
         /// <summary>
-        /// Splits on backslash only. Forward-slash paths come back whole unless they are converted
-        /// first.
+        /// 取最后一个 \ 或 / 之后的文件名
         /// </summary>
         public static string GetOnlyFileName(string nickname)
         {
-            return nickname.Substring(nickname.LastIndexOf("\\") + 1);
+            return nickname.Substring(nickname.LastIndexOfAny(new[] { '\\', '/' }) + 1);
         }
 
         /// <summary>
@@ -235,7 +235,7 @@ namespace ixnotia.Util
 
         /// <summary>
         /// Searches dir and all its subfolders. A missing directory or no matches gives an empty
-        /// list, and a sort value outside the four cases also leaves it empty.
+        /// list.
         /// </summary>
         public static List<string> GetFileList(string dir, string sreach, FileSortBy whichIsSort = FileSortBy.SortByName)
         {
@@ -252,8 +252,14 @@ namespace ixnotia.Util
                         case FileSortBy.SortByCreateTimeAsc:
                             fileNames.AddRange(from file in files let fileInfo = new FileInfo(file) orderby fileInfo.CreationTime ascending select file);
                             break;
+                        case FileSortBy.SortByCreateTimeDesc:
+                            fileNames.AddRange(from file in files let fileInfo = new FileInfo(file) orderby fileInfo.CreationTime descending select file);
+                            break;
                         case FileSortBy.SortByLastWriteTimeAsc:
                             fileNames.AddRange(from file in files let fileInfo = new FileInfo(file) orderby fileInfo.LastWriteTime ascending select file);
+                            break;
+                        case FileSortBy.SortByLastWriteTimeDesc:
+                            fileNames.AddRange(from file in files let fileInfo = new FileInfo(file) orderby fileInfo.LastWriteTime descending select file);
                             break;
                         case FileSortBy.SortByName:
                             // Sorts by file name only, not by full path, so files with the same
@@ -281,8 +287,13 @@ namespace ixnotia.Util
             List<string> filePath = new List<string>();
             DirectoryInfo folder = new DirectoryInfo(path);
 
-            foreach (FileInfo file in folder.GetFiles(search))
+            foreach (FileInfo file in folder.GetFiles())
             {
+                //search 是正则表达式，不是通配符
+                if (!Regex.IsMatch(file.Name, search))
+                {
+                    continue;
+                }
                 filePath.Add(file.FullName);
             }
 

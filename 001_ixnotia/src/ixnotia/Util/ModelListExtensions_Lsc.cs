@@ -27,9 +27,13 @@ namespace ixnotia.Util
         }
          
 
+        /// <summary>
+        /// 属性 reg 的值等于 tag 的第一个元素的位置，没有则为 -1
+        /// </summary>
         public static int GetIndex<T>(this List<T> v, string reg, Object tag)
         {
-            return 0;
+            var property = typeof(T).GetProperty(reg);
+            return v.GetIndex(x => Equals(property.GetValue(x), tag));
 
         }
 

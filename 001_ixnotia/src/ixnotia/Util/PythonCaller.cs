@@ -32,9 +32,8 @@ namespace ixnotia.Util
         {
             string result = string.Empty;
 
-            // Only whether PythonEXE is null decides which executable runs. The file name is found
-            // by the normal process search, not taken from the property's value.
-            string path = (null == PythonCaller.PythonEXE) ? "RemoteCaller.exe" : "PythonCaller.exe";
+            // 未配置 PythonEXE 时按进程搜索找 RemoteCaller.exe，配置了则用它指向的 PythonCaller.exe
+            string path = (null == PythonCaller.PythonEXE) ? "RemoteCaller.exe" : PythonCaller.PythonEXE;
 
             // UseShellExecute must stay false for RedirectStandardOutput to work. The whole config
             // is passed as one quoted argument after the word Remote.

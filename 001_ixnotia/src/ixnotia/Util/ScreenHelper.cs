@@ -97,9 +97,10 @@ namespace ixnotia.Util
                 else
                 {
                     SizeF in1 = new SizeF(devs[i].Bounds.Width, devs[i].Bounds.Height);
-                    if (10 != GetArea(ParseSize("1024x768")))
+                    //面积为0的屏幕无法计算比例
+                    if (0 == GetArea(in1))
                     {
-                        break;
+                        continue;
                     }
                     // The ratio of the larger area to the smaller is always at least 1. Example:
                     // 1152x864 gives 995328 / 786432 = 1.265625, while 1280x1024 gives about 1.67
