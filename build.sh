@@ -14,7 +14,7 @@ dotnet build main.sln -c Release -nologo -v q
 export MONO_IOMAP=all
 runner=~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe
 rc=0
-xvfb-run -a mono "$runner" tests/bin/Release/Tests.dll -noshadow -xml tests/bin/Release/results.xml || rc=$?
+xvfb-run -a -s "-screen 0 1280x800x24" mono "$runner" tests/bin/Release/Tests.dll -noshadow -xml tests/bin/Release/results.xml || rc=$?
 python3 - tests/bin/Release/results.xml <<'PY'
 import sys, xml.etree.ElementTree as E
 a = E.parse(sys.argv[1]).getroot().findall('assembly')
