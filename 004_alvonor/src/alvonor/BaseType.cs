@@ -72,7 +72,7 @@ namespace alvonor
         /// <summary>
         /// Return identity after execute 
         /// </summary>
-        ReturnLastId = 2,
+        ReturnIdentityValue = 2,
     }
     #endregion
 
@@ -86,7 +86,7 @@ namespace alvonor
         /// <summary>
         /// Exist and Effective in databse
         /// </summary>
-        ExistAndEffective = 1,
+        Exist = 1,
 
         /// <summary>
         /// Exist but has logic deleted in databse
@@ -120,7 +120,22 @@ namespace alvonor
         /// <summary>
         /// Logic Deleted data
         /// </summary>
-        LogicDeletedData = 3,
+        InValidData = 3,
+
+        /// <summary>
+        /// Equal to
+        /// </summary>
+        EqualTo = 4,
+
+        /// <summary>
+        /// Not equal to
+        /// </summary>
+        NotEqualTo = 5,
+
+        /// <summary>
+        /// Contains
+        /// </summary>
+        Contains = 6,
     }
     #endregion
 
@@ -140,7 +155,7 @@ namespace alvonor
         /// <summary>
         /// Real deletion from database
         /// </summary>
-        RealDelete = 2,
+        PhysicalDelete = 2,
 
     }
     #endregion

@@ -21,8 +21,8 @@ namespace alvonor
         private SHeaderCookies m_Reponse;
         public SHeaderCookies HeaderCookies
         {
-            get;
-            set;
+            get { return m_Reponse; }
+            set { m_Reponse = value; }
         }
 
         /// <summary>
@@ -39,7 +39,7 @@ namespace alvonor
         {
             // Throws if SetHeadCookies has not been called first, since the stored cookies start
             // as null.
-            m_Reponse.DestoryCookies();
+            m_Reponse.ClearCookies();
         }
         /// <summary>
         /// 返回分页列表（by ExecuteDataTable）
@@ -55,7 +55,7 @@ namespace alvonor
             // around it.
             string sqlWhereCover = PublicHelper.CoverWhereSql(sql, paras);  //处理where语句，引入前缀(替换后缀)
             SQLite_SqlModel sqlModel = SQLite_CreateSql.GetSelectSqlModel(sqlWhereCover, tableName);
-            DataTable dtRetn = SQLiteHelper.ExecuteDataTable(sqlModel.sql, cmdType, sqlModel.parameters);
+            DataTable dtRetn = SQLiteHelper.ExecuteDataTable(sqlModel.sql, cmdType, paras);
             // The result table is named after T's table even when another tableName was queried.
             dtRetn.TableName = GetTableName();
             return dtRetn;
@@ -323,8 +323,10 @@ namespace alvonor
             }
             else
             {
-                // Closing brackets are doubled so the column name stays one quoted identifier.
-                SQLiteDataReader reader = SQLiteHelper.ExecuteReader(sql + " order by [" + orderby.Replace("]", "]]") + "] desc", from item in param select item);
+                // Closing brackets are doubled so the column name stays one quoted identifier; a
+                // table without a primary key is read unordered.
+                string orderbySql = string.IsNullOrEmpty(orderby) ? "" : " order by [" + orderby.Replace("]", "]]") + "] desc";
+                SQLiteDataReader reader = SQLiteHelper.ExecuteReader(sql + orderbySql, from item in param select item);
                 List<T> listRetn = GetModelListByReader(reader, "");
                 return listRetn;
             }
@@ -369,6 +371,11 @@ namespace alvonor
                             // current culture.
                             value = DateTime.Parse(value.ToString());
                         }
+                        else if (value.GetType() != propertyInfo.PropertyType)
+                        {
+                            // SQLite gives INTEGER columns as Int64: convert to the property's type (int)
+                            value = Convert.ChangeType(value, propertyInfo.PropertyType);
+                        }
 
                         propertyInfo.SetValue(model, value, null);
                     }
@@ -377,7 +384,7 @@ namespace alvonor
                 list.Add(model);
             }
 
-
+            dataReader.Close();
             return list;
         }
 
@@ -465,8 +472,8 @@ namespace alvonor
                 // more than one record matched and an exception is thrown.
                 for(int i = 1; i < retnList.Count; i ++)
                 {
-                    // The key values are compared with != on whatever GetPkValueByModel returns.
-                    if (GetPkValueByModel(retnList[0]) != GetPkValueByModel(retnList[i]))
+                    // The key values are compared by value.
+                    if (!object.Equals(GetPkValueByModel(retnList[0]), GetPkValueByModel(retnList[i])))
                     {
                         throw new Exception(String.Format(@"存在多个实例 通过sql:{0}", sqlModel.sql));
                     }
@@ -508,7 +515,7 @@ namespace alvonor
             }
             // The statement is built from T's own table, so tableName does not change which table
             // is read.
-            string sql = SQLite_CreateSql.GetSelectSqlPre<T>(this.GetPrimaryKeyColumnName(), "=@" + this.GetPrimaryKeyColumnName());
+            string sql = SQLite_CreateSql.GetSelectSql<T>(this.GetPrimaryKeyColumnName(), "=@" + this.GetPrimaryKeyColumnName());
 
 
             SQLiteParameter sqlParameter = new SQLiteParameter("@" + this.GetPrimaryKeyColumnName(), id);
@@ -564,9 +571,8 @@ namespace alvonor
         /// <returns></returns>
         public bool ExistIsDeletedColumn()
         {
-            // Always reports that the deleted flag column exists, so the physical-delete fallbacks
-            // in callers never run.
-            return true;
+            // The deleted flag column exists when the model has a property of that name.
+            return typeof(T).GetProperty(DBSettings.IsDeleted) != null;
         }
 
         /// <summary>

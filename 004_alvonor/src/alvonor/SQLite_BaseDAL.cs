@@ -6,6 +6,7 @@ using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using ixnotia.DBUtility.Model;
+using ixnotia.Models;
 
 namespace alvonor
 {
@@ -423,15 +424,14 @@ namespace alvonor
                         {
                             // Each id is loaded first; a missing id throws, which leaves the
                             // transaction uncommitted.
-                            tableObj = tran.GetTableByPrimaryKey(this.GetPrimaryKeyColumnName(), id);
+                            tableObj = tran.GetTableByPrimaryKey(this.GetPrimaryKeyColumnName(), id, this.GetTableName());
                             if (tableObj == null || tableObj.Rows.Count == 0)
                             {
                                 throw new Exception(string.Format("{0}表的主键{1}为前台的主键:{2}的数据没有找到", GetTableName(), this.GetPrimaryKeyColumnName(), id));
                             }
 
-                            // The key placeholder sits inside quotes, so the statement depends on
-                            // the later rewrite of the condition rather than on SQLite binding it.
-                            string where = "[" + primaryKey + "] ='@" + primaryKey + "'";
+                            // The key is bound as a parameter.
+                            string where = "[" + primaryKey + "] = @" + primaryKey;
                             string sql2 = sql.Replace("@where", where);
                             SQLite_SqlModel sqlModel = new SQLite_SqlModel(sql2, null);
 
@@ -490,7 +490,7 @@ namespace alvonor
                         throw new Exception(string.Format("{0}表的主键{1}为前台的主键:{2}的数据没有找到", GetTableName(), this.GetPrimaryKeyColumnName(), id));
                     }
 
-                    string where = "[" + primaryKey + "] ='@" + primaryKey + "'";
+                    string where = "[" + primaryKey + "] = @" + primaryKey;
                     string sql2 = sql.Replace("@where", where);
                     SQLite_SqlModel sqlModel = new SQLite_SqlModel(sql2, null);
 
@@ -507,9 +507,9 @@ namespace alvonor
 
                     //所有属性值替换 变成where 1=0 ;
                     string sqlWhere1Equal0 = PublicHelper.GetReplaceWhereSql(this.GetTableName(), paras);
-                    // The condition is rebuilt from all the row's current values and appended
-                    // after the placeholder text.
-                    sqlModel.sql += " where " + sqlWhere1Equal0;
+                    // The condition is rebuilt from all the row's current values and added to the
+                    // key condition.
+                    sqlModel.sql += " and " + sqlWhere1Equal0;
 
                     //sqlMany执行
                     SQLiteHelper.InitMutipleConn();
@@ -543,14 +543,14 @@ namespace alvonor
             }
 
             string primaryKey = GetPrimaryKeyColumnName(); //获取数据库主键
-            // The primary key value is turned into text and placed in the statement; a null key
-            // value throws here.
+            // The primary key value is bound as @p1; a null key value throws here.
             string primaryKeyValue = this.GetPrimaryKeyValue(instance).ToString();
-            string sql = SQLite_CreateSql.GetSetRecordActiveSql(primaryKey, primaryKeyValue);
+            string sql = SQLite_CreateSql.GetSetRecordActiveSql(primaryKey, "@p1");
 
             SQLiteParameter[] sqlParams = new SQLiteParameter[]
             {
-                new SQLiteParameter("@p0",isActiveCol)
+                new SQLiteParameter("@p0",isActiveCol),
+                new SQLiteParameter("@p1",primaryKeyValue)
             };
 
 

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Data.SQLite;
 using System.Data;
 using System.Diagnostics;
@@ -13,6 +14,27 @@ namespace alvonor
         private string resolver;
         private CommandType m_Adapter;
         private SQLiteParameter[] m_Model;
+
+        /// <summary>
+        /// 要执行的sql语句
+        /// </summary>
+        public string sql;
+
+        /// <summary>
+        /// sql语句的参数
+        /// </summary>
+        public List<SQLiteParameter> parameters;
+
+        public SQLite_SqlModel()
+        {
+            parameters = new List<SQLiteParameter>();
+        }
+
+        public SQLite_SqlModel(string sql, List<SQLiteParameter> parameters)
+        {
+            this.sql = sql;
+            this.parameters = parameters ?? new List<SQLiteParameter>();
+        }
 
         public string CommandText
         {

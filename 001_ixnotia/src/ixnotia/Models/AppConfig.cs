@@ -9,5 +9,8 @@ namespace ixnotia.Models
 
         // 是否网络计算站点
         public bool WltMode { get; set; }
+
+        // 批量增删改是否放在一个事务里（全部成功才提交）
+        public static bool IsUseTransaction { get; set; }
     }
 }

@@ -31,6 +31,9 @@ namespace alvonor.Services
         /// </summary>
         private static bool _ModelProccesor;
 
+        // 保护运行时的资源装载不重建：只有声明、没有实现的分部方法，调用处由编译器去掉
+        static partial void ComputeProccesor();
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         static ProxyService()
         {
