@@ -3,7 +3,6 @@ using ixnotia.Util;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Windows.Forms;
-using ZipHelper;
 
 namespace app
 {

@@ -10,6 +10,19 @@ namespace app
     /// </summary>
     public class BaiduGraphIndexBLL : SQLite_BaseBLL<BaiduGraphIndexModel>
     {
+        /// <summary>
+        /// 后台写库共用的实例
+        /// </summary>
+        public static BaiduGraphIndexBLL Factory { get; } = new BaiduGraphIndexBLL();
+
+        /// <summary>
+        /// 写入一条记录，成功返回 true
+        /// </summary>
+        public bool InsertMethod(BaiduGraphIndexModel model)
+        {
+            return Insert(model) > 0;
+        }
+
         public DataTable GetRecordDataTable(string filter, int sortType_modified, int sortOrder_modified)
         {
             return null;

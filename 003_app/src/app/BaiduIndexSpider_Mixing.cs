@@ -218,12 +218,7 @@ namespace app
 
             JObject jiami = new JObject();
 
-            MerchantInstance.CollectProducer( jiami, new JProperty( ( string ) RevertResolver( 70796 ), RevertResolver( 70804 ) ), MerchantInstance.StartTests );
-            MerchantInstance.CollectProducer( jiami, new JProperty( ( string ) RevertResolver( 70762 ), RevertResolver( 71052 ) ), MerchantInstance.StartTests );
-            MerchantInstance.CollectProducer( jiami, new JProperty( ( string ) RevertResolver( 71314 ), RevertResolver( 71334 ) ), MerchantInstance.StartTests );
-
-            MerchantInstance.CollectProducer( jiami, new JProperty( ( string ) RevertResolver( 70726 ), 1686914169710L ), MerchantInstance.StartTests );
-            MerchantInstance.CollectProducer( jiami, new JProperty( BaiduIndexApp.Adapter.DicTokenizerAdapter.SearchMethod( 71354 ), RevertResolver( 71372 ) ), MerchantInstance.StartTests );
+            // 加密参数只存在于保护运行时的隐藏数据中，这里保持为空
 
             JiamiObj = jiami;
         }

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Newtonsoft.Json.Linq;
 using System;
-using Cross;
 using System.Threading.Tasks;
 using System.Linq;
 using BaiduIndexApp.Adapter;
@@ -313,10 +312,59 @@ namespace app
             return true;
         }
 
+        /// <summary>
+        /// 映射名对应的属性名
+        /// </summary>
+        string MappedPropertyNameEx(string mappingName)
+        {
+            return mappingName;
+        }
+
         private async Task<bool> VerifyConfAsync()
         {
             // A grid that is not loaded and an empty grid both count as invalid.
             return m_GridConf != null && m_GridConf.Count > 0;
         }
+
+        #region 结果表格
+        /// <summary>
+        /// 表格显示明细
+        /// </summary>
+        public bool GridViewDetailView { get; set; }
+
+        /// <summary>
+        /// 表格对应的表名
+        /// </summary>
+        public string TableViewName { get; set; }
+
+        /// <summary>
+        /// 按条件显示查询记录的数据
+        /// </summary>
+        public void OnQueryConData(long queryId, int pageIndex = 0, string sql = "")
+        {
+        }
+
+        /// <summary>
+        /// 清空表格
+        /// </summary>
+        public void CleanEvent()
+        {
+        }
+
+        /// <summary>
+        /// 表格数据的日期范围
+        /// </summary>
+        public string GetDateRangeStrFromGridColumn()
+        {
+            return "";
+        }
+
+        /// <summary>
+        /// 表格数据导出到 Excel 文件
+        /// </summary>
+        public void OnExportGridDataToExcel(List<string> showFieldList, JObject captionConf, string saveFile, bool autoOpen, object filter, string otherData)
+        {
+        }
+        #endregion
     }
 }

@@ -1,10 +1,8 @@
 using BaiduIndexApp;
 using BaiduIndexApp.Util;
-using CCL.Common.Helper;
 using System;
 using System.Linq;
 using System.Threading.Tasks;
-using Cross.Models.TempWebModels;
 using DataCollect.Helper;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
@@ -334,5 +332,26 @@ namespace app
         internal static void ConnectInfo()
         {
         }
+
+        #region 结果表格
+        /// <summary>
+        /// 表格显示明细
+        /// </summary>
+        public bool GridViewDetailView { get; set; }
+
+        /// <summary>
+        /// 显示查询记录的数据
+        /// </summary>
+        public void OnQueryData(long queryId)
+        {
+        }
+
+        /// <summary>
+        /// 表格数据导出到 Excel 文件
+        /// </summary>
+        public void ExportWriteExcel(string path, string fileName)
+        {
+        }
+        #endregion
     }
 }

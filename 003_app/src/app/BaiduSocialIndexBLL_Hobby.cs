@@ -13,6 +13,10 @@ namespace app
     {
         #region Globals
         internal static BaiduSocialIndexBLL_Hobby ConnectConfiguration;
+        /// <summary>
+        /// 是否计算平均值
+        /// </summary>
+        public static bool _IsCalucateAvgData = true;
         #endregion
         #region Methods
 
@@ -79,6 +83,14 @@ namespace app
         {
             // Always 0 here, whatever the table holds.
             return 0;
+        }
+
+        /// <summary>
+        /// 关键词在日期范围内的数据地址
+        /// </summary>
+        public static string LoadInterestIndexUrl(string keyWord, string startDate, string endDate)
+        {
+            return "";
         }
 
         public bool RemoveAll()

@@ -13,6 +13,10 @@ namespace app
     {
         #region Globals
         internal static BaiduSocialIndexBLL_Region ExcludeConfiguration;
+        /// <summary>
+        /// 地域数据是否来自新版接口
+        /// </summary>
+        public static bool _IsNewVersonApi = true;
         #endregion
         #region Methods
 

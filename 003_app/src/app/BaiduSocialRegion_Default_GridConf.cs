@@ -312,5 +312,26 @@ namespace app
             {
             }
         }
+
+        #region 结果表格
+        /// <summary>
+        /// 表格显示明细
+        /// </summary>
+        public bool GridViewDetailView { get; set; }
+
+        /// <summary>
+        /// 显示查询记录的数据
+        /// </summary>
+        public void OnQueryData(long queryId)
+        {
+        }
+
+        /// <summary>
+        /// 表格数据导出到 Excel 文件
+        /// </summary>
+        public void ExportWriteExcel(string path, string fileName)
+        {
+        }
+        #endregion
     }
 }

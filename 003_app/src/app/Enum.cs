@@ -9,6 +9,13 @@ namespace app
         ByWeek = 2,
         ByMonth = 3,
         ByYear = 4,
+        Const_EXPORT_NEWS_TYPE = 11,
+        Const_EXPORT_SEARCH_TYPE = 12,
+        Const_EXPORT_GRAPH_TYPE = 13,
+        Const_EXPORT_REGION_TYPE = 14,
+        Const_EXPORT_AGE_TYPE = 15,
+        Const_EXPORT_HOBBY_TYPE = 16,
+        数据库 = 21,
     }
     public enum ECycleType
     {
@@ -16,11 +23,15 @@ namespace app
         ByWeek = 2,
         By24HReal = 3,
         BySeo专用 = 4,
+        Const_CYCLE_TRUE = 11,
+        Const_CYCLE_FALSE = 12,
+        Const_CYCLE_ERROR = 13,
     }
     public enum ECoookieCallScheme
     {
         eCookieCallMethod_Rand = 1,
         eCookieCallMethod_LimitN = 2,
+        Last = 3,
     }
     public enum ELoginType
     {
@@ -57,6 +68,9 @@ namespace app
         WISE = 3,
         FEED = 4,
         GRAPH = 5,
-        SOCIAL = 6
+        SOCIAL = 6,
+        Const_INDEX_TYPE_SEARCH = ALL,
+        Const_INDEX_TYPE_GRAPH = GRAPH,
+        searchIndex = ALL,
     };
 }

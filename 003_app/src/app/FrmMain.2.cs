@@ -40,6 +40,7 @@ using BaiduIndexApp.Helpers;
 using DataCollect.Models;
 
 using DataCollect.CCL;
+using DataCollect.Helper;
 
 
 
@@ -345,6 +346,48 @@ namespace app
 
             return m_lotterCCL.TestCount==1;
         }
+
+        #region 进度面板与外观
+        // 进度面板，第一次显示时创建
+        private AssistProcessWorkForm m_sxxProcessDlg;
+
+        // 边框颜色
+        private ColorDialog m_DefColor = new ColorDialog();
+
+        // 皮肤设置随程序配置保存
+        private AppConfigModel m_SkinsMghr = ConstDef.m_Settings;
+
+        /// <summary>
+        /// 显示或隐藏进度面板；bySwitch 为 true 时来自开关
+        /// </summary>
+        private void VisibleGen(bool visible, bool bySwitch = false)
+        {
+            if (visible)
+            {
+                m_sxxProcessDlg.Show(this);
+            }
+            else
+            {
+                m_sxxProcessDlg.Hide();
+            }
+        }
+
+        /// <summary>
+        /// 同步进度面板的开关状态
+        /// </summary>
+        private Task ToggleGen()
+        {
+            return Task.CompletedTask;
+        }
+
+        /// <summary>
+        /// 显示授权页
+        /// </summary>
+        private void SetLicenseFormVisible()
+        {
+            this.tabPageBox.SelectedTabPage = this.tabPageLicense;
+        }
+        #endregion
 
 		#region API
 		/// <summary>

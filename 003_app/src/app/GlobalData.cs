@@ -1,4 +1,3 @@
-using Cross.Models;
 
 using DataCollect.CCL;
 

@@ -87,7 +87,7 @@ namespace app
                             // queued again.
                             if (!thdRst)
                             {
-                                reg($"{outItem.关键词}，更新失败", MergeHelper.AICode);
+                                reg($"{outItem.sKeyword}，更新失败", MergeHelper.AICode);
                             }
                             // Shows how many records remain queued; other workers may dequeue at
                             // the same time, so the count is approximate.

@@ -893,7 +893,7 @@ namespace app
             // before the file is written.
             _ = Task.Factory.StartNew(() =>
             {
-                JObject jsnRegionConfItem = GlobalConfig.gService_DefaultConf.Clone();
+                JObject jsnRegionConfItem = GlobalConfig.gService_DefaultConf.DeepCopy();
                 jsnRegionConfItem[EKey.Const_KEY_INFO] = this.searchIndexGridConf.GetDateRangeStrFromGridColumn();
                 List<string> showFieldList = new List<string>
                 {

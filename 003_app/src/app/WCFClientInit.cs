@@ -1,6 +1,4 @@
-using ixnotia.Push.v010;
 
-using bstlib.Helpers;
 
 
 using static ixnotia.Win32.NativeMethods;

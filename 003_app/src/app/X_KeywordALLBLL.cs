@@ -12,5 +12,21 @@ namespace app
 			List<X_KeywordALLModel> list = this.GetList();
 			return list;
 		}
+
+		/// <summary>
+		/// 全部关键词
+		/// </summary>
+		public List<X_KeywordALLModel> AZ__001__GetAllKeywordReal()
+		{
+			return this.GetList();
+		}
+
+		/// <summary>
+		/// 按名称查找关键词（分页），total 返回总数
+		/// </summary>
+		public List<X_KeywordALLModel> AZ__002__GetAllKeywordNameRealByKeywordName(string keyword, int pageIndex, int pageSize, ref int total)
+		{
+			return new List<X_KeywordALLModel>();
+		}
 	}
 }

@@ -46,6 +46,13 @@ namespace app
         {
         }
 
+        /// <summary>
+        /// 为表格视图建立列配置
+        /// </summary>
+        public X_KeywordYearALL_Default_GridConf(GridView view, double width)
+        {
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static X_KeywordYearALL_Default_GridConf GetRef(Type config)
         {

@@ -298,6 +298,15 @@ namespace app
             {
                 this.m_bForceExitHandled = true;
             }
+			//  状态日志
+			if (m.Msg == CustomMsgDefineEx.WM_STATUS_LOG)
+			{
+				ixnotia.Util.BigParam param = ixnotia.Util.CustomMsgPush.GetBigMsg(m);
+				if (param != null)
+				{
+					this.AddStatusLog(param.GetStringValue("LogMsg"), Color.FromArgb(param.GetInt32Value("LogColor")));
+				}
+			}
         }
 
 
@@ -308,6 +317,7 @@ namespace app
 		/// <param name="pol"></param>
 		public void AddStatusLog(string asset, string pol = "BLACK")
 		{
+			this.AddStatusLog(asset, Color.FromName(pol));
         }
 
 		/// <summary>
@@ -317,6 +327,15 @@ namespace app
 		/// <param name="map"></param>
 		public void AddStatusLog(string config, Color map)
 		{
+			if (this.InvokeRequired)
+			{
+				this.BeginInvoke(new Action(() => this.AddStatusLog(config, map)));
+				return;
+			}
+			//  运行日志页第一次写日志时建立
+			if (this.m_subFormRunLog == null)
+				this.m_subFormRunLog = new SubFormRunLog();
+			this.m_subFormRunLog.AddLog(config, map);
 		}
         #endregion
 

@@ -61,9 +61,9 @@ namespace app
         /// <returns></returns>
         public bool ExistRecord_人群画像_地域分析(BaiduSocialRegionModel item)
         {
-            // The key includes both coordinates, so the same word and area with different values
-            // count as separate records.
-            var key = $"region!{item.search_word}!{item.area_name}!{item.lastyearX}!{item.lastyearY}";
+            // The key includes the date range, so the same word and area in another range counts
+            // as a separate record.
+            var key = $"region!{item.sKeyword}!{item.sRegionName}!{item.sBeginDate}!{item.sEndDate}";
             if (RecordIdSet.Contains(key))
                 return true;
             return false;
@@ -74,7 +74,7 @@ namespace app
         /// <returns></returns>
         public bool ExistRecord_人群画像_年龄分析(BaiduSocialAgeModel asset)
         {
-            var key = $"age!{asset.search_word}!{asset.age_classify}";
+            var key = $"age!{asset.sKeyword}!{asset.sBeginDate}";
             if (RecordIdSet.Contains(key))
                 return true;
             return false;
@@ -85,9 +85,9 @@ namespace app
         /// <returns></returns>
         public bool ExistRecord_人群画像_兴趣爱好(BaiduSocialHobbyModel res)
         {
-            // Uses the "age!" prefix, so a hobby key could match an age key only if the category
-            // and area segments lined up.
-            var key = $"age!{res.search_word}!{res.category}!{res.area_name}";
+            // Uses the "age!" prefix too, but carries one segment more than an age key, so the two
+            // never match.
+            var key = $"age!{res.sKeyword}!{res.sBeginDate}!{res.sEndDate}";
             if (RecordIdSet.Contains(key))
                 return true;
             return false;
@@ -99,7 +99,7 @@ namespace app
         /// <returns></returns>
         public bool ExistRecord_搜索指数(BaiduSearchIndexModel value)
         {
-            var key = $"s!{value.search_word}!{value.title}!{value.WeekRange}";
+            var key = $"s!{value.sKeyword}!{value.sArea}!{value.sBeginDate}";
             if (RecordIdSet.Contains(key))
                 return true;
             return false;
@@ -110,7 +110,7 @@ namespace app
         /// <returns></returns>
         public bool ExistRecord_需求图谱(BaiduGraphIndexModel last)
         {
-            var key = $"r!{last.search_word}!{last.ChildWord}";
+            var key = $"r!{last.sKeyword}!{last.sRelaKW}";
             if (RecordIdSet.Contains(key))
                 return true;
             return false;

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Threading;
 
 namespace alvonor
 {
@@ -27,5 +28,43 @@ namespace alvonor
             ERetunType returnType = GetPrimaryKeyColumnName() == "" ? ERetunType.ReturnNormal : ERetunType.ReturnIdentityValue;
             return Add(model, GetTableName(), returnType);
         }
+
+        #region 后台采集
+        // 进行中的采集任务可被取消
+        CancellationTokenSource m_Cancel;
+
+        /// <summary>
+        /// 是否有采集任务在进行
+        /// </summary>
+        public bool IsBusy()
+        {
+            return m_Cancel != null;
+        }
+
+        /// <summary>
+        /// 请求取消进行中的采集任务
+        /// </summary>
+        public void CancelAsync()
+        {
+            m_Cancel?.Cancel();
+        }
+
+        /// <summary>
+        /// 开始一个采集任务，返回它的取消标记
+        /// </summary>
+        protected CancellationToken BeginWork()
+        {
+            m_Cancel = new CancellationTokenSource();
+            return m_Cancel.Token;
+        }
+
+        /// <summary>
+        /// 采集任务结束
+        /// </summary>
+        protected void EndWork()
+        {
+            m_Cancel = null;
+        }
+        #endregion
     }
 }

@@ -1,0 +1,12 @@
+using log4net;
+
+namespace BaiduIndexApp.Command
+{
+    /// <summary>
+    /// 命令处理（共用程序的日志）
+    /// </summary>
+    public class CMD_HookV2
+    {
+        public static ILog log;
+    }
+}

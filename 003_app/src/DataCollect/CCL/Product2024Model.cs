@@ -1,0 +1,6 @@
+namespace DataCollect.CCL
+{
+    public class Product2024Model
+    {
+    }
+}

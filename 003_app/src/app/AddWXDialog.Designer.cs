@@ -1,0 +1,9 @@
+namespace app
+{
+    partial class AddWXDialog
+    {
+        private void InitializeComponent()
+        {
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace app
+{
+    partial class FrmAddStore
+    {
+        private void InitializeComponent()
+        {
+        }
+    }
+}

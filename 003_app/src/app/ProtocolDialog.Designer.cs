@@ -1,0 +1,9 @@
+namespace app
+{
+    partial class ProtocolDialog
+    {
+        private void InitializeComponent()
+        {
+        }
+    }
+}

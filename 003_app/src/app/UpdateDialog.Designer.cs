@@ -1,0 +1,9 @@
+namespace app
+{
+    partial class UpdateDialog
+    {
+        private void InitializeComponent()
+        {
+        }
+    }
+}
