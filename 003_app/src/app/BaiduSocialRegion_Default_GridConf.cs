@@ -53,7 +53,7 @@ namespace app
         }
         public static BaiduSocialRegion_Default_GridConf GetNewInstance(Type init, string b)
         {
-            return null;
+            return new BaiduSocialRegion_Default_GridConf { PageId = b };
         }
         public string PageId { get; set; }
 
