@@ -57,6 +57,17 @@ namespace dalmetia
             });
         }
 
+        /// <summary>
+        /// 在控件的界面线程上执行
+        /// </summary>
+        public static void PerformInvoke(this Control ctl, Action action)
+        {
+            if (ctl.InvokeRequired)
+                ctl.Invoke(action);
+            else
+                action();
+        }
+
         public static void BeUsedAsDecimal(this ButtonEdit asset, int minpred = 3)
         {
         }

@@ -18,7 +18,7 @@ namespace dalmetia
             // or the display and value bindings find nothing.
             task.Properties.DisplayMember = "ChineseChar";
             task.Properties.ValueMember = "ID";
-            caller.Select(o => new { ChineseChar = o.ChineseChar, ID = o.ID }).ToList().ForEach(existing =>
+            caller.Select(o => new { ChineseChar = o.sText, ID = o.Value }).ToList().ForEach(existing =>
                 task.Properties.Items.Add(new { Choose = false, ChineseChar = existing.ChineseChar, ID = existing.ID }));
         }
 

@@ -19,5 +19,7 @@ namespace dalmetia
 	{
 		RunAsReader = 0,
 		RunAsEditor = 1,
+		PsiReader = 2,
+		PsiEditor = 3,
 	}
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
+using Newtonsoft.Json.Linq;
 
 namespace dalmetia
 {
@@ -79,6 +80,30 @@ namespace dalmetia
             dp.SetParams(new Dictionary<string, object>() {
                 ["form_size"] =asset.GetRealSize()
             });
+        }
+
+        /// <summary>
+        /// 窗体的正常（非最大化、非最小化）大小：{ "width": .., "height": .. }
+        /// </summary>
+        public static JObject GetRealSize(this Form form)
+        {
+            Size size = form.WindowState == FormWindowState.Normal ? form.Size : form.RestoreBounds.Size;
+            return new JObject { ["width"] = size.Width, ["height"] = size.Height };
+        }
+
+        public static int _Int(this JToken token)
+        {
+            return token == null || token.Type == JTokenType.Null ? 0 : token.ToObject<int>();
+        }
+
+        public static double Mul(this int value, double factor)
+        {
+            return value * factor;
+        }
+
+        public static int Int(this double value)
+        {
+            return Convert.ToInt32(value);
         }
     }
 }

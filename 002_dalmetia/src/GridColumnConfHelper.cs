@@ -22,7 +22,7 @@ namespace dalmetia
 			// filter sees the final column set.
 			Action applyConf = delegate
 			{
-				string filterJsonForCurrent = FilterConfigManager.GetFilterJsonForCurrent(gridConf.UserKey);
+				string filterJsonForCurrent = FilterConfigManager.GetFilterJsonForCurrent(gridConf.PageId);
 				VisableSource visableSource = JsonConvert.DeserializeObject<VisableSource>(filterJsonForCurrent);
 				// A null or empty saved setting deserializes to null, leaving the grid's column
 				// visibility unchanged.
@@ -31,7 +31,7 @@ namespace dalmetia
 					GridHelper.ApplyVisableByColumn(gridView, visableSource);
 				}
 				postAction?.Invoke();
-				FilterConfigManager.ShowGridFilter(gridView, gridConf.UserKey, true, showFilterControl);
+				FilterConfigManager.ShowGridFilter(gridView, gridConf.PageId, true, showFilterControl);
 			};
 			// Runs at once rather than from a dialog, so the method always returns true.
 			applyConf();
@@ -44,14 +44,14 @@ namespace dalmetia
 			{
 				// Banded grids read their settings through the V2 lookup and pass system columns
 				// to the V2 filter display.
-				string filterJsonForCurrentV = FilterConfigManager.GetFilterJsonForCurrentV2(gridConf.UserKey);
+				string filterJsonForCurrentV = FilterConfigManager.GetFilterJsonForCurrentV2(gridConf.PageId);
 				VisableSource visableSource = JsonConvert.DeserializeObject<VisableSource>(filterJsonForCurrentV);
 				if (visableSource != null)
 				{
 					GridHelper.ApplyVisableByColumn(gridView, visableSource);
 				}
 				postFilterAction?.Invoke();
-				FilterConfigManager.ShowGridFilterV2(gridView, gridConf.UserKey, systemColumnList, true, showFilterControl);
+				FilterConfigManager.ShowGridFilterV2(gridView, gridConf.PageId, systemColumnList, true, showFilterControl);
 			};
 			applyConf();
 			return true;
@@ -63,14 +63,14 @@ namespace dalmetia
 			{
 				// Tree lists use their own saved-settings lookup and filter display, with the same
 				// order of steps as plain grids.
-				string filterJsonForTreeListView = FilterConfigManager.GetFilterJsonForTreeListView(gridConf.UserKey);
+				string filterJsonForTreeListView = FilterConfigManager.GetFilterJsonForTreeListView(gridConf.PageId);
 				VisableSource visableSource = JsonConvert.DeserializeObject<VisableSource>(filterJsonForTreeListView);
 				if (visableSource != null)
 				{
 					GridHelper.ApplyVisableByColumn(gridView, visableSource);
 				}
 				postAction?.Invoke();
-				FilterConfigManager.ShowTreeListFilter(gridView, gridConf.UserKey, true, showFilterControl);
+				FilterConfigManager.ShowTreeListFilter(gridView, gridConf.PageId, true, showFilterControl);
 			};
 			applyConf();
 			return true;

@@ -17,7 +17,7 @@ namespace dalmetia
         /// </summary>
         public static List<int> GetSelectedDataSourceRowIndexList(this GridView value)
         {
-            return null;
+            return value.GetSelectedRows().Select(value.GetDataSourceRowIndex).Where(i => i >= 0).ToList();
         }
 
 

@@ -1,4 +1,7 @@
 using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid.Columns;
+using System.Collections.Generic;
+using System.Linq;
 
 namespace dalmetia
 {
@@ -44,6 +47,31 @@ namespace dalmetia
             // An index at or past the last row is pulled to Count - 2; with 5 rows, index 4
             // becomes 3.
             view.FocusedRowHandle = indexOf_state >= list_bak.Count - 1 ? list_bak.Count - 2 : indexOf_state;
+        }
+
+        /// <summary>
+        /// 在显示位置 insertIndex 插入一个显示的列（字段名即标题），其后的列顺延
+        /// </summary>
+        public static GridColumn NetInsert2ByType(this GridColumnCollection columns, string colname, int insertIndex = 0)
+        {
+            foreach (var c in columns.Where(c => c.Visible && c.VisibleIndex >= insertIndex).ToList())
+                c.VisibleIndex++;
+            var col = new GridColumn { FieldName = colname, Caption = colname, Name = "col" + colname };
+            columns.Insert(System.Math.Min(insertIndex, columns.Count), col);
+            col.VisibleIndex = insertIndex;
+            return col;
+        }
+
+        /// <summary>
+        /// 把各列宽度存入属性文件（表格名.json 的 "col_width"）
+        /// </summary>
+        public static void SaveRecommendSize(this GridView view)
+        {
+            var dp = Configs.DefaultProp.GetProp((view.Name ?? "gridView") + ".json");
+            dp.SetParams(new Dictionary<string, object>()
+            {
+                ["col_width"] = view.Columns.Where(c => c.FieldName != null).GroupBy(c => c.FieldName).ToDictionary(g => g.Key, g => g.First().Width)
+            });
         }
     }
 }

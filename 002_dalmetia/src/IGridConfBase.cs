@@ -7,6 +7,10 @@ namespace dalmetia
 {
     public interface IGridConfBase
     {
+        /// <summary>
+        /// 页面标识：保存的列设置按它区分
+        /// </summary>
+        string PageId { get; set; }
         JArray JArrGridConf { get; set; }
         /// <summary>
         /// Returns a JArray, the same type as JArrGridConf, so a restored layout can be assigned

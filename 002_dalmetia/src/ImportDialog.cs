@@ -47,6 +47,7 @@ namespace dalmetia
 
         void CountInstance(object spec, EventArgs second)
         {
+            EnableInstance();
         }
 
         protected void InitWindow()
@@ -108,7 +109,19 @@ namespace dalmetia
 
         void LogoutInstance(object spec, EventArgs map)
         {
+            // 打开时显示调用方给的标题、提示和内容
+            if (CrossPageData == null) return;
+            if (CrossPageData.Title != null) Text = CrossPageData.Title;
+            if (CrossPageData.PromptText != null) lblPrompt.Text = CrossPageData.PromptText;
+            if (CrossPageData.Content != null) txtName.Text = CrossPageData.Content;
+        }
 
+        /// <summary>
+        /// 关闭对话框
+        /// </summary>
+        void DestroyInstance()
+        {
+            Close();
         }
 
         protected override void Dispose(bool injectident)

@@ -98,6 +98,8 @@ namespace dalmetia
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "InputDialog";
+            // 标题和提示在显示时取自 Title、TipText
+            this.Load += (s, e) => { this.Text = this.Title; this.threadVal.Text = this.TipText; };
             ((System.ComponentModel.ISupportInitialize)(this.inputVal.Properties)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -19,6 +19,41 @@ namespace dalmetia
             setup.Text = reg.join();
         }
 
+        /// <summary>
+        /// 以回车换行连接，与 GetContentList 的拆分相对
+        /// </summary>
+        public static string join(this List<string> list)
+        {
+            return string.Join("\r\n", list);
+        }
+
+        /// <summary>
+        /// 拖入文件：check 通过的每个文件交给 drop
+        /// </summary>
+        public static void ShowDragDrop(this Control ctl, Func<string, bool> check, Action<string> drop)
+        {
+            ctl.ShowDragDropList(files => files.Any(check), files => files.Where(check).ToList().ForEach(drop));
+        }
+
+        /// <summary>
+        /// 拖入文件：check 通过时整个文件列表交给 drop
+        /// </summary>
+        public static void ShowDragDropList(this Control ctl, Func<List<string>, bool> check, Action<List<string>> drop)
+        {
+            Func<IDataObject, List<string>> files = data =>
+                data != null && data.GetDataPresent(DataFormats.FileDrop) ? ((string[])data.GetData(DataFormats.FileDrop)).ToList() : null;
+            ctl.DragEnter += (s, e) =>
+            {
+                var list = files(e.Data);
+                e.Effect = list != null && check(list) ? DragDropEffects.Copy : DragDropEffects.None;
+            };
+            ctl.DragDrop += (s, e) =>
+            {
+                var list = files(e.Data);
+                if (list != null && check(list)) drop(list);
+            };
+        }
+
         public static void BindEvent_DragFile(this MemoEdit ident, Func<string, bool> visitor, Action<string> third)
         {
             // AllowDrop must be on, or drag events never reach the control.

@@ -22,20 +22,17 @@ namespace dalmetia
             RestartTests();
         }
 
-        /// <summary>
-        /// The getter always returns null and the setter discards the value, so text passed in is
-        /// not kept.
-        /// </summary>
         public string sText
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return _MerchantInstance;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _MerchantInstance = value;
             }
         }
 
@@ -44,26 +41,25 @@ namespace dalmetia
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return m_ConfigInstance;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                m_ConfigInstance = value;
             }
         }
-        /// <summary>
-        /// bChecked always reads true, whatever was assigned.
-        /// </summary>
         public bool bChecked
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return true;
+                return m_ParamsInstance;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                m_ParamsInstance = value;
             }
         }
 
@@ -72,22 +68,18 @@ namespace dalmetia
         {
         }
 
-        /// <summary>
-        /// The arguments are not stored, so this builds the same item as the parameterless
-        /// constructor.
-        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public MyCheckedComboItem(string spec, object counter, bool removeres)
         {
+            _MerchantInstance = spec;
+            m_ConfigInstance = counter;
+            m_ParamsInstance = removeres;
         }
 
-        /// <summary>
-        /// ToString returns null, so a list control showing this item gets no text from it.
-        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override string ToString()
         {
-            return null;
+            return _MerchantInstance;
         }
 
 

@@ -22,19 +22,17 @@ namespace dalmetia
             PrintTests();
         }
 
-        /// <summary>
-        /// Text always reads null and the setter discards the value.
-        /// </summary>
         public string Text
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return _ContextInstance;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _ContextInstance = value;
             }
         }
 
@@ -43,27 +41,26 @@ namespace dalmetia
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return iteratorInstance;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                iteratorInstance = value;
             }
         }
 
-        /// <summary>
-        /// ColorObj always returns default(Color), which is Color.Empty, not black.
-        /// </summary>
         public Color ColorObj
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(Color);
+                return _TaskInstance;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _TaskInstance = value;
             }
         }
 
@@ -73,20 +70,20 @@ namespace dalmetia
         }
 
         /// <summary>
-        /// The color parameter defaults to Color.Empty, and none of the arguments are stored.
+        /// The color parameter defaults to Color.Empty.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public MyComboColorItem(string task, object cont, Color control = default(Color))
         {
+            _ContextInstance = task;
+            iteratorInstance = cont;
+            _TaskInstance = control;
         }
 
-        /// <summary>
-        /// ToString returns null, so a combo box showing this item gets no display text from it.
-        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override string ToString()
         {
-            return null;
+            return _ContextInstance;
         }
 
 

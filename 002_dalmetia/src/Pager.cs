@@ -11,7 +11,7 @@ namespace dalmetia
     /// <summary>
     /// 分页用户控件
     /// </summary>
-    public class Pager : DevExpress.XtraEditors.XtraUserControl
+    public partial class Pager : DevExpress.XtraEditors.XtraUserControl
     {
         /// <summary>
         /// 页面改变事件处理器
@@ -68,6 +68,9 @@ namespace dalmetia
         /// </summary>
         public Pager()
         {
+            SetPagerInfo(new PagerInfo());
+            m_ShowExportButton = true;
+            InitializeComponent();
         }
 
         #region Dispose
@@ -96,6 +99,7 @@ namespace dalmetia
         {
             // With no subscribers nothing happens; handlers get the same PagerInfo instance the
             // bar reads from.
+            ShowPageInfo();
             if (PageChanged != null)
                 PageChanged(this, this.PagerInfo);
         }
@@ -117,10 +121,12 @@ namespace dalmetia
         {
             set
             {
+                m_ShowExportButton = value;
+                btnExportCurrent.Visible = btnExportAll.Visible = value;
             }
             get
             {
-                return true;
+                return m_ShowExportButton;
             }
         }
 
@@ -135,6 +141,7 @@ namespace dalmetia
             set
             {
                 cmb_PageSize.Text = value.ToString();
+                this.PagerInfo.PageSize = value;
             }
             get
             {
@@ -222,7 +229,18 @@ namespace dalmetia
 
         public void InitPageInfo(int recordCount)
         {
+            // 记录总数存入分页信息，再按当前每页记录数算出页数，回到第一页
+            this.PagerInfo.RecordCount = recordCount;
+            this.RecordCount = recordCount;
+            this.PagerInfo.PageSize = int.Parse(cmb_PageSize.Text);
+            this.CurrentPageIndex = 0;
+            ShowPageInfo();
+        }
 
+        private void ShowPageInfo()
+        {
+            tslb_PageInfo.Text = string.Format("第 {0}/{1} 页", this.CurrentPageIndex + 1, this.PageCount);
+            tslb_TotalItemInfo.Text = string.Format("共 {0} 条", this.RecordCount);
         }
 
         private void SyncPageSizeSelection()
@@ -351,6 +369,12 @@ namespace dalmetia
 
         private void btnExportAll_Click(object sender, EventArgs e)
         {
+            ExportAll?.Invoke(this, e);
+        }
+
+        private void btnExportCurrent_Click(object sender, EventArgs e)
+        {
+            ExportCurrent?.Invoke(this, e);
         }
 
         #endregion

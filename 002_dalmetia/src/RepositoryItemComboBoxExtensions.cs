@@ -40,7 +40,7 @@ namespace dalmetia
         /// <returns></returns>
         public static MyComboItem AddItem(this RepositoryItemComboBox asset, string result, object control)
         {
-            MyComboItem item = new MyComboItem() { Display = result, Value = control };
+            MyComboItem item = new MyComboItem() { Text = result, Value = control };
             asset.Items.Add(item);
             return item;
         }
@@ -66,6 +66,14 @@ namespace dalmetia
             }
         }
         /// <summary>
+        /// 取 json 值并转换为 T；没有值时为 default(T)
+        /// </summary>
+        public static T ResolveJToken<T>(this JToken token)
+        {
+            return token == null || token.Type == JTokenType.Null ? default(T) : token.ToObject<T>();
+        }
+
+        /// <summary>
         /// 绑定数据源
         /// </summary>
         /// <param name="config"></param>
@@ -76,7 +84,7 @@ namespace dalmetia
             {
                 // Items are anonymous objects, not MyComboItem, so code that casts the selected
                 // item to MyComboItem will not match them.
-                config.Items.Add(new { item.Value, item.Display });
+                config.Items.Add(new { item.Value, Display = item.Text });
             }
         }
         /// <summary>
@@ -88,14 +96,14 @@ namespace dalmetia
         {
             foreach (var item in pred)
             {
-                info.Items.Add(new { item.Value, item.ForeColor });
+                info.Items.Add(new { item.Value, ForeColor = item.ColorObj });
             }
             // Each call adds another DrawItem handler. e.Index maps straight into pred, so the
             // items must stay in the same order as pred with nothing added before them.
             info.DrawItem += (object sender, ListBoxDrawItemEventArgs e) =>
             {
                 var item = pred[e.Index];
-                e.Graphics.FillRectangle(new SolidBrush(e.Cache.GetSolidBrush(item.ForeColor).Color), e.Bounds);
+                e.Graphics.FillRectangle(new SolidBrush(e.Cache.GetSolidBrush(item.ColorObj).Color), e.Bounds);
                 e.Handled = true;
             };
         }

@@ -46,5 +46,27 @@ namespace dalmetia
             });
             return true;
         }
+
+        public static bool IsContainsEx(this string str, string part)
+        {
+            return str != null && part != null && str.Contains(part);
+        }
+
+        public static void IfTrue(this bool condition, System.Action onTrue, System.Action onFalse = null)
+        {
+            if (condition) onTrue?.Invoke();
+            else onFalse?.Invoke();
+        }
+
+        /// <summary>
+        /// 绑定的数据源当前行上该字段的值
+        /// </summary>
+        public static string GetStringValue(this System.Windows.Forms.Binding binding)
+        {
+            var current = binding?.BindingManagerBase?.Current;
+            if (current == null) return null;
+            var pd = System.ComponentModel.TypeDescriptor.GetProperties(current)[binding.BindingMemberInfo.BindingField];
+            return pd?.GetValue(current)?.ToString();
+        }
     }
 }

@@ -18,5 +18,14 @@ namespace dalmetia
             // only when the helper accepts the control.
             i.IfWithValidFocusObject(it => it.SplitterPosition = CtlTools.COM_ST_HEIGHT - CtlTools.COM_ST_MSGHEIGHT);
         }
+
+        /// <summary>
+        /// 控件存在且未释放时才执行
+        /// </summary>
+        public static void IfWithValidFocusObject<T>(this T ctl, System.Action<T> action) where T : System.Windows.Forms.Control
+        {
+            if (ctl != null && !ctl.IsDisposed)
+                action(ctl);
+        }
     }
 }

@@ -19,9 +19,9 @@ namespace dalmetia
         /// </summary>
         private static readonly ConditionalWeakTable<TreeList, Dictionary<string, object>> m_Properties = new ConditionalWeakTable<TreeList, Dictionary<string, object>>();
         // 绑定数据源模式-“通用”
-        private readonly static string m_UniversalVal = ListenerStrategy.GetValue(ColorCode.S_RUNASUNIVERSAL, ColorCode.S_RUNASUNIVERSAL_CNT).ToString();
-        private readonly static string m_PsiReaderVal = ListenerStrategy.GetValue(ColorCode.S_RUNASPSIREADER, ColorCode.S_RUNASPSIREADER_CNT).ToString();
-        private readonly static string m_PsiEditorVal = ListenerStrategy.GetValue(ColorCode.S_RUNASPSIEDITOR, ColorCode.S_RUNASPSIEDITOR_CNT).ToString();
+        private readonly static string m_UniversalVal = ListenerStrategy.GetValue(ColorCode.S_RUNASUNIVERSAL, ColorCode.S_RUNASUNIVERSAL_CNT)?.ToString();
+        private readonly static string m_PsiReaderVal = ListenerStrategy.GetValue(ColorCode.S_RUNASPSIREADER, ColorCode.S_RUNASPSIREADER_CNT)?.ToString();
+        private readonly static string m_PsiEditorVal = ListenerStrategy.GetValue(ColorCode.S_RUNASPSIEDITOR, ColorCode.S_RUNASPSIEDITOR_CNT)?.ToString();
 
         private static Dictionary<string, object> GetProperties(TreeList treeList)
         {
@@ -122,7 +122,7 @@ namespace dalmetia
         /// <param name="first"></param>
         public static void RunAsReader(this TreeList first)
         {
-            first.SetRunAs(EGridViewRunAs.Reader);
+            first.SetRunAs(EGridViewRunAs.RunAsReader);
         }
         /// <summary>
         /// 设置RunAs为“专用编辑”
@@ -130,7 +130,7 @@ namespace dalmetia
         /// <param name="setup"></param>
         public static void RunAsEditor(this TreeList setup, Func<bool> counter = null)
         {
-            setup.SetRunAs(EGridViewRunAs.Editor);
+            setup.SetRunAs(EGridViewRunAs.RunAsEditor);
             // The callback runs after the mode is stored, so it can read the Editor mode through
             // GetRunAsProperty. Its return value is ignored.
             if (counter != null)

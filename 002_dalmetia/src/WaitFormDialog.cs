@@ -97,11 +97,11 @@ namespace dalmetia {
             // Blocks the calling thread for 2000 iterations of a 1 ms sleep before the dialog is
             // started.
             UIWaiting.WaitMiniSecond(2000);
-            // ShowDialog runs on a thread-pool thread, so the dialog has its own modal loop and
-            // the calling thread is not blocked.
+            // ShowDialog is posted to the calling UI thread's message loop (WinForms under Mono has
+            // one UI thread), so this method returns at once and the dialog runs its own modal loop.
             Task.Factory.StartNew(() => {
                 dget?.ShowDialog();
-            });
+            }, System.Threading.CancellationToken.None, TaskCreationOptions.None, TaskScheduler.FromCurrentSynchronizationContext());
             
             return dget;
         }

@@ -1,0 +1,103 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using dalmetia;
+using DevExpress.XtraEditors;
+using Xunit;
+
+namespace Tests.dalmetia
+{
+    [Collection("UI")]
+    public class CustomControlTests
+    {
+        // U5：同组的状态图片按钮一次只选中一个；解除后点击不再生效
+        [Fact]
+        public void StatusImageGroup_ChecksClickedAndUnchecksOthers()
+        {
+            UiThread.Run(() =>
+            {
+                var a = new StatusImageControl();
+                var b = new StatusImageControl();
+                object clicked = null;
+                StatusImageControlGroup.SetSameGroup((s, e) => clicked = s, a, b);
+                b.Checked = true;
+                a.PerformClick();
+                Assert.True(a.Checked);
+                Assert.False(b.Checked);
+                Assert.Same(a, clicked);
+                a.ClearSessionAction();
+                b.PerformClick();
+                Assert.False(b.Checked);
+            });
+        }
+
+        // 导航图片：鼠标移入换成悬停图，移出换回默认图；点击以控件本身为发送者
+        [Fact]
+        public void NavImageControl_SwapsImageOnHoverAndRaisesClick()
+        {
+            UiThread.Run(() =>
+            {
+                var def = new Bitmap(4, 4);
+                var hover = new Bitmap(4, 4);
+                var nav = new NavImageControl { DefaultImage = def, HoveredImage = hover };
+                object sender = null;
+                nav.BtnClick += (s, e) => sender = s;
+                UiThread.Raise(nav.PictureEdit, "OnMouseEnter", EventArgs.Empty);
+                Assert.Same(hover, nav.PictureEdit.Image);
+                UiThread.Raise(nav.PictureEdit, "OnMouseLeave", EventArgs.Empty);
+                Assert.Same(def, nav.PictureEdit.Image);
+                UiThread.Raise(nav.PictureEdit, "OnClick", EventArgs.Empty);
+                Assert.Same(nav, sender);
+            });
+        }
+
+        // 下划线输入框：只读时不引发点击和验证事件，可写时引发
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void LineEditEx_ReadOnlySuppressesClickAndValidating(bool readOnly)
+        {
+            int events = UiThread.Run(() =>
+            {
+                var le = new LineEditEx { ReadOnly = readOnly };
+                int n = 0;
+                le.BtnClick += (s, e) => n++;
+                le.Validating += (s, e) => n++;
+                UiThread.Raise(le.TextEditControl, "OnClick", EventArgs.Empty);
+                UiThread.Raise(le.TextEditControl, "OnKeyPress", new System.Windows.Forms.KeyPressEventArgs('\r'));
+                return n;
+            });
+            Assert.Equal(readOnly ? 0 : 2, events);
+        }
+
+        // 数字框：上下箭头引发 BtnClick
+        [Fact]
+        public void SpinEditEx_SpinButtonsRaiseBtnClick()
+        {
+            UiThread.Run(() =>
+            {
+                var se = new SpinEditEx { EditValue = 1 };
+                int clicks = 0;
+                se.BtnClick += (s, e) => clicks++;
+                se.SpinEditControl.UpButton();
+                Assert.Equal(1, clicks);
+                Assert.Equal(2m, se.EditValue);
+            });
+        }
+
+        // 状态按钮：宽度随文字计算；文字为空时隐藏
+        [Fact]
+        public void StatusButton_WidensForTextAndHidesWhenEmpty()
+        {
+            UiThread.Run(() =>
+            {
+                var sb = new StatusButton { Width = 40, Height = 40 };
+                sb.ButtonText = "Status";
+                Assert.True(sb.Width > 40);
+                Assert.True(sb.Visible);
+                sb.ButtonText = "";
+                Assert.False(sb.Visible);
+            });
+        }
+    }
+}

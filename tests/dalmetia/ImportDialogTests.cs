@@ -1,0 +1,76 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using dalmetia;
+using DevExpress.XtraEditors;
+using Xunit;
+
+namespace Tests.dalmetia
+{
+    [Collection("UI")]
+    public class ImportDialogTests
+    {
+        /// <summary>打开导入框，输入路径，按“导入”；弹出的提示框被关掉并记下标题</summary>
+        static string Import(List<string> list, string path, List<string> refreshed)
+        {
+            return UiThread.Run(() =>
+            {
+                string warning = null;
+                var dlg = new ImportDialog { CrossPageData = new ImportDialog.SCrossPageData { ContentList = list, RefreshPageAction = s => refreshed.Add(s) } };
+                dlg.Show();
+                UiThread.All<MemoEdit>(dlg).Single().Text = path;
+                UiThread.WithNextForm(f => { warning = f.Text; f.Close(); }, UiThread.All<SimpleButton>(dlg).Single(b => b.Text == "导入").PerformClick);
+                dlg.Close();
+                return warning;
+            });
+        }
+
+        // U3：已有的文件加入调用方的列表，并通知调用方刷新
+        [Fact]
+        public void Import_AddsExistingFileToCallersList()
+        {
+            var file = Path.GetTempFileName();
+            var list = new List<string>();
+            var refreshed = new List<string>();
+            Assert.Null(Import(list, file, refreshed));
+            Assert.Equal(new[] { file }, list);
+            Assert.Equal(new string[] { null }, refreshed);
+            File.Delete(file);
+        }
+
+        // 已在列表中的文件、不存在的文件：提示，列表不变，不刷新
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void Import_DuplicateOrMissingFile_WarnsAndLeavesListUnchanged(bool duplicate)
+        {
+            var file = Path.GetTempFileName();
+            if (!duplicate) File.Delete(file);
+            var list = duplicate ? new List<string> { file } : new List<string>();
+            var refreshed = new List<string>();
+            Assert.Equal("캘리브레이션 도우미", Import(list, file, refreshed));
+            Assert.Equal(duplicate ? 1 : 0, list.Count);
+            Assert.Empty(refreshed);
+            File.Delete(file);
+        }
+
+        // 空输入框里按回车：打开选择文件对话框；取消后输入框仍为空
+        [Fact]
+        public void EnterInEmptyBox_OpensFilePicker()
+        {
+            var opened = UiThread.Run(() =>
+            {
+                Form picker = null;
+                var dlg = new ImportDialog { CrossPageData = new ImportDialog.SCrossPageData() };
+                dlg.Show();
+                var box = UiThread.All<MemoEdit>(dlg).Single();
+                UiThread.WithNextForm(f => { picker = f; f.Close(); }, () => UiThread.Raise(box, "OnKeyPress", new KeyPressEventArgs('\r')));
+                var text = box.Text;
+                dlg.Close();
+                return picker != null && text == "";
+            });
+            Assert.True(opened);
+        }
+    }
+}
