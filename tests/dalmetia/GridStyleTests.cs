@@ -59,6 +59,29 @@ namespace Tests.dalmetia
             });
         }
 
+        // 蓝白样式：两行一组交替底色；满足条件的行换字色；只读列为灰白底
+        [Fact]
+        public void BlueWhiteStyle_BandsPairsAndMarksReadOnlyColumns()
+        {
+            UiThread.Run(() =>
+            {
+                var gv = NewGrid(out var form);
+                gv.Columns["count"].OptionsColumn.ReadOnly = true;
+                gv.UseBlueWhiteStyle(() => true);
+                var back = new Dictionary<string, Color>();
+                var fore = new Dictionary<string, Color>();
+                gv.RowCellStyle += (s, e) => { back[e.RowHandle + e.Column.FieldName] = e.Appearance.BackColor; fore[e.RowHandle + e.Column.FieldName] = e.Appearance.ForeColor; };
+                var dgv = Dgv(gv);
+                dgv.DrawToBitmap(new Bitmap(dgv.Width, dgv.Height), new Rectangle(Point.Empty, dgv.Size));
+                form.Close();
+
+                Assert.Equal(Color.FromArgb(240, 240, 247).ToArgb(), back["1name"].ToArgb());
+                Assert.Equal(gv.PaintAppearance.FocusedRow.BackColor.ToArgb(), back["2name"].ToArgb());
+                Assert.Equal(Color.FromArgb(255, 226, 191).ToArgb(), fore["1name"].ToArgb());
+                Assert.Equal(Color.GhostWhite.ToArgb(), back["1count"].ToArgb());
+            });
+        }
+
         // 尾脚统计：按统计项 Tag 的类型加上中文前缀
         [Theory]
         [InlineData(SummaryItemType.Sum, ESummaryType.SUM, "合计:6")]
