@@ -1,0 +1,52 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using DataCollect.Helper;
+using DataCollect.Models;
+
+namespace Tests.app
+{
+    /// <summary>
+    /// 程序测试的环境：配置、账号、Cookie、数据库等文件都放进一个临时目录
+    /// </summary>
+    public static class AppTestEnv
+    {
+        public static readonly string Dir = Path.Combine(Path.GetTempPath(), "apptests-" + Guid.NewGuid().ToString("N"));
+
+        static AppTestEnv()
+        {
+            Directory.CreateDirectory(Dir);
+            File.Copy(Path.Combine(SystemHelper.AppPath, "settings.json"), Path.Combine(Dir, "settings.json"));
+            AppConfigModel.SettingsFile = Path.Combine(Dir, "settings.json");
+            AccountModel.AccountFile = Path.Combine(Dir, "accounts.json");
+            BaiduCookieModel.CookieFile = Path.Combine(Dir, "cookies.json");
+            BaiduIndexApp.Tools.LocalUserConfHandler.ConfFile = Path.Combine(Dir, "userconf.json");
+            global::alvonor.SQLiteHelper.DbFilePath = Path.Combine(Dir, "data.db");
+            ConstDef.m_Settings = new AppConfigModel();
+        }
+
+        /// <summary>
+        /// 确保环境已建立
+        /// </summary>
+        public static void Init()
+        {
+        }
+
+        /// <summary>
+        /// 私有字段
+        /// </summary>
+        public static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        /// <summary>
+        /// 调用私有方法
+        /// </summary>
+        public static object Call(object owner, string name, params object[] args)
+        {
+            return owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(owner, args);
+        }
+    }
+}

@@ -1,0 +1,105 @@
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using app;
+using DevExpress.XtraTab;
+using Tests.dalmetia;
+using Xunit;
+
+namespace Tests.app
+{
+    [Collection("UI")]
+    public class StartTests
+    {
+        static FrmMain Open()
+        {
+            AppTestEnv.Init();
+            return UiThread.Run(() =>
+            {
+                var main = new FrmMain();
+                main.Show();
+                Application.DoEvents();
+                return main;
+            });
+        }
+
+        static SubFormRunLog RunLog(FrmMain main)
+        {
+            var page = AppTestEnv.Field<XtraTabPage>(main, "tabPageRunLog");
+            return page.Controls.OfType<SubFormRunLog>().SingleOrDefault();
+        }
+
+        // A1：主窗体打开时显示运行日志页，页中是运行日志子窗体和启动行
+        [Fact]
+        public void Start_ShowsRunLogPageWithStartLine()
+        {
+            FrmMain main = Open();
+            try
+            {
+                UiThread.Run(() =>
+                {
+                    var tabs = AppTestEnv.Field<XtraTabControl>(main, "tabPageBox");
+                    Assert.Same(AppTestEnv.Field<XtraTabPage>(main, "tabPageRunLog"), tabs.SelectedTabPage);
+                    Assert.Same(main, FrmMain.GetRef());
+                    Assert.Contains("已启动", RunLog(main).LogText);
+                });
+            }
+            finally
+            {
+                UiThread.Run(() => main.Close());
+            }
+        }
+
+        // A1：切换页签时各子窗体放进自己的页
+        [Fact]
+        public void SwitchingTabs_PutsEachSubFormIntoItsPage()
+        {
+            FrmMain main = Open();
+            try
+            {
+                UiThread.Run(() =>
+                {
+                    var tabs = AppTestEnv.Field<XtraTabControl>(main, "tabPageBox");
+                    tabs.SelectedTabPage = AppTestEnv.Field<XtraTabPage>(main, "tabPageLicense");
+                    Application.DoEvents();
+                    Assert.IsType<SubFormLicense>(tabs.SelectedTabPage.Controls[0]);
+                    tabs.SelectedTabPageIndex = 2;
+                    Application.DoEvents();
+                    Assert.IsType<SubFormBaiduIndex>(tabs.SelectedTabPage.Controls[0]);
+                });
+            }
+            finally
+            {
+                UiThread.Run(() => main.Close());
+            }
+        }
+
+        // A2：LogHelper 的日志经自定义消息到运行日志页，带颜色；从后台线程写也到达
+        [Fact]
+        public void LogHelper_LinesReachRunLogInTheirColour()
+        {
+            FrmMain main = Open();
+            try
+            {
+                LogHelper.AddLog("后台线程的日志", Color.Red);
+                UiThread.Run(() =>
+                {
+                    LogHelper.AddLog("默认颜色的日志");
+                    main.AddStatusLog("按颜色名的日志", "BLUE");
+                    Application.DoEvents();
+                    var box = UiThread.All<RichTextBox>(RunLog(main)).Single();
+                    Assert.Contains("后台线程的日志", box.Text);
+                    Assert.Contains("默认颜色的日志", box.Text);
+                    box.Select(box.Text.IndexOf("后台线程的日志"), 2);
+                    Assert.Equal(Color.Red.ToArgb(), box.SelectionColor.ToArgb());
+                    box.Select(box.Text.IndexOf("按颜色名的日志"), 2);
+                    Assert.Equal(Color.Blue.ToArgb(), box.SelectionColor.ToArgb());
+                });
+            }
+            finally
+            {
+                UiThread.Run(() => main.Close());
+            }
+        }
+    }
+}
