@@ -23,6 +23,16 @@ namespace Tests.app
             });
         }
 
+        static void Close(FrmMain main)
+        {
+            UiThread.Run(() =>
+            {
+                main.Close();
+                Application.DoEvents();
+            });
+            Assert.Null(UiThread.Run(() => Form.ActiveForm));
+        }
+
         static SubFormRunLog RunLog(FrmMain main)
         {
             var page = AppTestEnv.Field<XtraTabPage>(main, "tabPageRunLog");
@@ -46,7 +56,7 @@ namespace Tests.app
             }
             finally
             {
-                UiThread.Run(() => main.Close());
+                Close(main);
             }
         }
 
@@ -70,7 +80,7 @@ namespace Tests.app
             }
             finally
             {
-                UiThread.Run(() => main.Close());
+                Close(main);
             }
         }
 
@@ -98,7 +108,7 @@ namespace Tests.app
             }
             finally
             {
-                UiThread.Run(() => main.Close());
+                Close(main);
             }
         }
     }

@@ -10,12 +10,6 @@ namespace app
     public partial class SubFormBaiduIndex
     {
         #region 浏览器回调
-        /// <summary>
-        /// 读取浏览器当前地址的会话 Cookie
-        /// </summary>
-        private void InvokeMethod(string address, BaiduCookieCCL cookieCCL)
-        {
-        }
 
         /// <summary>
         /// 页面背景色
@@ -48,48 +42,7 @@ namespace app
         #endregion
 
         #region 页面
-        private void ReflectProgressMethod(int step, int total)
-        {
-        }
-
-        private void PushPage()
-        {
-        }
-
-        private void AssetPage()
-        {
-        }
-
-        private void PreparePage()
-        {
-        }
-
-        private void ResolvePage()
-        {
-        }
-
-        private Task RegisterPage(List<string> showFieldList, JObject captionConf, string otherData, string saveFile)
-        {
-            return Task.CompletedTask;
-        }
-
-        private void VisitPage()
-        {
-        }
-
         private void MirrorPage(EIndexType indexType, bool show = true)
-        {
-        }
-
-        private void TaskLoad(string taskType, int batchWordCount, int batchCountAmount)
-        {
-        }
-
-        private void _CollectEventDetail()
-        {
-        }
-
-        private void _IncludeEventDetail()
         {
         }
 
