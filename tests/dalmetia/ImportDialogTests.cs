@@ -65,7 +65,14 @@ namespace Tests.dalmetia
                 var dlg = new ImportDialog { CrossPageData = new ImportDialog.SCrossPageData() };
                 dlg.Show();
                 var box = UiThread.All<MemoEdit>(dlg).Single();
-                UiThread.WithNextForm(f => { picker = f; f.Close(); }, () => UiThread.Raise(box, "OnKeyPress", new KeyPressEventArgs('\r')));
+                // Mono 的文件选择框在后台线程读目录，读完之前关掉会让那个线程出错，所以稍等再关
+                UiThread.WithNextForm(f =>
+                {
+                    picker = f;
+                    var wait = new Timer { Interval = 1500 };
+                    wait.Tick += (s, e) => { wait.Dispose(); f.Close(); };
+                    wait.Start();
+                }, () => UiThread.Raise(box, "OnKeyPress", new KeyPressEventArgs('\r')));
                 var text = box.Text;
                 dlg.Close();
                 return picker != null && text == "";

@@ -4,10 +4,13 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using ixnotia.Util;
 using Newtonsoft.Json.Linq;
+using Tests.dalmetia;
 using Xunit;
 
 namespace Tests.ixnotia
 {
+    // 窗口只在测试共用的界面线程上建立，不与其他界面测试同时运行
+    [Collection("UI")]
     public class WindowTests
     {
         class LogForm : Form
@@ -30,6 +33,8 @@ namespace Tests.ixnotia
         [Fact]
         public void SendsBigParamToWindow()
         {
+            UiThread.Run(() =>
+            {
             using (var form = new LogForm())
             {
                 var p = new BigParam(JObject.Parse("{\"LogMsg\":\"采集完成\",\"LogColor\":\"RED\"}"));
@@ -37,12 +42,15 @@ namespace Tests.ixnotia
                 Assert.Equal(1, form.Count);
                 Assert.Equal("采集完成", form.Got.GetStringValue("LogMsg"));
             }
+            });
         }
 
         // 从后台线程发送时等窗口线程处理完才返回；不带参数的消息读出为 null
         [Fact]
         public void SendsFromWorkerThreadAndWithoutParam()
         {
+            UiThread.Run(() =>
+            {
             using (var form = new LogForm())
             {
                 IntPtr handle = form.Handle;
@@ -56,6 +64,7 @@ namespace Tests.ixnotia
                 Assert.Equal(2, form.Count);
                 Assert.Null(form.Got);
             }
+            });
         }
 
         // X13：屏幕宽度与 1024x768 面积比在 (1, 1.5] 内时，以该宽度命名的文件参与选择
