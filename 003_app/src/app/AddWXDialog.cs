@@ -86,7 +86,9 @@ namespace app
                 // Cancel tells the caller that no valid product was found, so it can stop.
                 DialogResult = DialogResult.Cancel;
                 Close();
+                return;
             }
+            AfterBindData();
 		}
 
 		/// <summary>

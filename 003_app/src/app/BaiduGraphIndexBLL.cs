@@ -16,11 +16,16 @@ namespace app
         public static BaiduGraphIndexBLL Factory { get; } = new BaiduGraphIndexBLL();
 
         /// <summary>
-        /// 写入一条记录，成功返回 true
+        /// 写入一条记录，成功返回 true；本次会话已写入的记录（RecordExistor）跳过，也返回 true
         /// </summary>
         public bool InsertMethod(BaiduGraphIndexModel model)
         {
-            return Insert(model) > 0;
+            if (RecordExistor.GetRef().ExistRecord_需求图谱(model))
+                return true;
+            if (Insert(model) <= 0)
+                return false;
+            RecordExistor.GetRef().ExistRecord_需求图谱(model, register: true);
+            return true;
         }
 
         public DataTable GetRecordDataTable(string filter, int sortType_modified, int sortOrder_modified)

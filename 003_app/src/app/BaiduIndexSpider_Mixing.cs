@@ -21,7 +21,7 @@ namespace app
 {
     public class RedirectIOThd_搜索指数
     {
-        static ConcurrentQueue<BaiduSearchIndexModel> s_dataQueue;        
+        internal static ConcurrentQueue<BaiduSearchIndexModel> s_dataQueue;        
 
         static RedirectIOThd_搜索指数 s_instance;
         public static void PushData(BaiduSearchIndexModel asset)

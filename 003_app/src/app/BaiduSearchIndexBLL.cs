@@ -16,27 +16,51 @@ namespace app
         public BaiduIndexTaskParams m_Model = new BaiduIndexTaskParams();
 
         /// <summary>
-        /// 取下一个待采集任务，没有任务时返回 false
+        /// 当前任务：推送给 RedirectIOThd_搜索指数 待写入的记录
+        /// </summary>
+        List<BaiduSearchIndexModel> m_Task = new List<BaiduSearchIndexModel>();
+
+        /// <summary>
+        /// 取下一个任务（到此为止推送的全部记录），没有记录时返回 false
         /// </summary>
         public bool ChangeStatus()
         {
-            return false;
+            m_Task.Clear();
+            while (RedirectIOThd_搜索指数.s_dataQueue.TryDequeue(out BaiduSearchIndexModel record))
+            {
+                m_Task.Add(record);
+            }
+            return m_Task.Count > 0;
         }
 
         /// <summary>
-        /// 读取任务参数
+        /// 读取任务参数：第 index 条记录的关键词、区域和任务的记录数；没有这条记录时返回 false
         /// </summary>
         public bool QueryIndexParams(int index)
         {
-            return false;
+            if (index >= m_Task.Count)
+                return false;
+            m_Model.PARAM_BT = m_Task[index].sKeyword;
+            m_Model.PARAM_YX = m_Task[index].sArea;
+            m_Model.PARAM_CC = m_Task.Count.ToString();
+            return true;
         }
 
         /// <summary>
-        /// 执行任务，返回处理的记录数
+        /// 执行任务：写入任务的记录，本次会话已写入的（RecordExistor）跳过；返回写入的记录数
         /// </summary>
         public int ProcessTask()
         {
-            return 0;
+            int count = 0;
+            foreach (BaiduSearchIndexModel record in m_Task)
+            {
+                if (RecordExistor.GetRef().ExistRecord_搜索指数(record) || Insert(record) <= 0)
+                    continue;
+                RecordExistor.GetRef().ExistRecord_搜索指数(record, register: true);
+                count++;
+            }
+            m_Task.Clear();
+            return count;
         }
 
         public List<string> GetHasedKeywordList()

@@ -1,15 +1,18 @@
 using System.Threading.Tasks;
+using DataCollect.CCL;
+using Newtonsoft.Json.Linq;
 
 namespace app
 {
     public class EContext
     {
         /// <summary>
-        /// 软件是否有效（授权服务确认）
+        /// 软件是否有效：由授权服务确认（答复 code 为 0）
         /// </summary>
-        public static Task<bool> IsSoftware_Valid(int softId)
+        public static async Task<bool> IsSoftware_Valid(int softId)
         {
-            return Task.FromResult(false);
+            JObject answer = await LotterCCL.AskLicenseServerAsync(new JObject { ["SoftId"] = softId });
+            return (int?)answer["code"] == 0;
         }
     }
 }

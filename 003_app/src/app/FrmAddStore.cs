@@ -209,7 +209,7 @@ namespace app
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Reliability", "CA2000:Dispose objects before losing scope")]
         private void InitEvents()
         {
-            this.simpleButton1.Click += new EventHandler(this.SaveButton_Click);
+            this.simpleButton2.Click += new EventHandler(this.SaveButton_Click);
 
         }
         private SimpleButton simpleButton3;

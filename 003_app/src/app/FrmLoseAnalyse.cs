@@ -80,6 +80,10 @@ namespace app
             // would dereference null.
             await InitDataAsync();
 
+            // 年度页：全部年度记录
+            this._lstServerSvc = _serverSvc.GetKeywordAllList();
+            this.gridControlKeywordYear.DataSource = this._lstServerSvc;
+
             // An empty list after initialisation triggers a second fetch through the keyword
             // service; if that is also empty the handler returns without binding, leaving the grid
             // with no data source.

@@ -97,10 +97,11 @@ namespace app
         /// </summary>
         protected void InitWindow()
         {
-            // The two options use different events: a mouse click on pictureBox1 selects Alipay,
-            // but pictureBox2 only reacts to a key press, so it must have focus.
+            // A mouse click on pictureBox1 selects Alipay and one on pictureBox2 selects WeChat
+            // (a picture box takes no focus, so its key press alone would never come).
             this.pictureBox1.Click += ZfbPay_Click;
             this.pictureBox2.KeyPress += WxPay_KeyPress;
+            this.pictureBox2.Click += (s, e) => WxPay_KeyPress(s, null);
         }
 
         /// <summary>

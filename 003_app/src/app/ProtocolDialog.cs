@@ -63,6 +63,7 @@ namespace app
 		/// <param name="sender"></param>
 		/// <param name="e"></param>
 		private void ProtocolDialog_Load(object sender, EventArgs e) {
+            AfterBindData();
 		}
 
 		/// <summary>

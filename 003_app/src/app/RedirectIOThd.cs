@@ -50,14 +50,14 @@ namespace app
                     #region 插入人群画像_地域分析
                     if (configurationPage.TryDequeue(out BaiduSocialRegionModel item))
                     {
-                        // A record found in the session set is dropped, not requeued; this check
-                        // does not add keys, so duplicates are skipped only once a key has been
-                        // registered elsewhere.
+                        // A record found in the session set is dropped, not requeued; a record is
+                        // registered there once it has been written.
                         if (!RecordExistor.GetRef().ExistRecord_人群画像_地域分析(item))
                         {
                             // An exception from Insert ends this loop for good, and the task's
                             // fault is never observed.
                             remoteRegionIndexer.Insert(item);
+                            RecordExistor.GetRef().ExistRecord_人群画像_地域分析(item, register: true);
                             Log4Neter.Logger("插入人群画像_地域分析完成...");
                         }
                     }
@@ -75,6 +75,7 @@ namespace app
                         if (!RecordExistor.GetRef().ExistRecord_人群画像_年龄分析(asset))
                         {
                             remoteAgeIndexer.Insert(asset);
+                            RecordExistor.GetRef().ExistRecord_人群画像_年龄分析(asset, register: true);
                             Log4Neter.Logger("插入人群画像_年龄分析完成...");
                         }
                     }
@@ -92,6 +93,7 @@ namespace app
                         if (!RecordExistor.GetRef().ExistRecord_人群画像_兴趣爱好(res))
                         {
                             remoteHobbyIndexer.Insert(res);
+                            RecordExistor.GetRef().ExistRecord_人群画像_兴趣爱好(res, register: true);
                             Log4Neter.Logger("插入人群画像_兴趣爱好完成...");
                         }
                     }

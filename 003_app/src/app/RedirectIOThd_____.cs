@@ -22,6 +22,7 @@ namespace app
 
         public static void PushData(BaiduGraphIndexModel instance)
         {
+            m_DataQueue.Enqueue(instance);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -56,6 +56,7 @@ namespace app
 		/// <param name="sender"></param>
 		/// <param name="e"></param>
 		private void UpdateDialog_Load(object sender, EventArgs e) {
+            AfterBindData();
 		}
 
 		/// <summary>

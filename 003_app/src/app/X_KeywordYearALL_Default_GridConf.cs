@@ -47,10 +47,17 @@ namespace app
         }
 
         /// <summary>
-        /// 为表格视图建立列配置
+        /// 为表格视图建立列配置：默认列（关键词、区域、年份、数量）以给定宽度加到视图上
         /// </summary>
         public X_KeywordYearALL_Default_GridConf(GridView view, double width)
         {
+            defaultConf = JArray.Parse("[{dataIndex:'sKeyword',title:'关键词',isShown:'1'},{dataIndex:'sArea',title:'区域',isShown:'1'},{dataIndex:'sYear',title:'年份',isShown:'1'},{dataIndex:'nCount',title:'数量',isShown:'1'}]");
+            JArrGridConf = SetCurrentConf(defaultConf);
+            JObject fields = GetAllFieldJson();
+            foreach (string field in GetShownFieldList())
+            {
+                view.Columns.AddVisible(field, fields[field]["title"].ToString()).Width = (int)width;
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

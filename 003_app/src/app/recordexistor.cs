@@ -55,65 +55,71 @@ namespace app
         static object m_Object = new object();
 
         /// <summary>
+        /// 记录是否已注册；register 为 true 时（写入成功后）把还没有的记录注册进去。
+        /// 几个写库线程同时使用，所以在锁内进行
+        /// </summary>
+        bool Exist(string key, bool register)
+        {
+            lock (m_Object)
+            {
+                if (RecordIdSet.Contains(key))
+                    return true;
+                if (register)
+                    RecordIdSet.Add(key);
+                return false;
+            }
+        }
+
+        /// <summary>
         /// 检查人群画像_地域分析是否已注册为成功
         /// </summary>
         /// <param name="item"></param>
         /// <returns></returns>
-        public bool ExistRecord_人群画像_地域分析(BaiduSocialRegionModel item)
+        public bool ExistRecord_人群画像_地域分析(BaiduSocialRegionModel item, bool register = false)
         {
             // The key includes the date range, so the same word and area in another range counts
             // as a separate record.
             var key = $"region!{item.sKeyword}!{item.sRegionName}!{item.sBeginDate}!{item.sEndDate}";
-            if (RecordIdSet.Contains(key))
-                return true;
-            return false;
+            return Exist(key, register);
         }
         /// <summary>
         /// 检查人群画像_年龄分析是否已注册为成功
         /// </summary>
         /// <returns></returns>
-        public bool ExistRecord_人群画像_年龄分析(BaiduSocialAgeModel asset)
+        public bool ExistRecord_人群画像_年龄分析(BaiduSocialAgeModel asset, bool register = false)
         {
             var key = $"age!{asset.sKeyword}!{asset.sBeginDate}";
-            if (RecordIdSet.Contains(key))
-                return true;
-            return false;
+            return Exist(key, register);
         }
         /// <summary>
         /// 检查人群画像_兴趣爱好是否已注册为成功
         /// </summary>
         /// <returns></returns>
-        public bool ExistRecord_人群画像_兴趣爱好(BaiduSocialHobbyModel res)
+        public bool ExistRecord_人群画像_兴趣爱好(BaiduSocialHobbyModel res, bool register = false)
         {
             // Uses the "age!" prefix too, but carries one segment more than an age key, so the two
             // never match.
             var key = $"age!{res.sKeyword}!{res.sBeginDate}!{res.sEndDate}";
-            if (RecordIdSet.Contains(key))
-                return true;
-            return false;
+            return Exist(key, register);
         }
         /// <summary>
         /// 检查搜索指数是否已注册为成功
         /// </summary>
         /// <param name="value"></param>
         /// <returns></returns>
-        public bool ExistRecord_搜索指数(BaiduSearchIndexModel value)
+        public bool ExistRecord_搜索指数(BaiduSearchIndexModel value, bool register = false)
         {
             var key = $"s!{value.sKeyword}!{value.sArea}!{value.sBeginDate}";
-            if (RecordIdSet.Contains(key))
-                return true;
-            return false;
+            return Exist(key, register);
         }
         /// <summary>
         /// 检查需求图谱是否已注册为成功
         /// </summary>
         /// <returns></returns>
-        public bool ExistRecord_需求图谱(BaiduGraphIndexModel last)
+        public bool ExistRecord_需求图谱(BaiduGraphIndexModel last, bool register = false)
         {
             var key = $"r!{last.sKeyword}!{last.sRelaKW}";
-            if (RecordIdSet.Contains(key))
-                return true;
-            return false;
+            return Exist(key, register);
         }
     }
 }

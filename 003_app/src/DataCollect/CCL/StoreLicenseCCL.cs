@@ -1,11 +1,12 @@
 using System;
 using System.Threading.Tasks;
 using DataCollect.Models;
+using Newtonsoft.Json.Linq;
 
 namespace DataCollect.CCL
 {
     /// <summary>
-    /// 店铺授权的保存
+    /// 店铺授权的保存：交给授权服务，服务不接受时抛出它的答复
     /// </summary>
     public class StoreLicenseCCL
     {
@@ -15,12 +16,23 @@ namespace DataCollect.CCL
 
         public Task Create(StoreLicenseModel license)
         {
-            return Task.CompletedTask;
+            return SaveAsync("Create", license);
         }
 
         public Task Modify(StoreLicenseModel license)
         {
-            return Task.CompletedTask;
+            return SaveAsync("Modify", license);
+        }
+
+        async Task SaveAsync(string action, StoreLicenseModel license)
+        {
+            JObject request = JObject.FromObject(license);
+            request["Action"] = action;
+            JObject answer = await LotterCCL.AskLicenseServerAsync(request);
+            if ((int?)answer["code"] != 0)
+            {
+                throw new Exception((string)answer["msg"]);
+            }
         }
     }
 }
