@@ -27,10 +27,11 @@ namespace Tests.app
         }
 
         /// <summary>
-        /// 确保环境已建立
+        /// 确保环境已建立；库文件路径指回本环境（数据访问的测试会把它换成自己的临时文件）
         /// </summary>
         public static void Init()
         {
+            global::alvonor.SQLiteHelper.DbFilePath = Path.Combine(Dir, "data.db");
         }
 
         /// <summary>

@@ -14,6 +14,7 @@ namespace Tests.app
     /// <summary>
     /// A17：后台写库线程把推送的记录写进各自的表，本次会话已写入的记录跳过
     /// </summary>
+    [Collection("UI")]
     public class WriterTests
     {
         static readonly string Tag = Guid.NewGuid().ToString("N").Substring(0, 8);
