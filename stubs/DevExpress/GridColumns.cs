@@ -94,6 +94,7 @@ namespace DevExpress.XtraGrid.Columns
             set { m_VisibleIndex = value; m_Visible = value >= 0; Changed(); }
         }
         public int Width { get => m_Width; set { m_Width = value; Changed(); } }
+        internal void SetWidth(int width) { m_Width = width; }
         public int MinWidth { get; set; }
         public int MaxWidth { get; set; }
         public int AbsoluteIndex => View?.Columns.IndexOf(this) ?? -1;

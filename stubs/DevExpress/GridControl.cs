@@ -53,7 +53,12 @@ namespace DevExpress.XtraGrid
             Grid.CellMouseClick += (s, e) => { if (e.RowIndex >= 0) (View as GridView)?.RaiseRowClick(new RowClickEventArgs(e, e.RowIndex)); View?.RaiseClick(e); };
             Grid.CellDoubleClick += (s, e) => View?.RaiseDoubleClick(e);
             Grid.DataBindingComplete += (s, e) => m_Footer.Invalidate();
-            Grid.ColumnWidthChanged += (s, e) => m_Footer.Invalidate();
+            Grid.ColumnWidthChanged += (s, e) =>
+            {
+                m_Footer.Invalidate();
+                // A column dragged wider or narrower: the view's column takes the width and the view tells its handlers.
+                if (e.Column.Tag is GridColumn c && c.Width != e.Column.Width) { c.SetWidth(e.Column.Width); View?.RaiseColumnWidthChanged(c); }
+            };
             Grid.Scroll += (s, e) => m_Footer.Invalidate();
             m_Footer.Paint += Footer_Paint;
         }

@@ -88,6 +88,12 @@ namespace DevExpress.XtraGrid.Views.Base
         public object Value { get; }
     }
     public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
+    public class ColumnEventArgs : EventArgs
+    {
+        public ColumnEventArgs(GridColumn column) { Column = column; }
+        public GridColumn Column { get; }
+    }
+    public delegate void ColumnEventHandler(object sender, ColumnEventArgs e);
 
     public abstract class BaseView : Component, ISupportInitialize
     {
@@ -125,6 +131,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public event CellValueChangedEventHandler CellValueChanged;
         public event EventHandler SelectionChanged;
         public event CancelEventHandler ShowingEditor;
+        public event ColumnEventHandler ColumnWidthChanged;
+        internal void RaiseColumnWidthChanged(GridColumn c) { ColumnWidthChanged?.Invoke(this, new ColumnEventArgs(c)); }
         internal void RaiseFocusedRowChanged(int prev, int now) { FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, now)); }
         internal void RaiseCellValueChanged(int row, GridColumn c, object v) { CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(row, c, v)); }
         internal void RaiseSelectionChanged() { SelectionChanged?.Invoke(this, EventArgs.Empty); }

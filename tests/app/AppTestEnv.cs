@@ -23,6 +23,7 @@ namespace Tests.app
             BaiduCookieModel.CookieFile = Path.Combine(Dir, "cookies.json");
             BaiduIndexApp.Tools.LocalUserConfHandler.ConfFile = Path.Combine(Dir, "userconf.json");
             global::alvonor.SQLiteHelper.DbFilePath = Path.Combine(Dir, "data.db");
+            global::app.DbContext.DbFile = Path.Combine(Dir, "default.ldb");
             ConstDef.m_Settings = new AppConfigModel();
         }
 

@@ -29,11 +29,22 @@ namespace app
         }
 
         /// <summary>
-        /// 生成基础列
+        /// 生成基础列：搜索指数模型的每个字段一列（记录自身的字段除外），标题为字段的备注
         /// </summary>
         public void CollectVisitorBaseConf()
         {
             JArrBaseConf = new JArray();
+            foreach (JToken j in BaiduIndex_Default_GridConf<DataCollect.Models.BaiduSearchIndexModel, BaiduSearchIndexBLL>.DefaultConf())
+            {
+                JArrBaseConf.Add(new JObject { ["active"] = true, ["ident"] = j["reference"], ["key"] = j["title"], ["MappingName"] = j["reference"], ["FieldWidth"] = j["width"] });
+            }
+            if (m_PageType != null)
+            {
+                lock (s_Confs)
+                {
+                    s_Confs[m_PageType] = this;
+                }
+            }
         }
     }
 }

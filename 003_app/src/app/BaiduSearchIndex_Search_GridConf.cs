@@ -8,7 +8,7 @@ using DataCollect.Models;
 
 namespace app
 {
-    public class BaiduSearchIndex_Search_GridConf : dalmetia.IGridConfBase
+    public class BaiduSearchIndex_Search_GridConf : BaiduIndex_Default_GridConf<BaiduSearchIndexModel, BaiduSearchIndexBLL>, dalmetia.IGridConfBase
     {
         protected BaiduSearchIndex_Search_GridConf() { }
 
@@ -328,42 +328,67 @@ namespace app
 
         #region 结果表格
         /// <summary>
-        /// 表格显示明细
-        /// </summary>
-        public bool GridViewDetailView { get; set; }
-
-        /// <summary>
-        /// 表格对应的表名
+        /// 表格对应的表名（导出的工作表没有别的名字时用它）
         /// </summary>
         public string TableViewName { get; set; }
 
+        protected override int GetFieldWidth(string field)
+        {
+            var col = m_GridConf?.FirstOrDefault(a => MappedPropertyNameEx(a["MappingName"].ToStringEx()) == field);
+            return col == null || col["FieldWidth"] == null ? 100 : (int)col["FieldWidth"];
+        }
+
         /// <summary>
-        /// 按条件显示查询记录的数据
+        /// 按条件显示记录：queryId 大于 0 时显示标识从它起的记录（本次查询的记录），否则全部；
+        /// sql 为附加的条件。pageIndex 为页码，表格不分页，只有第 0 页
         /// </summary>
         public void OnQueryConData(long queryId, int pageIndex = 0, string sql = "")
         {
+            List<string> where = new List<string>();
+            var paras = new List<System.Data.SQLite.SQLiteParameter>();
+            if (queryId > 0)
+            {
+                where.Add("nId >= @nQueryId");
+                paras.Add(new System.Data.SQLite.SQLiteParameter("@nQueryId", queryId));
+            }
+            if (string.IsNullOrWhiteSpace(sql) == false)
+            {
+                where.Add("(" + sql + ")");
+            }
+            ShowTable(string.Join(" and ", where), paras.ToArray());
         }
 
         /// <summary>
-        /// 清空表格
-        /// </summary>
-        public void CleanEvent()
-        {
-        }
-
-        /// <summary>
-        /// 表格数据的日期范围
+        /// 表格数据的日期范围：最早的开始日期~最晚的结束日期；没有数据为空串
         /// </summary>
         public string GetDateRangeStrFromGridColumn()
         {
-            return "";
+            var table = View.GridControl.DataSource as System.Data.DataTable;
+            if (table == null || table.Rows.Count == 0)
+            {
+                return "";
+            }
+            var rows = table.Rows.Cast<System.Data.DataRow>();
+            return rows.Min(r => r["sBeginDate"].ToString()) + "~" + rows.Max(r => r["sEndDate"].ToString());
         }
 
         /// <summary>
-        /// 表格数据导出到 Excel 文件
+        /// 表格数据导出到 Excel 文件：otherData 为完整模式时导出全部字段，否则只导出显示的列；
+        /// showFieldList 所列 captionConf 中的文字（如日期范围）作工作表名
         /// </summary>
         public void OnExportGridDataToExcel(List<string> showFieldList, JObject captionConf, string saveFile, bool autoOpen, object filter, string otherData)
         {
+            var table = ExportTable(otherData == DataCollect.CCL.Global_Icon.ExportToExcel_Grid_Other_All);
+            if (table == null)
+            {
+                return;
+            }
+            string sheetName = string.Join(" ", showFieldList.Select(k => captionConf[k].ToStringEx()).Where(t => t != ""));
+            WriteExcel(table, saveFile, sheetName == "" ? TableViewName : sheetName);
+            if (autoOpen)
+            {
+                System.Diagnostics.Process.Start(saveFile);
+            }
         }
         #endregion
     }

@@ -1,60 +1,64 @@
-using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Newtonsoft.Json.Linq;
+using BaiduIndexApp.Tools;
+using DataCollect.Models;
 using dalmetia;
 
 namespace app
 {
-    public class BaiduSocialAge_Default_GridConf : IGridConfBase
+    /// <summary>
+    /// 百度人群属性（年龄与性别）的表格配置：列配置存在用户配置中本页的一节
+    /// </summary>
+    public class BaiduSocialAge_Default_GridConf : BaiduIndex_Default_GridConf<BaiduSocialAgeModel, BaiduSocialIndexBLL_Age>, IGridConfBase
     {
+        public BaiduSocialAge_Default_GridConf()
+        {
+            JArrGridConf = ResumeConf();
+        }
+
         public string PageId { get; set; } = "BaiduSocialAge_Default_Grid_Conf";
 
         public JArray JArrGridConf { get; set; }
 
         public JArray ResumeConf()
         {
-            return JArrGridConf;
+            return DefaultConf();
         }
 
+        /// <summary>
+        /// 重新加载展示列的配置：用户配置中保存了本页的一节时采用它
+        /// </summary>
         public void LoadCustomConf()
         {
+            var cusConfUserStr = LocalUserConfHandler.GetIns().GetSectionItem(PageId);
+            if (!string.IsNullOrEmpty(cusConfUserStr))
+            {
+                ViewInfo(cusConfUserStr);
+            }
         }
 
+        /// <summary>
+        /// 保存列表展示的用户自定义配置
+        /// </summary>
         public Task<bool> SaveCustomConfAsync()
         {
-            return Task.FromResult(true);
+            return UserConfHandler.GetIns().SaveSectionItem(PageId, FlushInfo());
         }
 
         public bool UpdateColumnWidthByUser(string field, int width)
         {
+            if (SetFieldWidth(JArrGridConf, field, width) == false)
+            {
+                return false;
+            }
+            _ = SaveCustomConfAsync();
             return true;
         }
 
         public List<string> GetShownFieldList()
         {
-            return new List<string>();
+            return ShownFields(JArrGridConf);
         }
-
-        #region 结果表格
-        /// <summary>
-        /// 表格显示明细
-        /// </summary>
-        public bool GridViewDetailView { get; set; }
-
-        /// <summary>
-        /// 显示查询记录的数据
-        /// </summary>
-        public void OnQueryData(long queryId)
-        {
-        }
-
-        /// <summary>
-        /// 表格数据导出到 Excel 文件
-        /// </summary>
-        public void ExportWriteExcel(string path, string fileName)
-        {
-        }
-        #endregion
     }
 }

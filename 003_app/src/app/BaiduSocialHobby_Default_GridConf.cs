@@ -18,7 +18,7 @@ using BaiduIndexApp.Wrappers;
 
 namespace app
 {
-    public class BaiduSocialHobby_Default_GridConf : IGridConfBase
+    public class BaiduSocialHobby_Default_GridConf : BaiduIndex_Default_GridConf<DataCollect.Models.BaiduSocialHobbyModel, BaiduSocialIndexBLL_Hobby>, IGridConfBase
     {
         private static BaiduSocialHobby_Default_GridConf m_ExceptionPage;
 		private static object _StatePage;
@@ -110,9 +110,8 @@ namespace app
         public JArray ResumeConf()
         {
             JArray ret = null;
-            // Several columns share the name "word" and differ only in "disp", so name-keyed lists
-            // here contain duplicates.
-            JArray jArr = JArray.Parse("[{\"name\":\"keyword\",\"visible\":true,\"width\":-2,\"disp\":\"外文字母\",\"colcounter\":1},{\"name\":\"word\",\"visible\":true,\"width\":-3,\"disp\":\"关键词\",\"colcounter\":2},{\"name\":\"kwType\",\"visible\":true,\"width\":-2,\"disp\":\"类型\",\"colcounter\":3},{\"name\":\"region\",\"visible\":true,\"width\":-2,\"disp\":\"地区\",\"colcounter\":4},{\"name\":\"word\",\"visible\":true,\"width\":-3,\"disp\":\"搜索热度\",\"colcounter\":5},{\"name\":\"word\",\"visible\":true,\"width\":-3,\"disp\":\"浏览热度\",\"colcounter\":6},{\"name\":\"word\",\"visible\":true,\"width\":-3,\"disp\":\"搜索时长\",\"colcounter\":7},{\"name\":\"word\",\"visible\":true,\"width\":-3,\"disp\":\"移动搜索\",\"colcounter\":8},{\"name\":\"word\",\"visible\":true,\"width\":-3,\"disp\":\"小于25岁\",\"colcounter\":9},{\"name\":\"word\",\"visible\":true,\"width\":-3,\"disp\":\"25-35岁\",\"colcounter\":10},{\"name\":\"word\",\"visible\":true,\"width\":-3,\"disp\":\"35-49岁\",\"colcounter\":11},{\"name\":\"word\",\"visible\":true,\"width\":-3,\"disp\":\"50岁以上\",\"colcounter\":12},{\"name\":\"word\",\"visible\":true,\"width\":-3,\"disp\":\"男性\",\"colcounter\":13},{\"name\":\"word\",\"visible\":true,\"width\":-3,\"disp\":\"女性\",\"colcounter\":14}]");
+            // One column per field of the interest table: name is the field, disp its caption.
+            JArray jArr = new JArray(DefaultConf().Select((j, i) => new JObject { ["name"] = j["reference"], ["visible"] = true, ["width"] = j["width"], ["disp"] = j["title"], ["colcounter"] = i + 1 }));
             JObject obj = new JObject();
             obj.Add("config", jArr);
             ret = new JArray();
@@ -149,8 +148,7 @@ namespace app
                         // that ResumeConf produces.
                         JObject obj = new JObject();
                         obj.Add("config", jarrTmp);
-                        JArrGridConf = new JArray();
-                        JArrGridConf.Add(obj);
+                        JArrGridConf = new JArray(obj);
                     }
                 }
             }
@@ -207,7 +205,20 @@ namespace app
 
         public bool UpdateColumnWidthByUser(string v, int contcounter)
         {
+            JToken col = JArrGridConf[0]["config"].FirstOrDefault(j => j["name"].ToString() == v);
+            if (col == null)
+            {
+                return false;
+            }
+            col["width"] = contcounter;
+            _ = SaveCustomConfAsync();
             return true;
+        }
+
+        protected override int GetFieldWidth(string field)
+        {
+            JToken col = JArrGridConf[0]["config"].FirstOrDefault(j => j["name"].ToString() == field);
+            return col == null ? 100 : (int)col["width"];
         }
 
         public decimal GetConfVersion()
@@ -249,8 +260,7 @@ namespace app
         }
 
         /// <summary>
-        /// Maps each visible name to its width. With duplicate names, as in the default layout,
-        /// JObject.Add throws on the second "word".
+        /// Maps each visible name to its width. JObject.Add throws on a duplicate name.
         /// </summary>
         public JObject GetAllFieldJson()
         {
@@ -332,26 +342,5 @@ namespace app
         internal static void ConnectInfo()
         {
         }
-
-        #region 结果表格
-        /// <summary>
-        /// 表格显示明细
-        /// </summary>
-        public bool GridViewDetailView { get; set; }
-
-        /// <summary>
-        /// 显示查询记录的数据
-        /// </summary>
-        public void OnQueryData(long queryId)
-        {
-        }
-
-        /// <summary>
-        /// 表格数据导出到 Excel 文件
-        /// </summary>
-        public void ExportWriteExcel(string path, string fileName)
-        {
-        }
-        #endregion
     }
 }

@@ -18,7 +18,7 @@ namespace app
     /// <summary>
     /// 百度数据地域分布
     /// </summary>
-    public class BaiduSocialRegion_Default_GridConf : IGridConfBase
+    public class BaiduSocialRegion_Default_GridConf : BaiduIndex_Default_GridConf<DataCollect.Models.BaiduSocialRegionModel, BaiduSocialIndexBLL_Region>, IGridConfBase
     {
         static BaiduSocialRegion_Default_GridConf _MappingPage;
         static object registryPage;
@@ -33,6 +33,7 @@ namespace app
 
         protected BaiduSocialRegion_Default_GridConf()
         {
+            JArrGridConf = ResumeConf();
         }
         /// <summary>
         /// The order matters: InstantiateInfo builds ConcatInfo before ReadInfo and the stub run;
@@ -66,7 +67,7 @@ namespace app
 
         public JArray ResumeConf()
         {
-            return null;
+            return DefaultConf();
         }
         /// <summary>
         /// 重新加载展示列的配置[固定配置+自定义配置]
@@ -121,6 +122,11 @@ namespace app
         /// <returns></returns>
         public bool UpdateColumnWidthByUser(string reference, int polLow)
         {
+            if (SetFieldWidth(JArrGridConf, reference, polLow) == false)
+            {
+                return false;
+            }
+            _ = SaveCustomConfAsync();
             return true;
         }
 
@@ -131,7 +137,7 @@ namespace app
 
         public List<string> GetShownFieldList()
         {
-            return null;
+            return ShownFields(JArrGridConf);
         }
 
         /// <summary>
@@ -312,26 +318,5 @@ namespace app
             {
             }
         }
-
-        #region 结果表格
-        /// <summary>
-        /// 表格显示明细
-        /// </summary>
-        public bool GridViewDetailView { get; set; }
-
-        /// <summary>
-        /// 显示查询记录的数据
-        /// </summary>
-        public void OnQueryData(long queryId)
-        {
-        }
-
-        /// <summary>
-        /// 表格数据导出到 Excel 文件
-        /// </summary>
-        public void ExportWriteExcel(string path, string fileName)
-        {
-        }
-        #endregion
     }
 }

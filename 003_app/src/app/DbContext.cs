@@ -10,19 +10,26 @@ namespace app
     /// </summary>
     public class DbContext : IDisposable
     {
-        // 整个进程共用一个库连接
-        static readonly LiteDatabase s_Db = new LiteDatabase(Path.Combine(SystemHelper.AppPath, AppConst.LiteDBName));
+        /// <summary>
+        /// 库文件（测试可改，须在第一次使用前）
+        /// </summary>
+        public static string DbFile { get; set; } = Path.Combine(SystemHelper.AppPath, AppConst.LiteDBName);
+
+        // 整个进程共用一个库连接，第一次使用时打开
+        static readonly Lazy<LiteDatabase> s_Db = new Lazy<LiteDatabase>(() => new LiteDatabase(DbFile));
 
         public ILiteCollection<BaiduSearchIndex_Search> Database { get; }
 
         public DbContext(string name)
         {
-            Database = s_Db.GetCollection<BaiduSearchIndex_Search>(name.Replace('.', '_'));
+            Database = s_Db.Value.GetCollection<BaiduSearchIndex_Search>(name.Replace('.', '_'));
         }
 
+        /// <summary>
+        /// 共用的库连接一直开着，这里没有要释放的
+        /// </summary>
         public void Dispose()
         {
-            s_Db.Checkpoint();
         }
     }
 }

@@ -69,9 +69,10 @@ namespace DataCollect.CCL
         public static long gService_DefaultID = 0;
         public static string gService_DefaultSql = "";
         public static JObject gService_DefaultConf = new JObject();
-        public static string gStrOSXlsPath = "export";
-        public static string gService_DefaultExcel = "export/搜索指数.xlsx";
-        public static string gStrOSAccountSavePath = "export/采集报告.txt";
+        // 导出目录（程序旁的 export）、搜索指数表格的导出文件、采集报告文件
+        public static string gStrOSXlsPath = System.IO.Path.Combine(DataCollect.Helper.SystemHelper.AppPath, "export");
+        public static string gService_DefaultExcel = System.IO.Path.Combine(gStrOSXlsPath, Global_Icon.Header_FileName_Add + ".xlsx");
+        public static string gStrOSAccountSavePath = System.IO.Path.Combine(gStrOSXlsPath, "采集报告.txt");
         #endregion
 
         #region 选项
