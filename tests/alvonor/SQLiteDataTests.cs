@@ -48,7 +48,9 @@ namespace Tests.alvonor
     public class AlvKeywordBLL : SQLite_BaseBLL<AlvKeywordModel> { }
     public class AlvFlagBLL : SQLite_BaseBLL<AlvFlagModel> { }
 
-    // 全部 SQLite 测试在一个类里：库文件路径是静态设置，类内的测试依次运行
+    // 全部 SQLite 测试在一个类里：库文件路径是静态设置，类内的测试依次运行；
+    // 程序的测试也用这个设置，所以和它们同在 UI 集合里依次运行
+    [Collection("UI")]
     public class SQLiteDataTests : IDisposable
     {
         private readonly string m_File = Path.Combine(Path.GetTempPath(), "alv_" + Guid.NewGuid().ToString("N") + ".db");

@@ -35,7 +35,7 @@ namespace app
 
         public bool RemoveAll()
         {
-            return true;
+            return DeleteAll();
         }
 
         /// <summary>

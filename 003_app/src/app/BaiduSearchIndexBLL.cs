@@ -62,7 +62,7 @@ namespace app
 
         public bool RemoveAll()
         {
-            return true;
+            return DeleteAll();
         }
 
         /// <summary>

@@ -90,13 +90,12 @@ namespace app
         /// </summary>
         public static string LoadInterestIndexUrl(string keyWord, string startDate, string endDate)
         {
-            return "";
+            return DataCollect.CCL.BaiduResources.FormatApiUrl(DataCollect.CCL.BaiduResources.Const_API_SOCIAL_INTEREST, keyWord, startDate, endDate);
         }
 
         public bool RemoveAll()
         {
-            // Reports success without reading the store.
-            return true;
+            return DeleteAll();
         }
 
         public void LoadHistoryIds()

@@ -87,8 +87,7 @@ namespace app
 
         public bool RemoveAll()
         {
-            // Reports success without reading the store.
-            return true;
+            return DeleteAll();
         }
 
         public void LoadHistoryIds()

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Reflection;
 using System.Threading;
 
 namespace alvonor
@@ -52,7 +53,7 @@ namespace alvonor
         /// <summary>
         /// 开始一个采集任务，返回它的取消标记
         /// </summary>
-        protected CancellationToken BeginWork()
+        public CancellationToken BeginWork()
         {
             m_Cancel = new CancellationTokenSource();
             return m_Cancel.Token;
@@ -61,9 +62,32 @@ namespace alvonor
         /// <summary>
         /// 采集任务结束
         /// </summary>
-        protected void EndWork()
+        public void EndWork()
         {
             m_Cancel = null;
+        }
+
+        /// <summary>
+        /// 采集到的记录逐条写入本表并回填主键；任务被取消时停下（OperationCanceledException）
+        /// </summary>
+        public List<T> InsertCollected(List<T> models, CancellationToken token)
+        {
+            PropertyInfo key = typeof(T).GetProperty(GetPrimaryKeyColumnName());
+            foreach (T model in models)
+            {
+                token.ThrowIfCancellationRequested();
+                int id = Insert(model);
+                key?.SetValue(model, id);
+            }
+            return models;
+        }
+
+        /// <summary>
+        /// 删除本表的全部记录
+        /// </summary>
+        public bool DeleteAll()
+        {
+            return SQLiteHelper.ExecuteNonQuery("DELETE FROM " + GetTableName(), null) >= 0;
         }
         #endregion
     }

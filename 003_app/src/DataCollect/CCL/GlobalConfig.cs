@@ -59,6 +59,8 @@ namespace DataCollect.CCL
         public static string gResponseRegionIndexUrl = "";
         public static string gResponseAgeIndexUrl = "";
         public static string gResponseInterestIndexUrl = "";
+        // 本次查询的会话 Cookie（点查询时从浏览器读取）
+        public static BaiduCookieCCL gQueryCookie = new BaiduCookieCCL();
         public static List<BaiduGraphIndexModel> gListGraphIndex = null;
         public static List<string> gListBaiduRelation = new List<string>();
         #endregion
@@ -105,11 +107,12 @@ namespace DataCollect.CCL
         #endregion
 
         /// <summary>
-        /// 清空上一次查询的采集数据
+        /// 清空上一次查询的采集数据：五个结果表
         /// </summary>
         public static bool ClearBaiduDataBase()
         {
-            return true;
+            return new app.BaiduSearchIndexBLL().RemoveAll() && new app.BaiduGraphIndexBLL().RemoveAll() && new app.BaiduSocialIndexBLL_Region().RemoveAll()
+                && new app.BaiduSocialIndexBLL_Age().RemoveAll() && new app.BaiduSocialIndexBLL_Hobby().RemoveAll();
         }
 
         /// <summary>
