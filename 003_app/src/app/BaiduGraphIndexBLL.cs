@@ -40,7 +40,7 @@ namespace app
 
         public bool RemoveAll()
         {
-            return true;
+            return DeleteAll();
         }
 
         /// <summary>

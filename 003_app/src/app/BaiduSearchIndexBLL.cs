@@ -86,7 +86,7 @@ namespace app
 
         public bool RemoveAll()
         {
-            return true;
+            return DeleteAll();
         }
 
         /// <summary>
