@@ -22,7 +22,7 @@ namespace DevExpress.XtraGrid
         public const int NewItemRowHandle = int.MinValue + 1;
         public const int AutoFilterRowHandle = int.MinValue + 2;
 
-        internal readonly DataGridView Grid = new DataGridView
+        internal readonly DataGridView Grid = new InnerGrid
         {
             Dock = DockStyle.Fill, AutoGenerateColumns = false, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
             SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false, RowHeadersWidth = 46,
@@ -32,6 +32,16 @@ namespace DevExpress.XtraGrid
         object m_DataSource;
         BaseView m_MainView;
         int m_PrevRow = InvalidRowHandle;
+
+        /// <summary>Mono's DataGridView throws on Home/End/PageUp/PageDown when it has no rows or columns; those keys then do nothing.</summary>
+        class InnerGrid : DataGridView
+        {
+            protected override bool ProcessDataGridViewKey(KeyEventArgs e)
+            {
+                bool jump = e.KeyCode == Keys.Home || e.KeyCode == Keys.End || e.KeyCode == Keys.PageUp || e.KeyCode == Keys.PageDown;
+                return jump && (RowCount == 0 || ColumnCount == 0) ? true : base.ProcessDataGridViewKey(e);
+            }
+        }
 
         public GridControl()
         {
