@@ -23,7 +23,30 @@ namespace bstlib
         /// </summary>
         public static void RunByDefaultMethod(string url)
         {
-            Process.Start(url);
+            OpenBySystem(url);
+        }
+
+        /// <summary>
+        /// 系统的打开程序：Mono 下 Process.Start(url) 找不到它，所以在 Unix 上直接运行 xdg-open；
+        /// 没有打开程序时只在错误输出中说明
+        /// </summary>
+        internal static void OpenBySystem(string url)
+        {
+            try
+            {
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                {
+                    Process.Start(new ProcessStartInfo("xdg-open", "\"" + url + "\"") { UseShellExecute = false });
+                }
+                else
+                {
+                    Process.Start(url);
+                }
+            }
+            catch (System.ComponentModel.Win32Exception ex)
+            {
+                Console.Error.WriteLine("无法用系统程序打开 " + url + "：" + ex.Message);
+            }
         }
 
         public void StartUrlByFillForm(Control target, bool focused)
@@ -42,7 +65,7 @@ namespace bstlib
         /// </summary>
         public void LoadByChromeMethod(string url, bool newWindow)
         {
-            Process.Start(url);
+            AppAction.OpenBySystem(url);
         }
 
         public void ClearBrowserCache()

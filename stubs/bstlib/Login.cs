@@ -1,7 +1,7 @@
 // Stand-in for the vendor library's sign-in (a sign-in service, not rebuilt): no server is asked.
 // StartBrowser remembers the account; StartLogin answers for it: no account gives -1, an account
-// while RequireQrCode is set gives -2 and shows the QR items, any other account is signed in (0)
-// and gets a session cookie in the browser's cookie store.
+// while RequireQrCode is set gives -2 and shows the QR items, any other account is signed in (0),
+// the QR items are hidden again and it gets a session cookie in the browser's cookie store.
 using System;
 using System.Text;
 using CefSharp;
@@ -46,6 +46,8 @@ namespace bstlib
                 if (s_QrImage != null) s_QrImage.Visibility = LayoutVisibility.Always;
                 return new LoginModel { code = -2, msg = "请扫码登录" + Environment.NewLine };
             }
+            if (s_QrCode != null) s_QrCode.Visibility = LayoutVisibility.Never;
+            if (s_QrImage != null) s_QrImage.Visibility = LayoutVisibility.Never;
             string token = Convert.ToBase64String(Encoding.UTF8.GetBytes(s_LoginId + ":" + DateTime.Now.Ticks));
             Cef.GetGlobalCookieManager().SetCookieAsync("", new Cookie { Name = "BDUSS", Value = token }).Wait();
             return new LoginModel { code = 0, msg = "账号登录成功：" + s_LoginId + Environment.NewLine };

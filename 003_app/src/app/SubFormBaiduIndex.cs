@@ -261,14 +261,15 @@ namespace app
         private void OnRefreshAccountList(object sender, EventArgs e)
         {
             this.comboAccount.Properties.Items.Clear();
+            GlobalConfig.gListAccount = AccountModel.LoadAccountList();
             if ((GlobalConfig.gListAccount != null) && (GlobalConfig.gListAccount.Count > 0))
             {
                 foreach (AccountModel acntModel in GlobalConfig.gListAccount)
                 {
                     this.comboAccount.Properties.Items.Add(acntModel.strAcount + "-" + acntModel.strPassword);
                 }
+                this.comboAccount.SelectedIndex = 0;
             }
-            this.comboAccount.SelectedIndex = 0;
         }
 
         /// <summary>

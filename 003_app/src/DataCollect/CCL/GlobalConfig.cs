@@ -84,6 +84,19 @@ namespace DataCollect.CCL
 
         #region 事件
         /// <summary>
+        /// 账号文件回答登录状态（账号可用即可登录）并记下指数权限
+        /// </summary>
+        static GlobalConfig()
+        {
+            SetLoginStateEvent_Baidu += (loginId, loginType) => gListAccount.Exists(o => o.strAcount == loginId && o.bIsEnable);
+            SetPermissionStateEvent_Baidu += (loginId, loginType, isDisable) =>
+            {
+                gListAccount.FindAll(o => o.strAcount == loginId).ForEach(o => o.bIsEnable = isDisable == cnstBaiduY);
+                AccountModel.UpdatePermission(loginId, isDisable == cnstBaiduY);
+            };
+        }
+
+        /// <summary>
         /// 登录状态事件：返回账号是否登录成功
         /// </summary>
         public static event Func<string, int, bool> SetLoginStateEvent_Baidu;

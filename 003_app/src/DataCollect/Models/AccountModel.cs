@@ -49,5 +49,20 @@ namespace DataCollect.Models
             model.sLastLogin = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             File.WriteAllText(AccountFile, JsonConvert.SerializeObject(list, Formatting.Indented));
         }
+
+        /// <summary>
+        /// 记录账号的指数权限（可用 / 停用）
+        /// </summary>
+        public static void UpdatePermission(string account, bool enable)
+        {
+            List<AccountModel> list = LoadAccountList();
+            AccountModel model = list.FirstOrDefault(o => o.strAcount == account);
+            if (model == null || model.bIsEnable == enable)
+            {
+                return;
+            }
+            model.bIsEnable = enable;
+            File.WriteAllText(AccountFile, JsonConvert.SerializeObject(list, Formatting.Indented));
+        }
     }
 }
