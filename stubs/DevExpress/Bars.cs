@@ -164,6 +164,7 @@ namespace DevExpress.XtraBars
             Track(host);
             host.Text = m_EditValue?.ToString() ?? "";
             host.ToolTipText = Caption;
+            host.Control.MouseUp += (s, e) => PerformClick(link);
             return host;
         }
     }

@@ -79,7 +79,7 @@ namespace VendorServer
             {
                 lock (this)
                 {
-                    File.AppendAllText(EventsFile, body.Replace("\r", " ").Replace("\n", " ") + Environment.NewLine, Encoding.UTF8);
+                    File.AppendAllText(EventsFile, body.Replace("\r", " ").Replace("\n", " ") + Environment.NewLine, new UTF8Encoding(false));
                 }
                 Reply(ctx, 200, "{\"code\":0}");
             }

@@ -71,12 +71,12 @@ namespace app
                 String strInputJson;
                 string strCode = "blacklist_user";
 
-                // EditValue.ToString throws when nothing is selected; an empty path means the
-                // choice was cancelled and nothing is imported.
-                var strFileFullPathName = ToolsHelper._BuildFileFullPathName(this.barEditItem4.EditValue.ToString(), EEditType.Import);
+                // An empty path (nothing entered) imports nothing and says so in the run log.
+                var strFileFullPathName = ToolsHelper._BuildFileFullPathName(Convert.ToString(this.barEditItem4.EditValue), EEditType.Import);
 
                 if (strFileFullPathName == "")
                 {
+                    this.AddStatusLog("请先填写黑名单文件的路径", "RED");
                     return;
                 }
 
@@ -87,6 +87,7 @@ namespace app
                 strInputJson = objInputValue.GetValue("content") == null ? null : objInputValue.GetValue("content").ToString();
                 if (String.IsNullOrEmpty(strInputJson))
                 {
+                    this.AddStatusLog("黑名单文件中没有 content 内容", "RED");
                     return;
                 }
 
@@ -98,8 +99,7 @@ namespace app
                 //【P1】 一级菜单    列表型数据
                 String strUserStringConfigListItem = UtilHelper.GetConfigListSetting(strCode);
 
-                // The stored setting is one comma-separated string; an empty setting splits into
-                // one empty entry, which is then a key too.
+                // The stored setting is one comma-separated string.
                 String[] arrTmp = strUserStringConfigListItem.Split(',');
                 Hashtable objUserConfigList = new Hashtable();
                 foreach (string v in arrTmp)
@@ -108,14 +108,14 @@ namespace app
                 }
 
                 // Only names not already stored are appended, e.g. stored "a,b" plus incoming a, c
-                // gives "a,b,c". Names repeated in the file itself are not checked against each
-                // other, so the same new name can be appended twice.
+                // gives "a,b,c"; a name repeated in the file is appended once.
                 foreach (var v in item)
                 {
                     if (!objUserConfigList.ContainsKey(v["name"].ToString()))
                     {
                         // 是否需要进行添加操作
-                        strUserStringConfigListItem += "," + v["name"].ToString();
+                        strUserStringConfigListItem += (strUserStringConfigListItem == "" ? "" : ",") + v["name"].ToString();
+                        objUserConfigList[v["name"].ToString()] = null;
                     }
                 }
 
@@ -208,15 +208,14 @@ namespace app
 		{
             try
             {
-                // The first three characters of the sender's text pick the skin; text shorter than
-                // three characters throws and is reported.
-                switch (Convert.ToString(sender).Substring(0, 3))
+                // The first three characters of the clicked item's caption pick the skin (the sender
+                // is the ribbon); a caption shorter than three characters throws and is reported.
+                switch (Convert.ToString(e.Item.Caption).Substring(0, 3))
                 {
                     // 默认窗体皮肤
                     case "Def":
-                        // The default skin leaves sSkin at its previous value, unlike the other
-                        // cases, which set 1 to 3.
                         this.skinRibbonGalleryBarItem1.SetWindeowSkin("Def");
+                        this.m_SkinsMghr.sSkin = 0;
                         break;
                     // Sharp窗体皮肤
                     case "Sha":
@@ -255,7 +254,7 @@ namespace app
         #region 工具查新
 		private void BarItemCheckUpdate_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-            System.Diagnostics.Process.Start(ConstDef.DESCRIPT_URL + UtilHelper.ChannelCode);
+            CLinkHelper.OpenBySystem(ConstDef.DESCRIPT_URL + UtilHelper.ChannelCode);
         }
         #endregion
 
@@ -265,8 +264,8 @@ namespace app
             try
             {
                 // Only the frame-colour item copies the picked colour into settings; every other
-                // sender just saves current settings.
-                if (Convert.ToString(sender).Equals("边框颜色", StringComparison.CurrentCultureIgnoreCase))
+                // item (the skins) just saves current settings.
+                if (Convert.ToString(e.Item.Caption).Equals("边框颜色", StringComparison.CurrentCultureIgnoreCase))
                 {
                     ConstDef.m_Settings.m_FrameColor = this.m_DefColor.Color;
                     SettingsHelper.Instance.SaveSetting();
@@ -296,9 +295,8 @@ namespace app
 		{
             try
             {
-                // m_sxxProcessDlg is created only by BarItemShowExport_ItemClick; before that this
-                // line throws and is reported.
-                VisibleGen(!m_sxxProcessDlg.Visible, true);
+                // The panel is created on first use, by the switch as by show-export.
+                VisibleGen(m_sxxProcessDlg == null || !m_sxxProcessDlg.Visible, true);
             }
             catch( Exception ee )
             {
@@ -351,8 +349,8 @@ namespace app
         // 进度面板，第一次显示时创建
         private AssistProcessWorkForm m_sxxProcessDlg;
 
-        // 边框颜色
-        private ColorDialog m_DefColor = new ColorDialog();
+        // 边框颜色（选色对话框，从配置中的颜色开始）
+        private ColorDialog m_DefColor = new ColorDialog { Color = ConstDef.m_Settings.m_FrameColor };
 
         // 皮肤设置随程序配置保存
         private AppConfigModel m_SkinsMghr = ConstDef.m_Settings;
@@ -362,6 +360,12 @@ namespace app
         /// </summary>
         private void VisibleGen(bool visible, bool bySwitch = false)
         {
+            if (m_sxxProcessDlg == null)
+            {
+                m_sxxProcessDlg = new AssistProcessWorkForm();
+                //  面板显示或隐藏（含自己关闭）时开关跟着变
+                m_sxxProcessDlg.VisibleChanged += (s, e) => ToggleGen();
+            }
             if (visible)
             {
                 m_sxxProcessDlg.Show(this);
@@ -377,15 +381,71 @@ namespace app
         /// </summary>
         private Task ToggleGen()
         {
+            this.barToggleSwitchItem1.Checked = m_sxxProcessDlg != null && m_sxxProcessDlg.Visible;
             return Task.CompletedTask;
         }
 
         /// <summary>
-        /// 显示授权页
+        /// 显示授权页，并向授权服务检查授权；未授权时在授权页和运行日志中说明
         /// </summary>
-        private void SetLicenseFormVisible()
+        private async Task SetLicenseFormVisible()
         {
             this.tabPageBox.SelectedTabPage = this.tabPageLicense;
+            if (this.m_subFormLicense == null)
+                return;
+            this.m_subFormLicense.Visible = true;
+
+            if (m_lotterCCL == null)
+                m_lotterCCL = new LotterCCL();
+            m_lotterCCL.LicensePageIsVisible = true;
+            this.m_subFormLicense.ShowLicenseState(null);
+            await RunLotterAsync();
+            this.m_subFormLicense.ShowLicenseState(m_lotterCCL);
+            if (!m_lotterCCL.IsLicensed)
+                this.AddStatusLog("软件未授权：" + m_lotterCCL.LastMessage, "RED");
+        }
+
+        /// <summary>
+        /// 边框颜色：打开选色对话框，选中的颜色画在窗体边框上
+        /// </summary>
+        private void BarItemFrameColor_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            //  之后 SkinColorChange 保存的就是对话框中的颜色（取消时为原来的颜色）
+            m_DefColor.ShowDialog(this);
+            this.ApplyFrameColor(m_DefColor.Color);
+        }
+
+        /// <summary>
+        /// 启动时按配置恢复皮肤和边框颜色
+        /// </summary>
+        private void InitSkinAndColor()
+        {
+            string[] skins = { "Def", "Sha", "Bod", "Bac" };
+            this.skinRibbonGalleryBarItem1.SetWindeowSkin(m_SkinsMghr.sSkin > 0 && m_SkinsMghr.sSkin < skins.Length ? skins[m_SkinsMghr.sSkin] : "Def");
+            this.ApplyFrameColor(m_SkinsMghr.m_FrameColor);
+        }
+
+        // 窗体边框的颜色（空时不画边框）
+        private Color m_FrameColor;
+
+        /// <summary>
+        /// 窗体四周留出边框，用边框颜色画出
+        /// </summary>
+        private void ApplyFrameColor(Color color)
+        {
+            this.m_FrameColor = color;
+            this.Padding = new Padding(color.IsEmpty ? 0 : 4);
+            this.Invalidate();
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (!this.m_FrameColor.IsEmpty)
+            {
+                using (Pen pen = new Pen(this.m_FrameColor, 8))
+                    e.Graphics.DrawRectangle(pen, this.ClientRectangle);
+            }
         }
         #endregion
 

@@ -69,6 +69,7 @@ namespace app
 		private DevExpress.XtraBars.BarStaticItem barStaticItem4;
 		private SimpleButton simpleButton1;
 		private SimpleButton simpleButton2;
+		private BarSubItem barSubItemSkin;
 
 		private void InitializeComponent()
 		{
@@ -87,6 +88,13 @@ namespace app
 			this.barButtonItem4 = new BarButtonItem { Caption = "合并黑名单", Name = "barItemMerge" };
 			this.barButtonItem5 = new BarButtonItem { Caption = "导出", Name = "barItemExport" };
 			this.skinRibbonGalleryBarItem1 = new DevExpress.XtraBars.SkinRibbonGalleryBarItem { Caption = "皮肤", Name = "skinRibbonGalleryBarItem1" };
+			// 皮肤库：按名称前三个字母 Def / Sha / Bod / Bac 选皮肤
+			this.barButtonItem8 = new BarButtonItem { Caption = "Default 默认", Name = "barItemSkinDef" };
+			this.barButtonItem9 = new BarButtonItem { Caption = "Sharp 窗体", Name = "barItemSkinSha" };
+			this.barButtonItem10 = new BarButtonItem { Caption = "Body 表体", Name = "barItemSkinBod" };
+			this.barButtonItem11 = new BarButtonItem { Caption = "Background 背景", Name = "barItemSkinBac" };
+			this.barSubItemSkin = new BarSubItem { Caption = "皮肤", Name = "barSubItemSkin" };
+			this.barSubItemSkin.ItemLinks.AddRange(new BarItem[] { this.barButtonItem8, this.barButtonItem9, this.barButtonItem10, this.barButtonItem11 });
 			this.repositoryItemColorPickEdit1 = new RepositoryItemColorPickEdit();
 			this.barEditItem2 = new BarEditItem { Caption = "边框颜色", Name = "barEditItemFrameColor", Edit = this.repositoryItemColorPickEdit1 };
 			this.barButtonItem6 = new BarButtonItem { Caption = "字体", Name = "barItemFont" };
@@ -109,11 +117,12 @@ namespace app
 			this.ribbonControl.Items.AddRange(new BarItem[] {
 				this.barButtonItem1, this.barItemRegister, this.barButtonItem3,
 				this.barEditItem4, this.barButtonItem4, this.barButtonItem5,
-				this.skinRibbonGalleryBarItem1, this.barEditItem2, this.barButtonItem6, this.barButtonItem7,
+				this.skinRibbonGalleryBarItem1, this.barButtonItem8, this.barButtonItem9, this.barButtonItem10, this.barButtonItem11, this.barSubItemSkin,
+				this.barEditItem2, this.barButtonItem6, this.barButtonItem7,
 				this.barButtonItem15, this.barToggleSwitchItem1, this.barButtonItem16, this.barButtonItem17, this.barButtonItem18 });
 			this.ribbonPageGroup1.ItemLinks.AddRange(new BarItem[] { this.barButtonItem1, this.barItemRegister, this.barButtonItem3 });
 			this.ribbonPageGroup2.ItemLinks.AddRange(new BarItem[] { this.barEditItem4, this.barButtonItem4, this.barButtonItem5 });
-			this.ribbonPageGroup3.ItemLinks.AddRange(new BarItem[] { this.skinRibbonGalleryBarItem1, this.barEditItem2, this.barButtonItem6, this.barButtonItem7 });
+			this.ribbonPageGroup3.ItemLinks.AddRange(new BarItem[] { this.barSubItemSkin, this.barEditItem2, this.barButtonItem6, this.barButtonItem7 });
 			this.ribbonPageGroup4.ItemLinks.AddRange(new BarItem[] { this.barButtonItem15, this.barToggleSwitchItem1, this.barButtonItem16, this.barButtonItem17, this.barButtonItem18 });
 			this.ribbonPage1.Groups.AddRange(new RibbonPageGroup[] { this.ribbonPageGroup1, this.ribbonPageGroup2, this.ribbonPageGroup3, this.ribbonPageGroup4 });
 			this.ribbonControl.Pages.Add(this.ribbonPage1);
@@ -122,7 +131,13 @@ namespace app
 			this.barButtonItem3.ItemClick += this.BarItemDetail_ItemClick;
 			this.barButtonItem4.ItemClick += this.BarItemMerge_ItemClick;
 			this.barButtonItem5.ItemClick += this.BarItemExport_Click;
-			this.skinRibbonGalleryBarItem1.ItemClick += this.SkinSelectChanged;
+			foreach (BarItem skinItem in new BarItem[] { this.barButtonItem8, this.barButtonItem9, this.barButtonItem10, this.barButtonItem11 })
+			{
+				//  选皮肤后随配置保存
+				skinItem.ItemClick += this.SkinSelectChanged;
+				skinItem.ItemClick += this.SkinColorChange;
+			}
+			this.barEditItem2.ItemClick += this.BarItemFrameColor_ItemClick;
 			this.barEditItem2.ItemClick += this.SkinColorChange;
 			this.barButtonItem6.ItemClick += this.BarItemFont_ItemClick;
 			this.barButtonItem7.ItemClick += this.BarItemRecreate_ItemClick;
@@ -156,6 +171,7 @@ namespace app
 			this.FormClosing += this.FrmMain_FormClosing;
 			this.FormClosed += this.FrmMain_FormClosed;
 			this.Load += (s, e) => this._InitPage();
+			this.Load += (s, e) => this.InitSkinAndColor();
 			this.Shown += (s, e) => LogHelper.AddLog(DataCollect.Helper.ConstDef.APP_NAME + " 已启动");
 			this.ResumeLayout(false);
 		}

@@ -54,8 +54,11 @@ namespace app
         {
             try
 			{
-                //  开启事件
+                //  开启事件（先去掉，每次点击不重复挂接）
+                this.tabPageBox.SelectedPageChanged -= this.TabPageBox_SelectedPageChanged;
                 this.tabPageBox.SelectedPageChanged += this.TabPageBox_SelectedPageChanged;
+                //  转至授权页并检查授权
+                await this.SetLicenseFormVisible();
             }
 			catch(Exception ee)
 			{
@@ -137,11 +140,14 @@ namespace app
 					this.m_subFormRunLog.FormBorderStyle = FormBorderStyle.None;
 					this.m_subFormRunLog.Dock = DockStyle.Fill;
 					this.m_subFormRunLog.Visible = true;
-					//  增加至容器
+					//  增加至容器（已在页中时不再移出移入：Mono 下移出移入会丢掉日志的颜色）
+					if (!this.tabPageRunLog.Controls.Contains(m_subFormRunLog))
+					{
 					this.tabPageRunLog.Controls.Clear();
 					// Controls.Clear comes first so the same cached instance is never added twice
 					// to one page.
 					this.tabPageRunLog.Controls.Add(m_subFormRunLog);
+					}
 				}
                 //  软件注册页
                 else if (this.tabPageBox.SelectedTabPage == this.tabPageLicense)
@@ -358,9 +364,9 @@ namespace app
         
         private void BarItemHelp_Click(object sender, EventArgs e)
         {
-            // Help.pdf is opened by path through the shell's file association; a missing file or
-            // missing viewer raises from Process.Start.
-            System.Diagnostics.Process.Start(System.IO.Path.Combine(SystemHelper.AppPath , "Help.pdf"));
+            // Help.pdf is opened by path with the system's opener; a missing opener raises from
+            // Process.Start.
+            BaiduIndexApp.Helpers.CLinkHelper.OpenBySystem(System.IO.Path.Combine(SystemHelper.AppPath , "Help.pdf"));
         }
 
 

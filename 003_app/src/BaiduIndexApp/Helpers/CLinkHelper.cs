@@ -1,3 +1,4 @@
+using System;
 using System.Diagnostics;
 using DataCollect.Helper;
 
@@ -10,7 +11,22 @@ namespace BaiduIndexApp.Helpers
         /// </summary>
         public static void NavigateToUserLogin()
         {
-            Process.Start(ConstDef.USER_LOGIN_URL);
+            OpenBySystem(ConstDef.USER_LOGIN_URL);
+        }
+
+        /// <summary>
+        /// 用系统默认程序打开网址或文件；Mono 的 Process.Start(网址) 在 Unix 上不经 xdg-open，所以直接运行 xdg-open
+        /// </summary>
+        public static void OpenBySystem(string target)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                Process.Start(new ProcessStartInfo("xdg-open", "\"" + target + "\"") { UseShellExecute = false });
+            }
+            else
+            {
+                Process.Start(target);
+            }
         }
     }
 }

@@ -10,10 +10,12 @@ namespace DataCollect.Helper
     public class ToolsHelper
     {
         /// <summary>
-        /// 提交事件到软件服务的事件接口；不抛出异常，失败返回 false
+        /// 事件写入日志文件并提交到软件服务的事件接口（不必等待）；不抛出异常，失败返回 false
         /// </summary>
         public static Task<bool> EventCommitterExAsync(AppConfigModel settings, EEventType eventType, JObject objExtra)
         {
+            //  先写日志文件，再在后台提交
+            log4net.LogManager.GetLogger("dicApp.Trace").Error(eventType + " " + objExtra.ToString(Newtonsoft.Json.Formatting.None));
             return Task.Run(() =>
             {
                 try
