@@ -1,5 +1,3 @@
-using System;
-using System.Diagnostics;
 using DataCollect.Helper;
 
 namespace BaiduIndexApp.Helpers
@@ -15,18 +13,11 @@ namespace BaiduIndexApp.Helpers
         }
 
         /// <summary>
-        /// 用系统默认程序打开网址或文件；Mono 的 Process.Start(网址) 在 Unix 上不经 xdg-open，所以直接运行 xdg-open
+        /// 用系统默认程序打开网址或文件（经厂商库的默认打开方式）
         /// </summary>
         public static void OpenBySystem(string target)
         {
-            if (Environment.OSVersion.Platform == PlatformID.Unix)
-            {
-                Process.Start(new ProcessStartInfo("xdg-open", "\"" + target + "\"") { UseShellExecute = false });
-            }
-            else
-            {
-                Process.Start(target);
-            }
+            bstlib.AppAction.RunByDefaultMethod(target);
         }
     }
 }
