@@ -86,7 +86,12 @@ namespace Tests.app
             try
             {
                 var tabs = AppTestEnv.Field<XtraTabControl>(main, "tabPageBox");
-                for (int i = 0; i < 3; i++) Click(main, "barItemRegister");
+                // 每次点击后等这次检查答复，检查不重叠
+                for (int i = 0; i < 3; i++)
+                {
+                    Click(main, "barItemRegister");
+                    WaitFor(() => UiThread.Run(() => AppTestEnv.Field<SubFormLicense>(main, "m_subFormLicense").StateText).Contains("未授权（授权无效）"));
+                }
                 UiThread.Run(() =>
                 {
                     Assert.Same(AppTestEnv.Field<XtraTabPage>(main, "tabPageLicense"), tabs.SelectedTabPage);

@@ -686,8 +686,8 @@ namespace app
 
         /// <summary>
         /// The flag allows only one detached browser window. It gets its own STA thread and message
-        /// loop through Application.Run. The thread is a background thread, so it does not keep the
-        /// process alive.
+        /// loop through Application.Run, which ends when the window closes. The thread is a
+        /// background thread, so it does not keep the process alive.
         /// </summary>
         private void OnOpenBrowserFormClick(object sender, EventArgs e)
         {
@@ -697,8 +697,7 @@ namespace app
                 BaiduDefault_Form baiduBrowserForm = new BaiduDefault_Form();
                 Thread __t = new Thread(() =>
                 {
-                    baiduBrowserForm.Show();
-                    Application.Run();
+                    Application.Run(baiduBrowserForm);
                 });
                 __t.SetApartmentState(ApartmentState.STA);
                 __t.IsBackground = true;
