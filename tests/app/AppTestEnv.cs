@@ -36,6 +36,33 @@ namespace Tests.app
         }
 
         /// <summary>
+        /// 像程序启动时那样建立并显示主窗体
+        /// </summary>
+        public static global::app.FrmMain OpenMain()
+        {
+            Init();
+            return Tests.dalmetia.UiThread.Run(() =>
+            {
+                var main = new global::app.FrmMain();
+                main.Show();
+                Application.DoEvents();
+                return main;
+            });
+        }
+
+        /// <summary>
+        /// 关闭主窗体
+        /// </summary>
+        public static void CloseMain(global::app.FrmMain main)
+        {
+            Tests.dalmetia.UiThread.Run(() =>
+            {
+                main.Close();
+                Application.DoEvents();
+            });
+        }
+
+        /// <summary>
         /// 私有字段
         /// </summary>
         public static T Field<T>(object owner, string name)

@@ -50,23 +50,10 @@ namespace Tests.app
         static FrmMain Open()
         {
             ConstDef.m_Settings.VendorServerUrl = s_VendorUrl;
-            return UiThread.Run(() =>
-            {
-                var main = new FrmMain();
-                main.Show();
-                Application.DoEvents();
-                return main;
-            });
+            return AppTestEnv.OpenMain();
         }
 
-        static void Close(FrmMain main)
-        {
-            UiThread.Run(() =>
-            {
-                main.Close();
-                Application.DoEvents();
-            });
-        }
+        static void Close(FrmMain main) => AppTestEnv.CloseMain(main);
 
         static void Click(FrmMain main, string field) => UiThread.Run(() => AppTestEnv.Field<BarItem>(main, field).PerformClick());
 

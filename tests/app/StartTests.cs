@@ -11,25 +11,11 @@ namespace Tests.app
     [Collection("UI")]
     public class StartTests
     {
-        static FrmMain Open()
-        {
-            AppTestEnv.Init();
-            return UiThread.Run(() =>
-            {
-                var main = new FrmMain();
-                main.Show();
-                Application.DoEvents();
-                return main;
-            });
-        }
+        static FrmMain Open() => AppTestEnv.OpenMain();
 
         static void Close(FrmMain main)
         {
-            UiThread.Run(() =>
-            {
-                main.Close();
-                Application.DoEvents();
-            });
+            AppTestEnv.CloseMain(main);
             Assert.Null(UiThread.Run(() => Form.ActiveForm));
         }
 

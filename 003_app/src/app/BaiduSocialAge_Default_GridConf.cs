@@ -1,64 +1,14 @@
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using Newtonsoft.Json.Linq;
-using BaiduIndexApp.Tools;
 using DataCollect.Models;
-using dalmetia;
 
 namespace app
 {
     /// <summary>
     /// 百度人群属性（年龄与性别）的表格配置：列配置存在用户配置中本页的一节
     /// </summary>
-    public class BaiduSocialAge_Default_GridConf : BaiduIndex_Default_GridConf<BaiduSocialAgeModel, BaiduSocialIndexBLL_Age>, IGridConfBase
+    public class BaiduSocialAge_Default_GridConf : BaiduIndex_UserConf_GridConf<BaiduSocialAgeModel, BaiduSocialIndexBLL_Age>
     {
-        public BaiduSocialAge_Default_GridConf()
+        public BaiduSocialAge_Default_GridConf() : base("BaiduSocialAge_Default_Grid_Conf")
         {
-            JArrGridConf = ResumeConf();
-        }
-
-        public string PageId { get; set; } = "BaiduSocialAge_Default_Grid_Conf";
-
-        public JArray JArrGridConf { get; set; }
-
-        public JArray ResumeConf()
-        {
-            return DefaultConf();
-        }
-
-        /// <summary>
-        /// 重新加载展示列的配置：用户配置中保存了本页的一节时采用它
-        /// </summary>
-        public void LoadCustomConf()
-        {
-            var cusConfUserStr = LocalUserConfHandler.GetIns().GetSectionItem(PageId);
-            if (!string.IsNullOrEmpty(cusConfUserStr))
-            {
-                ViewInfo(cusConfUserStr);
-            }
-        }
-
-        /// <summary>
-        /// 保存列表展示的用户自定义配置
-        /// </summary>
-        public Task<bool> SaveCustomConfAsync()
-        {
-            return UserConfHandler.GetIns().SaveSectionItem(PageId, FlushInfo());
-        }
-
-        public bool UpdateColumnWidthByUser(string field, int width)
-        {
-            if (SetFieldWidth(JArrGridConf, field, width) == false)
-            {
-                return false;
-            }
-            _ = SaveCustomConfAsync();
-            return true;
-        }
-
-        public List<string> GetShownFieldList()
-        {
-            return ShownFields(JArrGridConf);
         }
     }
 }

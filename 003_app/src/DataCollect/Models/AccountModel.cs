@@ -40,14 +40,11 @@ namespace DataCollect.Models
         /// </summary>
         public static void UpdateAccount(string account)
         {
-            List<AccountModel> list = LoadAccountList();
-            AccountModel model = list.FirstOrDefault(o => o.strAcount == account);
-            if (model == null)
+            Change(account, model =>
             {
-                return;
-            }
-            model.sLastLogin = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
-            File.WriteAllText(AccountFile, JsonConvert.SerializeObject(list, Formatting.Indented));
+                model.sLastLogin = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+                return true;
+            });
         }
 
         /// <summary>
@@ -55,14 +52,28 @@ namespace DataCollect.Models
         /// </summary>
         public static void UpdatePermission(string account, bool enable)
         {
+            Change(account, model =>
+            {
+                if (model.bIsEnable == enable)
+                {
+                    return false;
+                }
+                model.bIsEnable = enable;
+                return true;
+            });
+        }
+
+        /// <summary>
+        /// 改一个账号并写回账号文件；没有这个账号或没有改动时不写
+        /// </summary>
+        static void Change(string account, Func<AccountModel, bool> change)
+        {
             List<AccountModel> list = LoadAccountList();
             AccountModel model = list.FirstOrDefault(o => o.strAcount == account);
-            if (model == null || model.bIsEnable == enable)
+            if (model != null && change(model))
             {
-                return;
+                File.WriteAllText(AccountFile, JsonConvert.SerializeObject(list, Formatting.Indented));
             }
-            model.bIsEnable = enable;
-            File.WriteAllText(AccountFile, JsonConvert.SerializeObject(list, Formatting.Indented));
         }
     }
 }
