@@ -20,10 +20,14 @@ namespace app
         }
 
         /// <summary>
-        /// 查看源页面
+        /// 查看当前页面的源代码（随后后退即回到该页面）
         /// </summary>
         public void ViewSource()
         {
+            if (m_Browser.Address.Length > 0)
+            {
+                m_Browser.Load("view-source:" + m_Browser.Address);
+            }
         }
     }
 }

@@ -1,15 +1,17 @@
 using System.Collections.Generic;
+using System.Linq;
+using DataCollect.CCL;
 
 namespace DataCollect.Models
 {
     public class AppModel
     {
         /// <summary>
-        /// 默认的相关词列表（没有采集到相关词时使用）：空表
+        /// 默认的相关词列表：本次需求图谱中的相关词
         /// </summary>
         public static List<string> GetBaiduRelationDefaultList()
         {
-            return new List<string>();
+            return (GlobalConfig.gListGraphIndex ?? new List<BaiduGraphIndexModel>()).Select(o => o.sRelaKW).Distinct().ToList();
         }
     }
 }
