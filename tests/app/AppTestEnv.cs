@@ -63,6 +63,27 @@ namespace Tests.app
         }
 
         /// <summary>
+        /// 在 PATH 最前放一个假的系统打开程序 xdg-open（把参数逐行记到 record），执行 body 后还原 PATH
+        /// </summary>
+        public static void WithFakeOpener(string record, Action body)
+        {
+            string bin = Path.Combine(Dir, "opener-bin");
+            Directory.CreateDirectory(bin);
+            File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$1\" >> " + record + "\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(bin, "xdg-open")).WaitForExit();
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
+            try
+            {
+                body();
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+            }
+        }
+
+        /// <summary>
         /// 私有字段
         /// </summary>
         public static T Field<T>(object owner, string name)

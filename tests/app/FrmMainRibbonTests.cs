@@ -256,12 +256,9 @@ namespace Tests.app
         [Fact]
         public void Links_OpenWithSystemOpener_ExportAsks()
         {
-            string bin = Path.Combine(AppTestEnv.Dir, "openerbin"), record = Path.Combine(AppTestEnv.Dir, "opener.txt");
-            Directory.CreateDirectory(bin);
-            File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$1\" >> " + record + "\n");
-            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(bin, "xdg-open")).WaitForExit();
-            string path = Environment.GetEnvironmentVariable("PATH");
-            Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
+            string record = Path.Combine(AppTestEnv.Dir, "opener.txt");
+            AppTestEnv.WithFakeOpener(record, () =>
+            {
             FrmMain main = Open();
             try
             {
@@ -279,9 +276,9 @@ namespace Tests.app
             }
             finally
             {
-                Environment.SetEnvironmentVariable("PATH", path);
                 Close(main);
             }
+            });
         }
 
         // A8：出错的处理写日志文件（log4net），事件在后台提交到软件服务的事件接口（替身记下）

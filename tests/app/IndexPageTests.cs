@@ -223,12 +223,9 @@ namespace Tests.app
         [Fact]
         public void OpenWeb_EmbeddedWhenSignedIn_SystemOpenerOtherwise()
         {
-            string bin = Path.Combine(AppTestEnv.Dir, "bin"), record = Path.Combine(AppTestEnv.Dir, "opened.txt");
-            Directory.CreateDirectory(bin);
-            File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$1\" > " + record + "\n");
-            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(bin, "xdg-open")).WaitForExit();
-            string path = Environment.GetEnvironmentVariable("PATH");
-            Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
+            string record = Path.Combine(AppTestEnv.Dir, "opened.txt");
+            AppTestEnv.WithFakeOpener(record, () =>
+            {
             var page = Open();
             try
             {
@@ -247,9 +244,9 @@ namespace Tests.app
             }
             finally
             {
-                Environment.SetEnvironmentVariable("PATH", path);
                 Close(page);
             }
+            });
         }
 
         // A13：独立浏览器在自己的线程上打开，只开一个；关掉后可再开
