@@ -16,6 +16,7 @@ namespace Tests.ixnotia
             Assert.Equal("2024-03-02", DateTimeEx.GetDeletaDate("2024-02-28", 3));
             Assert.Equal(-2, DateTimeEx.GetDaysCha("2024-03-01", "2024-03-03"));
             Assert.Equal(1, DateTimeEx.Compare("2024-03-02", "2024-03-01"));
+            Assert.Equal(new DateTime(2025, 1, 2), DateTimeEx.ToDateTime(20250102));
             Assert.Equal("2024-03-05", DateStdFormat.GetStdFormatDate("20240305"));
             Assert.Equal("2024-03-05 10:20:30", DateStdFormat.GetStdFormatDate("2024/03/05 10:20:30"));
             Assert.Equal("2024年01月01日", DateTimeEx.GetMoonDate("2024-02-10"));

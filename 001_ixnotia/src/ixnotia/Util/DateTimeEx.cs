@@ -232,8 +232,8 @@ namespace ixnotia.Util
         public static DateTime ToDateTime(int v)
         {
             string temp = v.ToString();
-            // The padded 14 digits are read left to right as yyyyMMddHHmmss.
-            temp = temp.PadLeft(14, '0');
+            // The digits, padded on the right to 14, are read left to right as yyyyMMddHHmmss.
+            temp = temp.PadRight(14, '0');
 
             string year = temp.Substring(0, 4);
             string month = temp.Substring(4, 2);
