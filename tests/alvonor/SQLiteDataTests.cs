@@ -133,6 +133,9 @@ namespace Tests.alvonor
             list.ForEach(m => m.nValue += 1);
             Assert.True(bll.UpdateList(list, "update AlvIndex set nValue = @p_x_nValue where nId = @p_x_nId", "x"));
             Assert.Equal(new[] { 21, 11 }, bll.GetList().Select(m => m.nValue));
+            // 以 $!num? 结尾的值作为数字代替整个参数
+            Assert.True(bll.Update(new AlvIndexModel { nId = 1, sKeyword = "5$!num?" }, "update AlvIndex set nValue = nValue + @p_z_sKeyword where nId = @p_z_nId", "z"));
+            Assert.Equal(16, bll.GetModelById(1, "").nValue);
 
             Assert.Throws<Exception>(() => bll.Update(new AlvIndexModel { nId = 9 }, bll.GetTableName()));
         }

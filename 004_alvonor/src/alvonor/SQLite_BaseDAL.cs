@@ -208,9 +208,10 @@ namespace alvonor
                         // (1.5) whatever the machine locale.
                         if (decimal.TryParse(numText, NumberStyles.Float, CultureInfo.InvariantCulture, out number))
                         {
-                            // Wrapping the number in parentheses keeps a negative value such as
-                            // (-3) from merging with a preceding operator.
-                            sql = sql.Replace(name, "(" + number.ToString(CultureInfo.InvariantCulture) + ")");
+                            // The number takes the place of the whole parameter, its @ included;
+                            // wrapping it in parentheses keeps a negative value such as (-3) from
+                            // merging with a preceding operator.
+                            sql = sql.Replace("@" + name, "(" + number.ToString(CultureInfo.InvariantCulture) + ")");
                         }
                         else
                         {
