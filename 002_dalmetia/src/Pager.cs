@@ -136,8 +136,8 @@ namespace dalmetia
         [Category("自定义"), Description("设置或获取一页中显示的记录数目"), DefaultValue(50)]
         public int PageSize
         {
-            // The setter only writes the combo box text; the getter reads PagerInfo, and
-            // RecordCount later parses this text as the page size.
+            // The setter writes the combo box text and PagerInfo; RecordCount parses this text as
+            // the page size when it counts the pages.
             set
             {
                 cmb_PageSize.Text = value.ToString();
@@ -363,8 +363,11 @@ namespace dalmetia
         private void cmb_PageSize_SelectedIndexChanged(object sender, EventArgs e)
         {
             // The selected item's text becomes the new page size, so every item in the list must
-            // be an integer.
+            // be an integer; the pages are counted again and the page change is raised for the
+            // first page, as the page buttons do.
             this.PageSize = int.Parse(cmb_PageSize.Properties.Items[cmb_PageSize.SelectedIndex].ToString());
+            this.InitPageInfo(this.RecordCount);
+            this.GoToPage(0);
         }
 
         private void btnExportAll_Click(object sender, EventArgs e)

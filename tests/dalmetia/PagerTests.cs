@@ -23,7 +23,7 @@ namespace Tests.dalmetia
             return pager;
         }
 
-        // U9：101 条、每页 50 条共 3 页；翻页引发页面改变事件，末页再下一页不引发；导出按钮引发导出事件
+        // U9：101 条、每页 50 条共 3 页；翻页、选每页条数引发页面改变事件，末页再下一页不引发；导出按钮引发导出事件
         [Fact]
         public void Pager_PagesThroughRecordsAndRaisesExportEvents()
         {
@@ -41,11 +41,15 @@ namespace Tests.dalmetia
                 Button(p, "下一页").PerformClick();
                 Button(p, "上一页").PerformClick();
                 Button(p, "首页").PerformClick();
+                // 选每页 20 条：重算为 6 页，回到第一页；末页可达
+                UiThread.All<ComboBoxEdit>(p).Single().SelectedIndex = 0;
+                Assert.Equal(6, p.PageCount);
+                Button(p, "末页").PerformClick();
                 Button(p, "导出当前页").PerformClick();
                 Button(p, "导出全部").PerformClick();
                 form.Close();
             });
-            Assert.Equal(new[] { 1, 2, 1, 0 }, pages);
+            Assert.Equal(new[] { 1, 2, 1, 0, 0, 5 }, pages);
             Assert.Equal(new[] { "current", "all" }, exports);
         }
 
