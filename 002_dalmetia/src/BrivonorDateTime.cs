@@ -28,10 +28,17 @@ namespace dalmetia
             return this.BestDateTime.ToString();
         }
 
+        /// <summary>
+        /// 日期取自日期框，时间取自时间框；设置时两个框都显示这个值
+        /// </summary>
         public DateTime BestDateTime
         {
-            get;
-            set;
+            get { return this.txtDate.DateTime.Date + this.txtTime.Time.TimeOfDay; }
+            set
+            {
+                this.txtDate.DateTime = value;
+                this.txtTime.Time = value;
+            }
         }
 
         protected override void Dispose(bool disposing)

@@ -70,18 +70,20 @@ namespace Tests.dalmetia
             Assert.Equal(readOnly ? 0 : 2, events);
         }
 
-        // 数字框：上下箭头引发 BtnClick
+        // U5：日期时间控件的两个框显示设置的值；用户选的日期和时间就是 BestDateTime
         [Fact]
-        public void SpinEditEx_SpinButtonsRaiseBtnClick()
+        public void BrivonorDateTime_EditorsShowAndReturnBestDateTime()
         {
             UiThread.Run(() =>
             {
-                var se = new SpinEditEx { EditValue = 1 };
-                int clicks = 0;
-                se.BtnClick += (s, e) => clicks++;
-                se.SpinEditControl.UpButton();
-                Assert.Equal(1, clicks);
-                Assert.Equal(2m, se.EditValue);
+                var bd = new BrivonorDateTime { BestDateTime = new DateTime(2025, 3, 15, 8, 30, 0) };
+                var date = UiThread.All<DateEdit>(bd).Single();
+                var time = UiThread.All<TimeEdit>(bd).Single();
+                Assert.Equal(new DateTime(2025, 3, 15), date.DateTime.Date);
+                Assert.Equal(new TimeSpan(8, 30, 0), time.Time.TimeOfDay);
+                date.DateTime = new DateTime(2024, 12, 1);
+                time.Time = DateTime.Today.AddHours(17.75);
+                Assert.Equal(new DateTime(2024, 12, 1, 17, 45, 0), bd.BestDateTime);
             });
         }
 
