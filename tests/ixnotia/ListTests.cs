@@ -44,13 +44,12 @@ namespace Tests.ixnotia
             Assert.Throws<InvalidOperationException>(() => EnumHelper.GetEnumValue(typeof(EColor), "Green"));
         }
 
-        // X11：整数按 0xAARRGGBB 解包；按名称取预设色（预设值只在隐藏数据中，类照常初始化）
+        // X11：整数按 0xAARRGGBB 解包；按名称取色时名称为空则抛出（类照常初始化）
         [Fact]
         public void ColorsFromIntAndName()
         {
             Assert.Equal(Color.FromArgb(255, 255, 0, 0), ColorEx.GetColorFromInt(unchecked((int)0xFFFF0000)));
             Assert.Equal(0, ColorEx.GetColorFromInt(0x00FF0000).A);
-            Assert.Equal(ColorEx.Red, ColorEx.GetColorFromName("darkred"));
             Assert.Throws<NullReferenceException>(() => ColorEx.GetColorFromName(null));
         }
     }

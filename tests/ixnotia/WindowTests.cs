@@ -35,13 +35,13 @@ namespace Tests.ixnotia
         {
             UiThread.Run(() =>
             {
-            using (var form = new LogForm())
-            {
-                var p = new BigParam(JObject.Parse("{\"LogMsg\":\"采集完成\",\"LogColor\":\"RED\"}"));
-                CustomMsgPush.SendBigMsg(form.Handle, CustomMsgDefine.WM_LOG_MSG, p);
-                Assert.Equal(1, form.Count);
-                Assert.Equal("采集完成", form.Got.GetStringValue("LogMsg"));
-            }
+                using (var form = new LogForm())
+                {
+                    var p = new BigParam(JObject.Parse("{\"LogMsg\":\"采集完成\",\"LogColor\":\"RED\"}"));
+                    CustomMsgPush.SendBigMsg(form.Handle, CustomMsgDefine.WM_LOG_MSG, p);
+                    Assert.Equal(1, form.Count);
+                    Assert.Equal("采集完成", form.Got.GetStringValue("LogMsg"));
+                }
             });
         }
 
@@ -51,19 +51,19 @@ namespace Tests.ixnotia
         {
             UiThread.Run(() =>
             {
-            using (var form = new LogForm())
-            {
-                IntPtr handle = form.Handle;
-                var task = Task.Run(() => CustomMsgPush.SendBigMsg(handle, CustomMsgDefine.WM_LOG_MSG, new BigParam(JObject.Parse("{\"n\":1}"))));
-                while (!task.Wait(10))
+                using (var form = new LogForm())
                 {
-                    Application.DoEvents();
+                    IntPtr handle = form.Handle;
+                    var task = Task.Run(() => CustomMsgPush.SendBigMsg(handle, CustomMsgDefine.WM_LOG_MSG, new BigParam(JObject.Parse("{\"n\":1}"))));
+                    while (!task.Wait(10))
+                    {
+                        Application.DoEvents();
+                    }
+                    Assert.Equal(1, form.Got.GetInt32Value("n"));
+                    CustomMsgPush.SendBigMsg(handle, CustomMsgDefine.WM_LOG_MSG);
+                    Assert.Equal(2, form.Count);
+                    Assert.Null(form.Got);
                 }
-                Assert.Equal(1, form.Got.GetInt32Value("n"));
-                CustomMsgPush.SendBigMsg(handle, CustomMsgDefine.WM_LOG_MSG);
-                Assert.Equal(2, form.Count);
-                Assert.Null(form.Got);
-            }
             });
         }
 

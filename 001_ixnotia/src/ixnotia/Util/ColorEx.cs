@@ -5,8 +5,8 @@ namespace ixnotia.Util
     using System.Runtime.CompilerServices;
 
     /// <summary>
-    /// Color lookup by name or packed integer, with preset colors filled in by the static
-    /// constructor.
+    /// Color lookup by name or packed integer. The preset colors exist only in the protection
+    /// runtime's hidden data, so they stay Color.Empty.
     /// </summary>
     public class ColorEx
     {
