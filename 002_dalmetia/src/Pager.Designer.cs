@@ -3,6 +3,10 @@ namespace dalmetia
     partial class Pager
     {
         #region 组件设计器生成的代码
+        /// <summary>
+        /// 设计器支持所需的方法 - 不要
+        /// 使用代码编辑器修改此方法的内容。
+        /// </summary>
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
@@ -67,7 +71,11 @@ namespace dalmetia
             // 
             this.cmb_PageSize.Location = new System.Drawing.Point(368, 5);
             this.cmb_PageSize.Name = "cmb_PageSize";
-            this.cmb_PageSize.Properties.Items.AddRange(new object[] { "20", "50", "100", "200" });
+            this.cmb_PageSize.Properties.Items.AddRange(new object[] {
+            "20",
+            "50",
+            "100",
+            "200"});
             this.cmb_PageSize.Size = new System.Drawing.Size(60, 20);
             this.cmb_PageSize.Text = "50";
             this.cmb_PageSize.SelectedIndexChanged += new System.EventHandler(this.cmb_PageSize_SelectedIndexChanged);
