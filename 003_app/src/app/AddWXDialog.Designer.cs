@@ -2,6 +2,12 @@ namespace app
 {
     partial class AddWXDialog
     {
+        #region Windows 窗体设计器生成的代码
+
+        /// <summary>
+        /// 设计器支持所需的方法 - 不要
+        /// 使用代码编辑器修改此方法的内容。
+        /// </summary>
         private void InitializeComponent()
         {
             this.layoutControl = new DevExpress.XtraLayout.LayoutControl();
@@ -27,7 +33,7 @@ namespace app
             this.labelControl1.Name = "labelControl1";
             this.labelControl1.Text = "添加客服微信";
             // 
-            // picWxPay：客服微信二维码（CrossPageData.WxPayImage）
+            // picWxPay
             // 
             this.picWxPay.BackColor = System.Drawing.Color.White;
             this.picWxPay.Name = "picWxPay";
@@ -51,20 +57,32 @@ namespace app
             this.richEditControl.ReadOnly = true;
             this.richEditControl.Text = "客服会在添加后为您解答软件的使用、授权和付款问题。";
             // 
-            // layoutControlItem1..5
+            // layoutControlItem1
             // 
             this.layoutControlItem1.Control = this.labelControl1;
             this.layoutControlItem1.Name = "layoutControlItem1";
             this.layoutControlItem1.TextVisible = false;
+            // 
+            // layoutControlItem2
+            // 
             this.layoutControlItem2.Control = this.picWxPay;
             this.layoutControlItem2.Name = "layoutControlItem2";
             this.layoutControlItem2.TextVisible = false;
+            // 
+            // layoutControlItem3
+            // 
             this.layoutControlItem3.Control = this.lblTip;
             this.layoutControlItem3.Name = "layoutControlItem3";
             this.layoutControlItem3.TextVisible = false;
+            // 
+            // layoutControlItem4
+            // 
             this.layoutControlItem4.Control = this.labelControl2;
             this.layoutControlItem4.Name = "layoutControlItem4";
             this.layoutControlItem4.TextVisible = false;
+            // 
+            // layoutControlItem5
+            // 
             this.layoutControlItem5.Control = this.richEditControl;
             this.layoutControlItem5.Name = "layoutControlItem5";
             this.layoutControlItem5.TextVisible = false;
@@ -109,5 +127,7 @@ namespace app
             ((System.ComponentModel.ISupportInitialize)(this.picWxPay)).EndInit();
             this.ResumeLayout(false);
         }
+
+        #endregion
     }
 }

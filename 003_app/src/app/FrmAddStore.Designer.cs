@@ -2,6 +2,12 @@ namespace app
 {
     partial class FrmAddStore
     {
+        #region Windows 窗体设计器生成的代码
+
+        /// <summary>
+        /// 设计器支持所需的方法 - 不要
+        /// 使用代码编辑器修改此方法的内容。
+        /// </summary>
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
@@ -26,9 +32,21 @@ namespace app
             // barManager1
             // 
             this.barManager1.Form = this;
+            // 
+            // barDockControlTop
+            // 
             this.barDockControlTop.Manager = this.barManager1;
+            // 
+            // barDockControlBottom
+            // 
             this.barDockControlBottom.Manager = this.barManager1;
+            // 
+            // barDockControlLeft
+            // 
             this.barDockControlLeft.Manager = this.barManager1;
+            // 
+            // barDockControlRight
+            // 
             this.barDockControlRight.Manager = this.barManager1;
             // 
             // pictureEdit1
@@ -44,7 +62,7 @@ namespace app
             this.labelControl1.Name = "labelControl1";
             this.labelControl1.Text = "店铺授权";
             // 
-            // dropDownButton1：授权密码
+            // dropDownButton1
             // 
             this.dropDownButton1.DropDownControl = this.popupControlContainer1;
             this.dropDownButton1.Location = new System.Drawing.Point(100, 56);
@@ -65,14 +83,14 @@ namespace app
             this.pictureEdit2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pictureEdit2.Name = "pictureEdit2";
             // 
-            // simpleButton3：到期日期
+            // simpleButton3
             // 
             this.simpleButton3.Location = new System.Drawing.Point(100, 92);
             this.simpleButton3.Name = "simpleButton3";
             this.simpleButton3.Size = new System.Drawing.Size(240, 28);
             this.simpleButton3.Text = "到期日期";
             // 
-            // simpleButton1：取消
+            // simpleButton1
             // 
             this.simpleButton1.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.simpleButton1.Location = new System.Drawing.Point(150, 140);
@@ -80,7 +98,7 @@ namespace app
             this.simpleButton1.Size = new System.Drawing.Size(90, 30);
             this.simpleButton1.Text = "取消";
             // 
-            // simpleButton2：保存
+            // simpleButton2
             // 
             this.simpleButton2.Location = new System.Drawing.Point(250, 140);
             this.simpleButton2.Name = "simpleButton2";
@@ -116,5 +134,7 @@ namespace app
             this.popupControlContainer1.ResumeLayout(false);
             this.ResumeLayout(false);
         }
+
+        #endregion
     }
 }

@@ -2,6 +2,12 @@ namespace app
 {
     partial class UpdateDialog
     {
+        #region Windows 窗体设计器生成的代码
+
+        /// <summary>
+        /// 设计器支持所需的方法 - 不要
+        /// 使用代码编辑器修改此方法的内容。
+        /// </summary>
         private void InitializeComponent()
         {
             this.layoutControl = new DevExpress.XtraLayout.LayoutControl();
@@ -55,5 +61,7 @@ namespace app
             ((System.ComponentModel.ISupportInitialize)(this.memoUpdateLog.Properties)).EndInit();
             this.ResumeLayout(false);
         }
+
+        #endregion
     }
 }
