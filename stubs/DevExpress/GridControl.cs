@@ -1,6 +1,6 @@
 // Stand-in for the DevExpress WinForms suite (not the real product): GridControl shows its main
-// view's visible columns and the bound rows in a DataGridView (a footer panel below it shows the
-// summaries) and raises the view's events from the DataGridView's.
+// view's visible columns and the bound rows in a DataGridView (with a footer panel below it) and
+// raises the view's events from the DataGridView's.
 using System;
 using System.Collections.ObjectModel;
 using System.Drawing;
@@ -18,9 +18,9 @@ namespace DevExpress.XtraGrid
 {
     public class GridControl : UserControl, System.ComponentModel.ISupportInitialize
     {
-        public const int InvalidRowHandle = int.MinValue;
-        public const int NewItemRowHandle = int.MinValue + 1;
-        public const int AutoFilterRowHandle = int.MinValue + 2;
+        // 行号之外的两个行柄，彼此不同即可
+        internal const int InvalidRowHandle = -1;
+        public const int AutoFilterRowHandle = -2;
 
         internal readonly DataGridView Grid = new InnerGrid
         {
@@ -31,7 +31,6 @@ namespace DevExpress.XtraGrid
         readonly Panel m_Footer = new Panel { Dock = DockStyle.Bottom, Height = 24, Visible = false };
         object m_DataSource;
         BaseView m_MainView;
-        int m_PrevRow = InvalidRowHandle;
 
         /// <summary>Mono's DataGridView throws on Home/End/PageUp/PageDown when it has no rows or columns; those keys then do nothing.</summary>
         class InnerGrid : DataGridView
@@ -53,44 +52,24 @@ namespace DevExpress.XtraGrid
             Grid.Paint += Grid_Paint;
             Grid.KeyDown += (s, e) => View?.RaiseKeyDown(e);
             Grid.CellBeginEdit += (s, e) => e.Cancel = View?.RaiseShowingEditor() ?? false;
-            Grid.CurrentCellChanged += (s, e) =>
-            {
-                int now = Grid.CurrentCell?.RowIndex ?? InvalidRowHandle;
-                if (now != m_PrevRow) { int prev = m_PrevRow; m_PrevRow = now; View?.RaiseFocusedRowChanged(prev, now); }
-            };
-            Grid.SelectionChanged += (s, e) => View?.RaiseSelectionChanged();
-            Grid.CellValueChanged += (s, e) => { if (e.RowIndex >= 0 && e.ColumnIndex >= 0) View?.RaiseCellValueChanged(e.RowIndex, Grid.Columns[e.ColumnIndex].Tag as GridColumn, Grid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value); };
-            Grid.CellMouseClick += (s, e) => { if (e.RowIndex >= 0) (View as GridView)?.RaiseRowClick(new RowClickEventArgs(e, e.RowIndex)); View?.RaiseClick(e); };
-            Grid.CellDoubleClick += (s, e) => View?.RaiseDoubleClick(e);
-            Grid.DataBindingComplete += (s, e) => m_Footer.Invalidate();
             Grid.ColumnWidthChanged += (s, e) =>
             {
-                m_Footer.Invalidate();
                 // A column dragged wider or narrower: the view's column takes the width and the view tells its handlers.
                 if (e.Column.Tag is GridColumn c && c.Width != e.Column.Width) { c.SetWidth(e.Column.Width); View?.RaiseColumnWidthChanged(c); }
             };
-            Grid.Scroll += (s, e) => m_Footer.Invalidate();
             m_Footer.Paint += Footer_Paint;
         }
 
         public object DataSource { get => m_DataSource; set { m_DataSource = value; Bind(); } }
-        public string DataMember { get; set; }
         public BaseView MainView
         {
             get => m_MainView;
             set { m_MainView = value; if (value != null && value.GridControl != this) value.GridControl = this; Bind(); }
         }
-        public BaseView FocusedView => m_MainView;
         public ViewRepositoryCollection ViewCollection { get; } = new ViewRepositoryCollection();
-        public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
-        public bool UseEmbeddedNavigator { get; set; }
         ColumnView View => m_MainView as ColumnView;
-        public void RefreshDataSource() { Bind(); }
-        public void ForceInitialize() { }
         public void BeginInit() { }
         public void EndInit() { }
-        public void BeginUpdate() { Grid.SuspendLayout(); }
-        public void EndUpdate() { Grid.ResumeLayout(); }
 
         internal void Bind()
         {
@@ -115,27 +94,18 @@ namespace DevExpress.XtraGrid
                 dc.Name = c.Name ?? c.FieldName;
                 dc.HeaderText = c.Caption;
                 dc.Width = c.Width;
-                dc.ReadOnly = c.ReadOnly;
                 dc.Tag = c;
-                if (c.MinWidth > 0) dc.MinimumWidth = c.MinWidth;
                 Grid.Columns.Add(dc);
             }
-            m_Footer.Invalidate();
         }
 
         internal void ApplyOptions()
         {
             if (View is GridView gv)
             {
-                Grid.RowHeadersVisible = gv.OptionsView.ShowIndicator;
-                Grid.ColumnHeadersVisible = gv.OptionsView.ShowColumnHeaders;
-                Grid.ReadOnly = !gv.OptionsBehavior.Editable || gv.OptionsBehavior.ReadOnly;
-                Grid.MultiSelect = gv.OptionsSelection.MultiSelect;
                 Grid.AutoSizeColumnsMode = gv.OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
-                if (gv.IndicatorWidth > 0) Grid.RowHeadersWidth = gv.IndicatorWidth;
                 m_Footer.Visible = gv.OptionsView.ShowFooter;
             }
-            m_Footer.Invalidate();
         }
 
         void Grid_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
@@ -143,24 +113,19 @@ namespace DevExpress.XtraGrid
             if (!(View is GridView view) || e.RowIndex < 0 || e.ColumnIndex < 0) return;
             var col = Grid.Columns[e.ColumnIndex].Tag as GridColumn;
             var app = new AppearanceObject { BackColor = view.Appearance.Row.BackColor, ForeColor = view.Appearance.Row.ForeColor };
-            var band = e.RowIndex % 2 == 0 ? (view.OptionsView.EnableAppearanceEvenRow ? view.Appearance.EvenRow : null) : (view.OptionsView.EnableAppearanceOddRow ? view.Appearance.OddRow : null);
-            if (band != null && !band.BackColor.IsEmpty) app.BackColor = band.BackColor;
-            if (col != null && !col.AppearanceCell.BackColor.IsEmpty) app.BackColor = col.AppearanceCell.BackColor;
-            if (col != null && !col.AppearanceCell.ForeColor.IsEmpty) app.ForeColor = col.AppearanceCell.ForeColor;
-            view.RaiseRowCellStyle(new RowCellStyleEventArgs(e.RowIndex, col, e.Value, app));
+            view.RaiseRowCellStyle(new RowCellStyleEventArgs(e.RowIndex, col, app));
             if (!app.BackColor.IsEmpty) e.CellStyle.BackColor = app.BackColor;
             if (!app.ForeColor.IsEmpty) e.CellStyle.ForeColor = app.ForeColor;
             if (app.IsFontSet) e.CellStyle.Font = app.Font;
             if (!view.Appearance.FocusedRow.BackColor.IsEmpty) e.CellStyle.SelectionBackColor = view.Appearance.FocusedRow.BackColor;
             if (!view.Appearance.FocusedRow.ForeColor.IsEmpty) e.CellStyle.SelectionForeColor = view.Appearance.FocusedRow.ForeColor;
             if (col?.ColumnEdit != null && !(col.ColumnEdit is RepositoryItemCheckEdit)) { e.Value = col.ColumnEdit.GetDisplayText(e.Value); e.FormattingApplied = true; }
-            else if (!string.IsNullOrEmpty(col?.DisplayFormat.FormatString) && e.Value != null && e.Value != DBNull.Value) { e.Value = col.DisplayFormat.Format(e.Value); e.FormattingApplied = true; }
         }
 
         void Grid_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
         {
             if (!(View is GridView view) || !view.HasCustomDrawCell || e.RowIndex < 0 || e.ColumnIndex < 0) return;
-            var args = new RowCellCustomDrawEventArgs(new GraphicsCache(e.Graphics), e.CellBounds, e.RowIndex, Grid.Columns[e.ColumnIndex].Tag as GridColumn, e.Value, e.FormattedValue?.ToString());
+            var args = new RowCellCustomDrawEventArgs(new GraphicsCache(e.Graphics), e.CellBounds);
             view.RaiseCustomDrawCell(args);
             e.Handled = args.Handled;
         }
@@ -183,35 +148,18 @@ namespace DevExpress.XtraGrid
             view.RaiseCustomDrawEmptyForeground(new CustomDrawEventArgs(new GraphicsCache(e.Graphics), new Rectangle(0, top, Grid.ClientSize.Width, Grid.ClientSize.Height - top)));
         }
 
-        /// <summary>The footer: the view may paint its background, then each column's summary cell.</summary>
+        /// <summary>The footer: the view may paint its background (the grids have no summary cells).</summary>
         void Footer_Paint(object sender, PaintEventArgs e)
         {
             if (!(View is GridView view)) return;
-            var cache = new GraphicsCache(e.Graphics);
-            var back = new RowObjectCustomDrawEventArgs(cache, m_Footer.ClientRectangle);
+            var back = new RowObjectCustomDrawEventArgs(new GraphicsCache(e.Graphics), m_Footer.ClientRectangle);
             view.RaiseCustomDrawFooter(back);
             if (!back.Handled) e.Graphics.Clear(SystemColors.Control);
-            foreach (DataGridViewColumn dc in Grid.Columns)
-            {
-                if (!(dc.Tag is GridColumn col) || col.Summary.Count == 0) continue;
-                var r = Grid.GetColumnDisplayRectangle(dc.Index, false);
-                if (r.Width <= 0) continue;
-                var text = view.GetFooterText(col);
-                var cell = new FooterCellCustomDrawEventArgs(cache, new Rectangle(r.X, 2, r.Width, m_Footer.Height - 4), col, text, col.Summary[0].SummaryValue);
-                cell.Appearance.ForeColor = SystemColors.ControlText;
-                view.RaiseCustomDrawFooterCell(cell);
-                if (!cell.Handled) cell.Appearance.DrawString(cache, cell.Info.DisplayText, cell.Info.Bounds);
-            }
         }
     }
 
     public class ViewRepositoryCollection : Collection<BaseView>
     {
         public void AddRange(BaseView[] views) { foreach (var v in views) Add(v); }
-    }
-
-    public class RepositoryItemCollection : Collection<RepositoryItem>
-    {
-        public void AddRange(RepositoryItem[] items) { foreach (var i in items) Add(i); }
     }
 }

@@ -1,8 +1,7 @@
 // Stand-in for the DevExpress WinForms suite (not the real product): LayoutControl lays its items
-// out in rows, in the order the designer adds them (AddItem with InsertType Right/Left puts an item
-// in the row of another, Top/Bottom in a new row). A row of list, grid or tab controls shares the
-// height left over; empty space items share the width left over. An item given a size (as some
-// designers write it) is placed at its location instead.
+// out in rows, in the order the designer adds them (AddItem with InsertType Right puts an item in
+// the row of another, Bottom in a new row below it). A row of list, grid or tab controls shares the
+// height left over; empty space items share the width left over.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -15,20 +14,18 @@ using DevExpress.XtraLayout.Utils;
 
 namespace DevExpress.XtraLayout.Utils
 {
-    public enum LayoutVisibility { Always, Never, OnlyInCustomization, OnlyInRuntime }
-    public enum InsertType { Left, Right, Top, Bottom }
+    public enum LayoutVisibility { Always, Never }
+    public enum InsertType { Right, Bottom }
 }
 
 namespace DevExpress.XtraLayout
 {
-    public enum AdaptiveLayoutMode { None, ConditionalCompact, AlwaysCompact }
-    public enum SizeConstraintsType { Default, SupportHorzAlignment, Custom }
+    public enum AdaptiveLayoutMode { None, ConditionalCompact }
 
     public class LayoutOptionsView
     {
         public AdaptiveLayoutMode AdaptiveLayoutMode { get; set; }
         public bool FitControlsToSmallestSize { get; set; }
-        public bool UseDefaultDragAndDropRendering { get; set; }
     }
 
     public class OptionsCustomizationForm
@@ -38,30 +35,21 @@ namespace DevExpress.XtraLayout
         public DefaultBoolean AllowCustomizeDetachedItems { get; set; }
     }
 
-    public abstract class BaseLayoutItem : Component, ISupportInitialize
+    public abstract class BaseLayoutItem : Component
     {
-        Point m_Location;
-        Size m_Size;
         LayoutVisibility m_Visibility;
         string m_Text;
         bool m_TextVisible = true;
         public string Name { get; set; }
-        public string CustomizationFormText { get; set; }
         public bool AllowHotTrack { get; set; }
         public LayoutControlGroup Parent { get; internal set; }
-        public LayoutControl Owner => Parent?.Owner ?? (this as LayoutControlGroup)?.OwnerControl;
+        internal LayoutControl Owner => Parent?.Owner ?? (this as LayoutControlGroup)?.OwnerControl;
         public string Text { get => m_Text; set { m_Text = value; Relayout(); } }
         public bool TextVisible { get => m_TextVisible; set { m_TextVisible = value; Relayout(); } }
-        public Size TextSize { get; set; }
-        public Point Location { get => m_Location; set { m_Location = value; Relayout(); } }
-        public Size Size { get => m_Size; set { m_Size = value; Relayout(); } }
-        public int Width { get => m_Size.Width; set => Size = new Size(value, m_Size.Height); }
-        public int Height { get => m_Size.Height; set => Size = new Size(m_Size.Width, value); }
+        public Point Location { get; set; }
         public LayoutVisibility Visibility { get => m_Visibility; set { m_Visibility = value; Relayout(); } }
-        public bool IsHidden => m_Visibility == LayoutVisibility.Never || m_Visibility == LayoutVisibility.OnlyInCustomization;
-        protected void Relayout() { Owner?.PerformLayout(); }
-        public void BeginInit() { }
-        public void EndInit() { Relayout(); }
+        internal bool IsHidden => m_Visibility == LayoutVisibility.Never;
+        internal void Relayout() { Owner?.PerformLayout(); }
         internal virtual void Hide() { }
         internal virtual int FixedHeight => 0;
         internal virtual bool StretchHeight => false;
@@ -76,19 +64,16 @@ namespace DevExpress.XtraLayout
         Control m_Control;
         internal readonly Label Caption = new Label { AutoSize = false, TextAlign = ContentAlignment.MiddleLeft };
         public Control Control { get => m_Control; set { m_Control = value; Relayout(); } }
-        public Size MinSize { get; set; }
-        public Size MaxSize { get; set; }
-        public SizeConstraintsType SizeConstraintsType { get; set; }
         internal override void Hide() { if (m_Control != null) m_Control.Visible = false; Caption.Visible = false; }
         bool HasCaption => TextVisible && !string.IsNullOrEmpty(Text);
-        int CaptionWidth(Control host) => !HasCaption ? 0 : TextSize.Width > 0 ? TextSize.Width : TextRenderer.MeasureText(Text, host.Font).Width + 6;
+        int CaptionWidth(Control host) => !HasCaption ? 0 : TextRenderer.MeasureText(Text, host.Font).Width + 6;
 
         /// <summary>Controls that keep their own height (edits, buttons, labels) versus ones that fill (grids, lists, tabs).</summary>
         static bool IsFixed(Control c)
         {
             return c is ButtonBase || c is Label || c is ComboBox || c is NumericUpDown || c is DateTimePicker || c is ProgressBar || (c is TextBoxBase t && !t.Multiline);
         }
-        internal override int FixedHeight => m_Control == null ? 0 : MinSize.Height > 0 ? Math.Max(MinSize.Height, m_Control.Height) : m_Control.Height;
+        internal override int FixedHeight => m_Control?.Height ?? 0;
         internal override bool StretchHeight => m_Control != null && !IsFixed(m_Control);
         internal override int FixedWidth => m_Control is ButtonBase || (m_Control is Label l && l.AutoSize) ? m_Control.Width + CaptionWidth(m_Control) + 4 : 0;
 
@@ -130,7 +115,7 @@ namespace DevExpress.XtraLayout
     public class LayoutGroupItemCollection : Collection<BaseLayoutItem>
     {
         readonly LayoutControlGroup m_Group;
-        public LayoutGroupItemCollection(LayoutControlGroup group) { m_Group = group; }
+        internal LayoutGroupItemCollection(LayoutControlGroup group) { m_Group = group; }
         public void AddRange(BaseLayoutItem[] items) { foreach (var i in items) Add(i); }
         protected override void InsertItem(int index, BaseLayoutItem item)
         {
@@ -174,21 +159,14 @@ namespace DevExpress.XtraLayout
             if (!Items.Contains(item)) Items.Add(item);
             return item;
         }
-        public LayoutControlGroup AddGroup(string text) { var g = new LayoutControlGroup { Text = text }; Items.Add(g); return g; }
 
         internal void PlaceInRows(BaseLayoutItem item, BaseLayoutItem baseItem, InsertType type)
         {
             if (m_Rows.Any(r => r.Contains(item))) return;
-            if (!item.Size.IsEmpty && baseItem == null) return;
             int row = baseItem == null ? -1 : m_Rows.FindIndex(r => r.Contains(baseItem));
-            if (row < 0) { m_Rows.Add(new List<BaseLayoutItem> { item }); return; }
-            switch (type)
-            {
-                case InsertType.Left: m_Rows[row].Insert(m_Rows[row].IndexOf(baseItem), item); break;
-                case InsertType.Right: m_Rows[row].Insert(m_Rows[row].IndexOf(baseItem) + 1, item); break;
-                case InsertType.Top: m_Rows.Insert(row, new List<BaseLayoutItem> { item }); break;
-                default: m_Rows.Insert(row + 1, new List<BaseLayoutItem> { item }); break;
-            }
+            if (row < 0) m_Rows.Add(new List<BaseLayoutItem> { item });
+            else if (type == InsertType.Right) m_Rows[row].Insert(m_Rows[row].IndexOf(baseItem) + 1, item);
+            else m_Rows.Insert(row + 1, new List<BaseLayoutItem> { item });
         }
         internal void RemoveFromRows(BaseLayoutItem item)
         {
@@ -205,8 +183,6 @@ namespace DevExpress.XtraLayout
         internal override void Place(LayoutControl host, Rectangle bounds)
         {
             foreach (var item in Items.Where(i => i.IsHidden)) item.Hide();
-            foreach (var item in Items.Where(i => !i.IsHidden && !i.Size.IsEmpty && !m_Rows.Any(r => r.Contains(i))))
-                item.Place(host, new Rectangle(bounds.Left + item.Location.X, bounds.Top + item.Location.Y, item.Size.Width, item.Size.Height));
             var rows = ShownRows.ToList();
             int fixedTotal = rows.Where(r => !r.Any(i => i.StretchHeight)).Sum(r => r.Max(i => i.FixedHeight) + 4);
             int stretchRows = rows.Count(r => r.Any(i => i.StretchHeight));
@@ -238,13 +214,10 @@ namespace DevExpress.XtraLayout
         public LayoutOptionsView OptionsView { get; } = new LayoutOptionsView();
         public OptionsCustomizationForm OptionsCustomizationForm { get; } = new OptionsCustomizationForm();
         public bool AllowCountPixellessItems { get; set; }
-        public IEnumerable<BaseLayoutItem> Items => All(Root);
+        internal IEnumerable<BaseLayoutItem> Items => All(Root);
         static IEnumerable<BaseLayoutItem> All(LayoutControlGroup g) { foreach (var i in g.Items) { yield return i; if (i is LayoutControlGroup c) foreach (var x in All(c)) yield return x; } }
         public BaseLayoutItem FindItemByControl(Control control) { return GetItemByControl(control); }
         public LayoutControlItem GetItemByControl(Control control) { return Items.OfType<LayoutControlItem>().FirstOrDefault(i => i.Control == control); }
-        public LayoutControlItem AddItem(string text, Control control) { return Root.AddItem(text, control); }
-        public void BeginUpdate() { SuspendLayout(); }
-        public void EndUpdate() { ResumeLayout(); PerformLayout(); }
         public void BeginInit() { }
         public void EndInit() { PerformLayout(); }
         internal void Take(Control c) { if (c.Parent != this) Controls.Add(c); }

@@ -21,7 +21,7 @@ namespace DevExpress.XtraEditors.Repository
                 a.Changed += (s, e) => OnPropertiesChanged();
         }
         /// <summary>Raised when a setting changes, so the owning editor can follow it.</summary>
-        public event EventHandler PropertiesChanged;
+        internal event EventHandler PropertiesChanged;
         public event CustomDisplayTextEventHandler CustomDisplayText;
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceFocused { get; } = new AppearanceObject();
@@ -29,9 +29,8 @@ namespace DevExpress.XtraEditors.Repository
         public AppearanceObject AppearanceReadOnly { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public bool ReadOnly { get => m_ReadOnly; set { m_ReadOnly = value; OnPropertiesChanged(); } }
-        public bool AutoHeight { get; set; } = true;
+        public bool AutoHeight { get; set; }
         public object Tag { get; set; }
-        public string Name { get; set; }
         public string NullText { get; set; }
         public string AccessibleName { get; set; }
         public string AccessibleDescription { get; set; }
@@ -40,12 +39,12 @@ namespace DevExpress.XtraEditors.Repository
         public void EndUpdate() { if (--m_Lock <= 0) { m_Lock = 0; OnPropertiesChanged(); } }
         public void BeginInit() { BeginUpdate(); }
         public void EndInit() { EndUpdate(); }
-        protected void OnPropertiesChanged() { if (m_Lock == 0) PropertiesChanged?.Invoke(this, EventArgs.Empty); }
+        internal void OnPropertiesChanged() { if (m_Lock == 0) PropertiesChanged?.Invoke(this, EventArgs.Empty); }
 
         /// <summary>Text shown for a value, after the CustomDisplayText handlers.</summary>
-        public string GetDisplayText(object value)
+        internal string GetDisplayText(object value)
         {
-            var e = new CustomDisplayTextEventArgs(value, value?.ToString() ?? "");
+            var e = new CustomDisplayTextEventArgs(value?.ToString() ?? "");
             CustomDisplayText?.Invoke(this, e);
             return e.DisplayText;
         }
@@ -67,14 +66,13 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit
     {
-        TextEditStyles m_Style;
-        public RepositoryItemButtonEdit() { Buttons.Add(new EditorButton(ButtonPredefines.Ellipsis)); }
+        public RepositoryItemButtonEdit() { Buttons.Add(new EditorButton(ButtonPredefines.Glyph)); }
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
-        public TextEditStyles TextEditStyle { get => m_Style; set { m_Style = value; OnPropertiesChanged(); } }
+        public TextEditStyles TextEditStyle { get; set; }
         public event ButtonPressedEventHandler ButtonClick;
-        public event ButtonPressedEventHandler ButtonPressed;
-        public void RaiseButtonPressed(object sender, ButtonPressedEventArgs e) { ButtonPressed?.Invoke(sender, e); }
-        public void RaiseButtonClick(object sender, ButtonPressedEventArgs e) { ButtonClick?.Invoke(sender, e); }
+        internal event ButtonPressedEventHandler ButtonPressed;
+        internal void RaiseButtonPressed(object sender, ButtonPressedEventArgs e) { ButtonPressed?.Invoke(sender, e); }
+        internal void RaiseButtonClick(object sender, ButtonPressedEventArgs e) { ButtonClick?.Invoke(sender, e); }
     }
 
     public class RepositoryItemPopupContainerEdit : RepositoryItemButtonEdit
@@ -84,64 +82,51 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemComboBox : RepositoryItemButtonEdit
     {
-        public RepositoryItemComboBox() { Buttons[0].Kind = ButtonPredefines.Combo; Items.CollectionChanged += (s, e) => OnPropertiesChanged(); }
+        public RepositoryItemComboBox() { Items.CollectionChanged += (s, e) => OnPropertiesChanged(); }
         public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
         public SearchMode SearchMode { get; set; }
-        public int DropDownRows { get; set; } = 7;
+        public int DropDownRows { get; set; }
         public event ListBoxDrawItemEventHandler DrawItem;
-        public bool HasDrawItem => DrawItem != null;
-        public void RaiseDrawItem(object sender, ListBoxDrawItemEventArgs e) { DrawItem?.Invoke(sender, e); }
+        internal bool HasDrawItem => DrawItem != null;
+        internal void RaiseDrawItem(object sender, ListBoxDrawItemEventArgs e) { DrawItem?.Invoke(sender, e); }
     }
 
     public class RepositoryItemMRUEdit : RepositoryItemComboBox
     {
-        public int MaxItemCount { get; set; } = 7;
+        public int MaxItemCount { get; set; }
     }
 
     public class RepositoryItemCheckedComboBoxEdit : RepositoryItemPopupContainerEdit
     {
-        public RepositoryItemCheckedComboBoxEdit() { Items.CollectionChanged += (s, e) => OnPropertiesChanged(); }
         public CheckedListBoxItemCollection Items { get; } = new CheckedListBoxItemCollection();
         public string DisplayMember { get; set; }
         public string ValueMember { get; set; }
-        public char SeparatorChar { get; set; } = ',';
     }
 
-    public class RepositoryItemSpinEdit : RepositoryItemButtonEdit
-    {
-        public decimal MinValue { get; set; }
-        public decimal MaxValue { get; set; }
-        public decimal Increment { get; set; } = 1;
-        public bool IsFloatValue { get; set; } = true;
-    }
+    public class RepositoryItemSpinEdit : RepositoryItemButtonEdit { }
 
     public class RepositoryItemCheckEdit : RepositoryItem
     {
-        public object ValueChecked { get; set; } = true;
-        public object ValueUnchecked { get; set; } = false;
-        public string Caption { get; set; }
-        public event EventHandler CheckedChanged;
-        public event EventHandler CheckStateChanged;
-        public void RaiseCheckStateChanged(object sender, EventArgs e) { CheckedChanged?.Invoke(sender, e); CheckStateChanged?.Invoke(sender, e); }
+        public object ValueChecked { get; set; }
+        public object ValueUnchecked { get; set; }
+        // 网格里的勾选框不报告勾选变化
+        public event EventHandler CheckStateChanged { add { } remove { } }
     }
 
     public class RepositoryItemPictureEdit : RepositoryItem
     {
         PictureSizeMode m_SizeMode;
         public PictureSizeMode SizeMode { get => m_SizeMode; set { m_SizeMode = value; OnPropertiesChanged(); } }
-        public ContentAlignment PictureAlignment { get; set; } = ContentAlignment.MiddleCenter;
+        public ContentAlignment PictureAlignment { get; set; }
         public DefaultBoolean ShowEditMenuItem { get; set; }
-        public bool ShowMenu { get; set; } = true;
+        public bool ShowMenu { get; set; }
     }
 
     public class RepositoryItemProgressBar : RepositoryItem
     {
-        int m_Maximum = 100, m_Minimum;
+        int m_Maximum = 100;
         public bool ShowTitle { get; set; }
-        public bool PercentView { get; set; } = true;
         public int Maximum { get => m_Maximum; set { m_Maximum = value; OnPropertiesChanged(); } }
-        public int Minimum { get => m_Minimum; set { m_Minimum = value; OnPropertiesChanged(); } }
-        public int Step { get; set; } = 10;
     }
 
     public class RepositoryItemRadioGroup : RepositoryItem
@@ -150,8 +135,6 @@ namespace DevExpress.XtraEditors.Repository
         public RadioGroupItemCollection Items { get; } = new RadioGroupItemCollection();
     }
 
-    public class RepositoryItemDateEdit : RepositoryItemButtonEdit { }
-    public class RepositoryItemTimeEdit : RepositoryItemButtonEdit { }
     public class RepositoryItemColorPickEdit : RepositoryItemButtonEdit { }
     public class RepositoryItemSearchControl : RepositoryItemButtonEdit { }
     public class RepositoryItemHypertextLabel : RepositoryItem { }

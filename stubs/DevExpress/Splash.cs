@@ -31,7 +31,6 @@ namespace DevExpress.XtraWaitForm
         public WaitForm() { FormBorderStyle = FormBorderStyle.None; ShowInTaskbar = false; StartPosition = FormStartPosition.CenterParent; ClientSize = new Size(246, 73); }
         public virtual void SetCaption(string caption) { }
         public virtual void SetDescription(string description) { }
-        public virtual void ProcessCommand(Enum cmd, object arg) { }
     }
 }
 
@@ -48,8 +47,7 @@ namespace DevExpress.XtraSplashScreen
             m_FormType = splashFormType;
         }
         /// <summary>The manager whose wait form is open.</summary>
-        public static SplashScreenManager Default { get; private set; }
-        public bool IsSplashFormVisible => m_Form != null && m_Form.Visible;
+        internal static SplashScreenManager Default { get; private set; }
 
         public void ShowWaitForm()
         {

@@ -10,21 +10,17 @@ using DevExpress.Utils;
 
 namespace DevExpress.XtraTab
 {
-    public enum TabHeaderLocation { Top, Bottom, Left, Right }
+    public enum TabHeaderLocation { Top }
 
     public class TabPageChangedEventArgs : EventArgs
     {
-        public TabPageChangedEventArgs(XtraTabPage prevPage, XtraTabPage page) { PrevPage = prevPage; Page = page; }
-        public XtraTabPage PrevPage { get; }
-        public XtraTabPage Page { get; }
+        internal TabPageChangedEventArgs() { }
     }
     public delegate void TabPageChangedEventHandler(object sender, TabPageChangedEventArgs e);
 
     public class PageAppearance
     {
         public AppearanceObject Header { get; } = new AppearanceObject();
-        public AppearanceObject HeaderActive { get; } = new AppearanceObject();
-        public AppearanceObject PageClient { get; } = new AppearanceObject();
     }
 
     public class XtraTabPage : TabPage
@@ -33,18 +29,14 @@ namespace DevExpress.XtraTab
         public XtraTabPage() { }
         public XtraTabPage(string text) : base(text) { }
         internal XtraTabControl Owner { get; set; }
-        public XtraTabControl TabControl => Owner;
         public Image Image { get; set; }
-        public bool PageEnabled { get => Enabled; set => Enabled = value; }
         public bool PageVisible { get => m_PageVisible; set { m_PageVisible = value; Owner?.SyncPage(this); } }
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 
     public class XtraTabPageCollection : Collection<XtraTabPage>
     {
         readonly XtraTabControl m_Owner;
         internal XtraTabPageCollection(XtraTabControl owner) { m_Owner = owner; }
-        public XtraTabPage Add(string text) { var p = new XtraTabPage(text); Add(p); return p; }
         public void AddRange(XtraTabPage[] pages) { foreach (var p in pages) Add(p); }
         internal void Own(XtraTabPage page) { page.Owner = m_Owner; Items.Add(page); }
         protected override void InsertItem(int index, XtraTabPage item) { item.Owner = m_Owner; base.InsertItem(index, item); m_Owner.SyncPage(item); }
@@ -54,18 +46,12 @@ namespace DevExpress.XtraTab
 
     public class XtraTabControl : TabControl, System.ComponentModel.ISupportInitialize
     {
-        XtraTabPage m_Prev;
         public XtraTabControl() { TabPages = new XtraTabPageCollection(this); }
         public new XtraTabPageCollection TabPages { get; }
         public PageAppearance AppearancePage { get; } = new PageAppearance();
         public event TabPageChangedEventHandler SelectedPageChanged;
-        public event TabPageChangedEventHandler SelectedPageChanging;
-        public TabHeaderLocation HeaderLocation
-        {
-            get => (TabHeaderLocation)(int)Alignment;
-            set => Alignment = value == TabHeaderLocation.Bottom ? TabAlignment.Bottom : value == TabHeaderLocation.Left ? TabAlignment.Left : value == TabHeaderLocation.Right ? TabAlignment.Right : TabAlignment.Top;
-        }
-        public DefaultBoolean ShowTabHeader { get; set; }
+        /// <summary>The tabs are always on top.</summary>
+        public TabHeaderLocation HeaderLocation { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
         public XtraTabPage SelectedTabPage
@@ -95,18 +81,10 @@ namespace DevExpress.XtraTab
             if (e.Control is XtraTabPage p && !TabPages.Contains(p)) TabPages.Own(p);
         }
 
-        protected override void OnSelecting(TabControlCancelEventArgs e)
-        {
-            base.OnSelecting(e);
-            SelectedPageChanging?.Invoke(this, new TabPageChangedEventArgs(m_Prev, e.TabPage as XtraTabPage));
-        }
-
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
             base.OnSelectedIndexChanged(e);
-            var prev = m_Prev;
-            m_Prev = SelectedTabPage;
-            SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(prev, m_Prev));
+            SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs());
         }
     }
 }

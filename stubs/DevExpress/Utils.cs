@@ -9,11 +9,11 @@ using System.Windows.Forms;
 namespace DevExpress.Utils
 {
     public enum DefaultBoolean { True, False, Default }
-    public enum HorzAlignment { Default, Near, Center, Far }
-    public enum VertAlignment { Default, Top, Center, Bottom }
-    public enum WordWrap { Default, Wrap, NoWrap }
-    public enum BeakPanelBeakLocation { Default, Left, Top, Right, Bottom }
-    public enum PopupToolWindowAnimation { Fade, Slide, SlideFromBottom }
+    public enum HorzAlignment { Default, Center, Far }
+    public enum VertAlignment { Top, Center }
+    public enum WordWrap { Wrap }
+    public enum BeakPanelBeakLocation { Default, Bottom }
+    public enum PopupToolWindowAnimation { SlideFromBottom }
 
     public class TextOptions
     {
@@ -28,31 +28,28 @@ namespace DevExpress.Utils
         public bool UseForeColor { get; set; }
         public bool UseBackColor { get; set; }
         public bool UseTextOptions { get; set; }
-        public bool UseBorderColor { get; set; }
-        public bool UseImage { get; set; }
     }
 
     /// <summary>Colours and font of a painted element; Changed lets the owning control follow them.</summary>
     public class AppearanceObject
     {
-        Color m_BackColor, m_BackColor2, m_ForeColor, m_BorderColor, m_LinkColor;
+        Color m_BackColor, m_BackColor2, m_ForeColor, m_LinkColor;
         Font m_Font;
-        public event EventHandler Changed;
+        internal event EventHandler Changed;
         public AppearanceOptions Options { get; } = new AppearanceOptions();
         public TextOptions TextOptions { get; } = new TextOptions();
         public Color BackColor { get => m_BackColor; set { m_BackColor = value; OnChanged(); } }
         public Color BackColor2 { get => m_BackColor2; set { m_BackColor2 = value; OnChanged(); } }
         public Color ForeColor { get => m_ForeColor; set { m_ForeColor = value; OnChanged(); } }
-        public Color BorderColor { get => m_BorderColor; set { m_BorderColor = value; OnChanged(); } }
         public Color LinkColor { get => m_LinkColor; set { m_LinkColor = value; OnChanged(); } }
         public Font Font { get => m_Font ?? Control.DefaultFont; set { m_Font = value; OnChanged(); } }
         public FontStyle FontStyleDelta { get; set; }
         public int FontSizeDelta { get; set; }
-        public bool IsFontSet => m_Font != null;
+        internal bool IsFontSet => m_Font != null;
         void OnChanged() { Changed?.Invoke(this, EventArgs.Empty); }
 
         /// <summary>Font with the style and size deltas applied.</summary>
-        public Font GetFont()
+        internal Font GetFont()
         {
             if (FontStyleDelta == FontStyle.Regular && FontSizeDelta == 0) return Font;
             return new Font(Font.FontFamily, Font.Size + FontSizeDelta, Font.Style | FontStyleDelta);
@@ -70,13 +67,13 @@ namespace DevExpress.Utils
                 cache.Graphics.DrawString(text ?? "", GetFont(), brush, bounds, sf);
         }
 
-        public static StringAlignment ToAlignment(HorzAlignment a)
+        static StringAlignment ToAlignment(HorzAlignment a)
         {
             return a == HorzAlignment.Center ? StringAlignment.Center : a == HorzAlignment.Far ? StringAlignment.Far : StringAlignment.Near;
         }
 
         /// <summary>Puts the set colours and font on a control.</summary>
-        public void ApplyTo(Control c)
+        internal void ApplyTo(Control c)
         {
             if (!BackColor.IsEmpty) c.BackColor = BackColor;
             if (!ForeColor.IsEmpty) c.ForeColor = ForeColor;
@@ -87,7 +84,7 @@ namespace DevExpress.Utils
     public class KeyShortcut
     {
         public KeyShortcut(Keys key) { Key = key; }
-        public Keys Key { get; }
+        internal Keys Key { get; }
     }
 
     /// <summary>Shows hints as a tool tip beside the mouse pointer.</summary>
@@ -112,7 +109,8 @@ namespace DevExpress.Utils
         public FlyoutPanelControl SelectedPanel { get; set; }
         public BeakPanelBeakLocation BeakLocation { get; set; }
         public PopupToolWindowAnimation AnimationType { get; set; }
-        public event EventHandler CloseButtonClick;
+        // 面板没有关闭按钮
+        public event EventHandler CloseButtonClick { add { } remove { } }
 
         /// <summary>Shows the panel on the owner's form, above the owner for a bottom beak, else below it.</summary>
         public void Show(Control owner)
@@ -127,7 +125,6 @@ namespace DevExpress.Utils
             BringToFront();
         }
 
-        public void HidePopup() { Visible = false; CloseButtonClick?.Invoke(this, EventArgs.Empty); }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -137,31 +134,22 @@ namespace DevExpress.Utils
 
 namespace DevExpress.Utils.Drawing
 {
-    /// <summary>Graphics with a small brush cache.</summary>
-    public class GraphicsCache : IDisposable
+    /// <summary>The graphics being painted on, with a brush maker.</summary>
+    public class GraphicsCache
     {
-        public GraphicsCache(Graphics g) { Graphics = g; }
-        public Graphics Graphics { get; }
+        internal GraphicsCache(Graphics g) { Graphics = g; }
+        internal Graphics Graphics { get; }
         public SolidBrush GetSolidBrush(Color c) { return new SolidBrush(c); }
-        public void Dispose() { }
     }
 }
 
 namespace DevExpress.LookAndFeel
 {
-    public enum LookAndFeelStyle { Flat, UltraFlat, Style3D, Office2003, WindowsXP, Skin }
-
     /// <summary>The skin setting; only its name is kept, the stand-in draws with plain WinForms colours.</summary>
     public class UserLookAndFeel
     {
-        public static UserLookAndFeel Default { get; } = new UserLookAndFeel { SkinName = "DevExpress Style" };
-        public event EventHandler StyleChanged;
-        string m_SkinName;
-        public string SkinName { get => m_SkinName; set { m_SkinName = value; StyleChanged?.Invoke(this, EventArgs.Empty); } }
-        public string ActiveSkinName => SkinName;
-        public LookAndFeelStyle Style { get; set; } = LookAndFeelStyle.Skin;
-        public bool UseDefaultLookAndFeel { get; set; } = true;
-        public void SetSkinStyle(string skinName) { SkinName = skinName; }
+        public static UserLookAndFeel Default { get; } = new UserLookAndFeel();
+        public string SkinName { get; set; }
     }
 }
 
@@ -181,8 +169,3 @@ namespace DevExpress.UserSkins
     }
 }
 
-namespace DevExpress.Data
-{
-    public enum CustomSummaryProcess { Start, Calculate, Finalize }
-    public enum SummaryItemType { Sum, Min, Max, Count, Average, Custom, None }
-}

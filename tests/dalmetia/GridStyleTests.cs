@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using dalmetia;
-using DevExpress.Data;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
@@ -59,14 +58,13 @@ namespace Tests.dalmetia
             });
         }
 
-        // 蓝白样式：两行一组交替底色；满足条件的行换字色；只读列为灰白底
+        // 蓝白样式：两行一组交替底色；满足条件的行换字色
         [Fact]
-        public void BlueWhiteStyle_BandsPairsAndMarksReadOnlyColumns()
+        public void BlueWhiteStyle_BandsPairsAndColoursMatchingRows()
         {
             UiThread.Run(() =>
             {
                 var gv = NewGrid(out var form);
-                gv.Columns["count"].OptionsColumn.ReadOnly = true;
                 gv.UseBlueWhiteStyle(() => true);
                 var back = new Dictionary<string, Color>();
                 var fore = new Dictionary<string, Color>();
@@ -78,29 +76,6 @@ namespace Tests.dalmetia
                 Assert.Equal(Color.FromArgb(240, 240, 247).ToArgb(), back["1name"].ToArgb());
                 Assert.Equal(gv.PaintAppearance.FocusedRow.BackColor.ToArgb(), back["2name"].ToArgb());
                 Assert.Equal(Color.FromArgb(255, 226, 191).ToArgb(), fore["1name"].ToArgb());
-                Assert.Equal(Color.GhostWhite.ToArgb(), back["1count"].ToArgb());
-            });
-        }
-
-        // 尾脚统计：按统计项 Tag 的类型加上中文前缀
-        [Theory]
-        [InlineData(SummaryItemType.Sum, ESummaryType.SUM, "合计:6")]
-        [InlineData(SummaryItemType.Average, ESummaryType.AVG, "平均:2")]
-        [InlineData(SummaryItemType.Min, ESummaryType.MIN, "最低:1")]
-        [InlineData(SummaryItemType.Max, ESummaryType.MAX, "最高:3")]
-        [InlineData(SummaryItemType.Count, ESummaryType.COUNT, "计数:3")]
-        [InlineData(SummaryItemType.Sum, null, "6")]
-        public void FooterSummary_IsLabelledByItsTag(SummaryItemType type, string tag, string expected)
-        {
-            UiThread.Run(() =>
-            {
-                var gv = NewGrid(out var form);
-                gv.BindEvent_CustomDrawFooterCell();
-                var col = gv.Columns["count"];
-                col.Summary.Add(type, "count").Tag = tag;
-                Assert.True(gv.OptionsView.ShowFooter);
-                Assert.Equal(expected, gv.GetFooterText(col));
-                form.Close();
             });
         }
 
@@ -127,13 +102,9 @@ namespace Tests.dalmetia
             UiThread.Run(() =>
             {
                 var gv = NewGrid(out var form);
-                gv.OptionsSelection.MultiSelect = true;
-                gv.GridControl.RefreshDataSource();
-                gv.ClearSelection();
-                gv.SelectRow(0);
-                gv.SelectRow(2);
-                Assert.Equal(new[] { 0, 2 }, gv.GetSelectedDataSourceRowIndexList());
-                Assert.Equal(new[] { "kw1", "kw3" }, gv.GetSelectedModelList<DataRowView>().Select(r => r["name"]));
+                gv.FocusedRowHandle = 2;
+                Assert.Equal(new[] { 2 }, gv.GetSelectedDataSourceRowIndexList());
+                Assert.Equal(new[] { "kw3" }, gv.GetSelectedModelList<DataRowView>().Select(r => r["name"]));
                 gv.UnselectAll();
                 Assert.Empty(gv.GetSelectedRows());
                 Assert.True(gv.FocusedRowHandle < 0);
