@@ -268,8 +268,8 @@ namespace app
                 {
                     this.comboAccount.Properties.Items.Add(acntModel.strAcount + "-" + acntModel.strPassword);
                 }
-                this.comboAccount.SelectedIndex = 0;
             }
+            this.comboAccount.SelectedIndex = 0;
         }
 
         /// <summary>
