@@ -1,7 +1,6 @@
 // Stand-in for CefSharp's ChromiumWebBrowser (a browser engine, not rebuilt): a plain control that
-// records the address it is asked to load, keeps its history, shows the address and raises
-// AddressChanged. It renders no page.
-using System;
+// records the address it is asked to load, keeps its history and shows the address. It renders no
+// page.
 using System.Collections.Generic;
 using System.Windows.Forms;
 
@@ -12,13 +11,6 @@ namespace CefSharp
     /// </summary>
     public interface IContextMenuHandler
     {
-    }
-
-    public class AddressChangedEventArgs : EventArgs
-    {
-        public AddressChangedEventArgs(string address) { Address = address; }
-
-        public string Address { get; }
     }
 }
 
@@ -48,8 +40,6 @@ namespace CefSharp.WinForms
 
         public IContextMenuHandler MenuHandler { get; set; }
 
-        public event EventHandler<AddressChangedEventArgs> AddressChanged;
-
         public void Load(string url)
         {
             if (Address.Length > 0)
@@ -78,7 +68,6 @@ namespace CefSharp.WinForms
             Address = url;
             Text = url;
             Invalidate();
-            AddressChanged?.Invoke(this, new AddressChangedEventArgs(url));
         }
 
         protected override void OnPaint(PaintEventArgs e)

@@ -4,8 +4,7 @@
 // demand-graph words with their similarity, age and gender shares and interests; and the province
 // and city shares of all searches.
 //   GET /api/index?word=a,b&area=0&startDate=yyyy-MM-dd&endDate=yyyy-MM-dd
-//        each keyword's daily all/pc/wise/feed values in the area (0 = the whole country, else a
-//        province code) and their sums
+//        each keyword's daily all/pc/wise/feed values in the whole country and their sums
 //   GET /api/graph?word=..&startDate=..&endDate=..      demand-graph words: average daily searches
 //        (pv), change against as many days before (ratio, %) and similarity (sim, %)
 //   GET /api/region?word=..&startDate=..&endDate=..     the range's searches by province and by city
@@ -15,8 +14,8 @@
 // The api answers {"status":0,"data":[one entry per keyword]}; a keyword the file does not hold gets
 // the entry {"word":..,"status":3,"message":"关键词未收录"}. A request without the session cookie
 // BDUSS is answered {"status":1,"message":"未登录"}; a date range that can't be read, starts after
-// its end or spans more than a year {"status":2,"message":"日期范围有误"}; an unknown area
-// {"status":4,"message":"地区有误"}.
+// its end or spans more than a year {"status":2,"message":"日期范围有误"}. The trend page is
+// answered without the session cookie.
 // Usage: IndexServer.exe [port=18080] [data file=index.json beside the exe]
 using System;
 using System.Collections.Generic;
@@ -36,7 +35,7 @@ namespace IndexServer
         static readonly DateTime s_Origin = new DateTime(2020, 1, 1);
         static readonly string[] s_Apis = { "index", "graph", "region", "age", "interest" };
         // 应答状态的说明，下标即状态
-        static readonly string[] s_Messages = { "", "未登录", "日期范围有误", "关键词未收录", "地区有误" };
+        static readonly string[] s_Messages = { "", "未登录", "日期范围有误", "关键词未收录" };
 
         readonly HttpListener m_Listener = new HttpListener();
         readonly JObject m_Data;
@@ -95,8 +94,6 @@ namespace IndexServer
             bool goodRange = DateTime.TryParseExact(Arg("startDate"), "yyyy-MM-dd", null, System.Globalization.DateTimeStyles.None, out DateTime start)
                 & DateTime.TryParseExact(Arg("endDate"), "yyyy-MM-dd", null, System.Globalization.DateTimeStyles.None, out DateTime end)
                 && start <= end && (end - start).TotalDays < 366;
-            string area = Arg("area") == "" ? "0" : Arg("area");
-            JObject region = ((JArray)m_Data["regions"]).Cast<JObject>().FirstOrDefault(r => (string)r["code"] == area);
 
             if (path == "trend")
             {
@@ -109,7 +106,7 @@ namespace IndexServer
                 Reply(ctx, 404, "text/plain", "");
                 return;
             }
-            int status = !HasSession(ctx) ? 1 : !goodRange ? 2 : area != "0" && region == null ? 4 : 0;
+            int status = !HasSession(ctx) ? 1 : !goodRange ? 2 : 0;
             if (status != 0)
             {
                 Reply(ctx, 200, "application/json", new JObject { ["status"] = status, ["message"] = s_Messages[status] }.ToString(Formatting.None));
@@ -128,7 +125,7 @@ namespace IndexServer
                 }
                 else if (api == "index")
                 {
-                    Index(entry, conf, start, end, region);
+                    Index(entry, conf, start, end);
                 }
                 else if (api == "graph")
                 {
@@ -171,16 +168,15 @@ namespace IndexServer
         }
 
         /// <summary>
-        /// 每天的综合、PC、移动、资讯值（地区按它的份额）与合计
+        /// 全国每天的综合、PC、移动、资讯值与合计
         /// </summary>
-        static void Index(JObject entry, JObject conf, DateTime start, DateTime end, JObject region)
+        static void Index(JObject entry, JObject conf, DateTime start, DateTime end)
         {
-            double share = region == null ? 1 : (double)region["share"];
             JArray all = new JArray(), pc = new JArray(), wise = new JArray(), feed = new JArray();
             long sumPc = 0, sumWise = 0, sumFeed = 0;
             for (DateTime day = start; day <= end; day = day.AddDays(1))
             {
-                long p = (long)Math.Round(Daily(conf, "pc", day) * share), w = (long)Math.Round(Daily(conf, "wise", day) * share), f = (long)Math.Round(Daily(conf, "feed", day) * share);
+                long p = Daily(conf, "pc", day), w = Daily(conf, "wise", day), f = Daily(conf, "feed", day);
                 pc.Add(p);
                 wise.Add(w);
                 all.Add(p + w);
@@ -189,7 +185,7 @@ namespace IndexServer
                 sumWise += w;
                 sumFeed += f;
             }
-            entry["area"] = region == null ? "全国" : (string)region["name"];
+            entry["area"] = "全国";
             entry["all"] = all;
             entry["pc"] = pc;
             entry["wise"] = wise;

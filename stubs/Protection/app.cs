@@ -8,7 +8,6 @@ namespace BaiduIndexApp.Adapter
         public static void ManageMethod() { }
         public static void InstantiateMethod() { }
         public static void CustomizeMethod() { }
-        public static string SearchMethod(int reference) { return null; }
     }
 }
 
