@@ -42,7 +42,7 @@ namespace DevExpress.XtraLayout
         bool m_TextVisible = true;
         public string Name { get; set; }
         public bool AllowHotTrack { get; set; }
-        public LayoutControlGroup Parent { get; internal set; }
+        internal LayoutControlGroup Parent { get; set; }
         internal LayoutControl Owner => Parent?.Owner ?? (this as LayoutControlGroup)?.OwnerControl;
         public string Text { get => m_Text; set { m_Text = value; Relayout(); } }
         public bool TextVisible { get => m_TextVisible; set { m_TextVisible = value; Relayout(); } }
@@ -144,12 +144,6 @@ namespace DevExpress.XtraLayout
         public bool GroupBordersVisible { get; set; } = true;
         public DefaultBoolean EnableIndentsWithoutBorders { get; set; }
 
-        public LayoutControlItem AddItem(string text, Control control)
-        {
-            var item = new LayoutControlItem { Text = text, Control = control };
-            Items.Add(item);
-            return item;
-        }
         public BaseLayoutItem AddItem(BaseLayoutItem item) { Items.Add(item); return item; }
 
         /// <summary>Adds an item beside (Left/Right) or above/below (Top/Bottom) another item of this group.</summary>

@@ -27,7 +27,6 @@ namespace DevExpress.XtraTab
     {
         bool m_PageVisible = true;
         public XtraTabPage() { }
-        public XtraTabPage(string text) : base(text) { }
         internal XtraTabControl Owner { get; set; }
         public Image Image { get; set; }
         public bool PageVisible { get => m_PageVisible; set { m_PageVisible = value; Owner?.SyncPage(this); } }
