@@ -17,3 +17,14 @@ namespace BaiduIndexApp.Properties { }
 namespace BaiduIndexApp.Libaries { }
 namespace DataCollect.Cloud { }
 namespace DatabaseExtension { }
+namespace bstlib.Helpers { }
+namespace bstyun_crossplat_api_entry.entities { }
+namespace Cross.Entities { }
+namespace Cross.Models.TempWebModels { }
+namespace Helper { }
+namespace WinHook { }
+namespace ixnotia.Push.v010 { }
+namespace ZipHelper { }
+namespace Models.BaiduIndex.NoSave { }
+namespace CCL.Common.Helper { }
+namespace bstcem { }

@@ -3,6 +3,7 @@ using ixnotia.Util;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Windows.Forms;
+using ZipHelper;
 
 namespace app
 {

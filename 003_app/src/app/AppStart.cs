@@ -1,15 +1,21 @@
 using app.DB;
 using app.util;
 using BaiduIndexApp.Cores;
+using bstlib.Helpers;
 using System.Windows.Forms;
 
+using bstyun_crossplat_api_entry.entities;
 
+using Cross.Entities;
+using Cross.Models;
 
 using DataCollect.CCL;
 using DataCollect.Models;
+using Helper;
 
 using log4net;
 using Newtonsoft.Json;
+using WinHook;
 using BaiduIndexApp.Utils.Hook;
 using ixnotia.Win32;
 using app.util.Hook;

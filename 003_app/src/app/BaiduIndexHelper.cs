@@ -3,6 +3,7 @@ using DataCollect.CCL;
 using DataCollect.Helper;
 using DataCollect.Models;
 using log4net;
+using Models.BaiduIndex.NoSave;
 using Newtonsoft.Json.Linq;
 
 namespace app

@@ -1,8 +1,10 @@
 using BaiduIndexApp;
 using BaiduIndexApp.Util;
+using CCL.Common.Helper;
 using System;
 using System.Linq;
 using System.Threading.Tasks;
+using Cross.Models.TempWebModels;
 using DataCollect.Helper;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
@@ -148,7 +150,8 @@ namespace app
                         // that ResumeConf produces.
                         JObject obj = new JObject();
                         obj.Add("config", jarrTmp);
-                        JArrGridConf = new JArray(obj);
+                        JArrGridConf = new JArray();
+                        JArrGridConf.Add(obj);
                     }
                 }
             }

@@ -9,6 +9,7 @@ using DevExpress.XtraBars;
 using DevExpress.XtraLayout;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.Utils;
+using bstcem;
 using DataCollect.Models;
 using DataCollect.Helper;
 using DataCollect.CCL;

@@ -1,4 +1,6 @@
+using ixnotia.Push.v010;
 
+using bstlib.Helpers;
 
 
 using static ixnotia.Win32.NativeMethods;
