@@ -143,10 +143,10 @@ namespace app
 					//  增加至容器（已在页中时不再移出移入：Mono 下移出移入会丢掉日志的颜色）
 					if (!this.tabPageRunLog.Controls.Contains(m_subFormRunLog))
 					{
-					this.tabPageRunLog.Controls.Clear();
-					// Controls.Clear comes first so the same cached instance is never added twice
-					// to one page.
-					this.tabPageRunLog.Controls.Add(m_subFormRunLog);
+						this.tabPageRunLog.Controls.Clear();
+						// Controls.Clear comes first so the same cached instance is never added twice
+						// to one page.
+						this.tabPageRunLog.Controls.Add(m_subFormRunLog);
 					}
 				}
                 //  软件注册页
