@@ -24,7 +24,7 @@ namespace app
                 return true;
             if (Insert(model) <= 0)
                 return false;
-            RecordExistor.GetRef().ExistRecord_需求图谱(model, register: true);
+            RecordExistor.GetRef().AddRecord(model);
             return true;
         }
 

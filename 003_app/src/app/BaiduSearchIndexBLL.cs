@@ -56,7 +56,7 @@ namespace app
             {
                 if (RecordExistor.GetRef().ExistRecord_搜索指数(record) || Insert(record) <= 0)
                     continue;
-                RecordExistor.GetRef().ExistRecord_搜索指数(record, register: true);
+                RecordExistor.GetRef().AddRecord(record);
                 count++;
             }
             m_Task.Clear();

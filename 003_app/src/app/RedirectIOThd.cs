@@ -57,7 +57,7 @@ namespace app
                             // An exception from Insert ends this loop for good, and the task's
                             // fault is never observed.
                             remoteRegionIndexer.Insert(item);
-                            RecordExistor.GetRef().ExistRecord_人群画像_地域分析(item, register: true);
+                            RecordExistor.GetRef().AddRecord(item);
                             Log4Neter.Logger("插入人群画像_地域分析完成...");
                         }
                     }
@@ -75,7 +75,7 @@ namespace app
                         if (!RecordExistor.GetRef().ExistRecord_人群画像_年龄分析(asset))
                         {
                             remoteAgeIndexer.Insert(asset);
-                            RecordExistor.GetRef().ExistRecord_人群画像_年龄分析(asset, register: true);
+                            RecordExistor.GetRef().AddRecord(asset);
                             Log4Neter.Logger("插入人群画像_年龄分析完成...");
                         }
                     }
@@ -93,7 +93,7 @@ namespace app
                         if (!RecordExistor.GetRef().ExistRecord_人群画像_兴趣爱好(res))
                         {
                             remoteHobbyIndexer.Insert(res);
-                            RecordExistor.GetRef().ExistRecord_人群画像_兴趣爱好(res, register: true);
+                            RecordExistor.GetRef().AddRecord(res);
                             Log4Neter.Logger("插入人群画像_兴趣爱好完成...");
                         }
                     }

@@ -55,71 +55,86 @@ namespace app
         static object m_Object = new object();
 
         /// <summary>
-        /// 记录是否已注册；register 为 true 时（写入成功后）把还没有的记录注册进去。
-        /// 几个写库线程同时使用，所以在锁内进行
+        /// 记录的键：ExistRecord_* 检查它，AddRecord 注册它
         /// </summary>
-        bool Exist(string key, bool register)
+        static string Key(object record)
         {
-            lock (m_Object)
+            switch (record)
             {
-                if (RecordIdSet.Contains(key))
-                    return true;
-                if (register)
-                    RecordIdSet.Add(key);
-                return false;
+                // The key includes the date range, so the same word and area in another range
+                // counts as a separate record.
+                case BaiduSocialRegionModel item: return $"region!{item.sKeyword}!{item.sRegionName}!{item.sBeginDate}!{item.sEndDate}";
+                case BaiduSocialAgeModel asset: return $"age!{asset.sKeyword}!{asset.sBeginDate}";
+                // Uses the "age!" prefix too, but carries one segment more than an age key, so the
+                // two never match.
+                case BaiduSocialHobbyModel res: return $"age!{res.sKeyword}!{res.sBeginDate}!{res.sEndDate}";
+                case BaiduSearchIndexModel value: return $"s!{value.sKeyword}!{value.sArea}!{value.sBeginDate}";
+                case BaiduGraphIndexModel last: return $"r!{last.sKeyword}!{last.sRelaKW}";
             }
+            return null;
         }
+
+        /// <summary>
+        /// 写入成功后把记录注册为成功
+        /// </summary>
+        public void AddRecord(object record) => RecordIdSet.Add(Key(record));
 
         /// <summary>
         /// 检查人群画像_地域分析是否已注册为成功
         /// </summary>
         /// <param name="item"></param>
         /// <returns></returns>
-        public bool ExistRecord_人群画像_地域分析(BaiduSocialRegionModel item, bool register = false)
+        public bool ExistRecord_人群画像_地域分析(BaiduSocialRegionModel item)
         {
-            // The key includes the date range, so the same word and area in another range counts
-            // as a separate record.
-            var key = $"region!{item.sKeyword}!{item.sRegionName}!{item.sBeginDate}!{item.sEndDate}";
-            return Exist(key, register);
+            var key = Key(item);
+            if (RecordIdSet.Contains(key))
+                return true;
+            return false;
         }
         /// <summary>
         /// 检查人群画像_年龄分析是否已注册为成功
         /// </summary>
         /// <returns></returns>
-        public bool ExistRecord_人群画像_年龄分析(BaiduSocialAgeModel asset, bool register = false)
+        public bool ExistRecord_人群画像_年龄分析(BaiduSocialAgeModel asset)
         {
-            var key = $"age!{asset.sKeyword}!{asset.sBeginDate}";
-            return Exist(key, register);
+            var key = Key(asset);
+            if (RecordIdSet.Contains(key))
+                return true;
+            return false;
         }
         /// <summary>
         /// 检查人群画像_兴趣爱好是否已注册为成功
         /// </summary>
         /// <returns></returns>
-        public bool ExistRecord_人群画像_兴趣爱好(BaiduSocialHobbyModel res, bool register = false)
+        public bool ExistRecord_人群画像_兴趣爱好(BaiduSocialHobbyModel res)
         {
-            // Uses the "age!" prefix too, but carries one segment more than an age key, so the two
-            // never match.
-            var key = $"age!{res.sKeyword}!{res.sBeginDate}!{res.sEndDate}";
-            return Exist(key, register);
+            var key = Key(res);
+            if (RecordIdSet.Contains(key))
+                return true;
+            return false;
         }
         /// <summary>
         /// 检查搜索指数是否已注册为成功
         /// </summary>
         /// <param name="value"></param>
         /// <returns></returns>
-        public bool ExistRecord_搜索指数(BaiduSearchIndexModel value, bool register = false)
+        public bool ExistRecord_搜索指数(BaiduSearchIndexModel value)
         {
-            var key = $"s!{value.sKeyword}!{value.sArea}!{value.sBeginDate}";
-            return Exist(key, register);
+            var key = Key(value);
+            if (RecordIdSet.Contains(key))
+                return true;
+            return false;
         }
         /// <summary>
         /// 检查需求图谱是否已注册为成功
         /// </summary>
         /// <returns></returns>
-        public bool ExistRecord_需求图谱(BaiduGraphIndexModel last, bool register = false)
+        public bool ExistRecord_需求图谱(BaiduGraphIndexModel last)
         {
-            var key = $"r!{last.sKeyword}!{last.sRelaKW}";
-            return Exist(key, register);
+            var key = Key(last);
+            if (RecordIdSet.Contains(key))
+                return true;
+            return false;
         }
     }
 }
