@@ -150,8 +150,7 @@ namespace app
                         // that ResumeConf produces.
                         JObject obj = new JObject();
                         obj.Add("config", jarrTmp);
-                        JArrGridConf = new JArray();
-                        JArrGridConf.Add(obj);
+                        JArrGridConf = new JArray(obj);
                     }
                 }
             }
