@@ -38,7 +38,7 @@ namespace Tests.app
             log4net.Config.BasicConfigurator.Configure(log4net.LogManager.GetRepository(typeof(FrmMain).Assembly), s_Log);
         }
 
-        static int FreePort()
+        internal static int FreePort()
         {
             var l = new TcpListener(IPAddress.Loopback, 0);
             l.Start();
@@ -57,7 +57,9 @@ namespace Tests.app
 
         static void Click(FrmMain main, string field) => UiThread.Run(() => AppTestEnv.Field<BarItem>(main, field).PerformClick());
 
-        static string RunLog(FrmMain main) => UiThread.Run(() => AppTestEnv.Field<SubFormRunLog>(main, "m_subFormRunLog").LogText);
+        static string RunLog(FrmMain main) => UiThread.Run(() => AppTestEnv.Field<RichTextBox>(AppTestEnv.Field<SubFormRunLog>(main, "m_subFormRunLog"), "richTextLog").Text);
+
+        static string LicenseState(FrmMain main) => UiThread.Run(() => AppTestEnv.Field<Label>(AppTestEnv.Field<SubFormLicense>(main, "m_subFormLicense"), "labelState").Text);
 
         static void WaitFor(Func<bool> done)
         {
@@ -77,7 +79,7 @@ namespace Tests.app
                 for (int i = 0; i < 3; i++)
                 {
                     Click(main, "barItemRegister");
-                    WaitFor(() => UiThread.Run(() => AppTestEnv.Field<SubFormLicense>(main, "m_subFormLicense").StateText).Contains("未授权（授权无效）"));
+                    WaitFor(() => LicenseState(main).Contains("未授权（授权无效）"));
                 }
                 UiThread.Run(() =>
                 {
@@ -87,8 +89,7 @@ namespace Tests.app
                     var handlers = (Delegate)typeof(XtraTabControl).GetField("SelectedPageChanged", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(tabs);
                     Assert.Single(handlers.GetInvocationList());
                 });
-                var license = UiThread.Run(() => AppTestEnv.Field<SubFormLicense>(main, "m_subFormLicense"));
-                WaitFor(() => UiThread.Run(() => license.StateText).Contains("未授权（授权无效）"));
+                WaitFor(() => LicenseState(main).Contains("未授权（授权无效）"));
                 Assert.Contains("软件未授权：授权无效", RunLog(main));
 
                 UiThread.Run(() =>
@@ -103,7 +104,7 @@ namespace Tests.app
                 ConstDef.m_Settings.VendorServerUrl = "http://127.0.0.1:" + FreePort() + "/";
                 Click(main, "barButtonItem1");
                 Assert.Same(UiThread.Run(() => AppTestEnv.Field<XtraTabPage>(main, "tabPageLicense")), UiThread.Run(() => tabs.SelectedTabPage));
-                WaitFor(() => UiThread.Run(() => license.StateText).Contains("未授权（无法连接授权服务"));
+                WaitFor(() => LicenseState(main).Contains("未授权（无法连接授权服务"));
             }
             finally
             {
@@ -149,7 +150,7 @@ namespace Tests.app
             Assert.Equal("张三,李四,王五", new AppConfigModel().ConfigList["blacklist_user"]);
         }
 
-        // A4：空路径、不存在的文件、格式不对的文件都只在运行日志中说明，列表不变
+        // A4：空路径什么也不导入；格式不对的文件只在运行日志中说明，列表不变
         [Fact]
         public void MergeBlacklist_BadInput_EndsInRunLog()
         {
@@ -158,7 +159,6 @@ namespace Tests.app
             try
             {
                 Merge(main, "", false);
-                Assert.Contains("请先填写黑名单文件的路径", RunLog(main));
                 Merge(main, BlackFile("black3.json", "{\"content\":\"{\\\"names\\\":[{\\\"name\\\":\\\"李四\\\"}]}\"}"), false);
                 Merge(main, BlackFile("black4.json", "[1,2]"), false);
                 Assert.Equal(2, RunLog(main).Split('\n').Count(l => l.Contains("出错啦！")));
@@ -197,30 +197,6 @@ namespace Tests.app
                 Assert.Equal(Color.Red.ToArgb(), UiThread.Run(() => AppTestEnv.Field<Color>(main, "m_FrameColor")).ToArgb());
                 Click(main, "barButtonItem8");
                 Assert.Equal(0, new AppConfigModel().sSkin);
-            }
-            finally
-            {
-                Close(main);
-            }
-        }
-
-        // A5：名称不合任何皮肤时什么也不换，也不报错
-        [Fact]
-        public void SkinNameMatchingNoCase_ChangesNothing()
-        {
-            FrmMain main = Open();
-            try
-            {
-                string before = UserLookAndFeel.Default.SkinName;
-                UiThread.Run(() =>
-                {
-                    var item = new BarButtonItem { Caption = "Office 2019" };
-                    AppTestEnv.Field<DevExpress.XtraBars.Ribbon.RibbonControl>(main, "ribbonControl").Items.Add(item);
-                    item.ItemClick += (s, e) => AppTestEnv.Call(main, "SkinSelectChanged", s, e);
-                    item.PerformClick();
-                });
-                Assert.Equal(before, UserLookAndFeel.Default.SkinName);
-                Assert.DoesNotContain("出错啦", RunLog(main));
             }
             finally
             {

@@ -71,12 +71,11 @@ namespace app
                 String strInputJson;
                 string strCode = "blacklist_user";
 
-                // An empty path (nothing entered) imports nothing and says so in the run log.
+                // An empty path (nothing entered) imports nothing.
                 var strFileFullPathName = ToolsHelper._BuildFileFullPathName(Convert.ToString(this.barEditItem4.EditValue), EEditType.Import);
 
                 if (strFileFullPathName == "")
                 {
-                    this.AddStatusLog("请先填写黑名单文件的路径", "RED");
                     return;
                 }
 
@@ -87,7 +86,6 @@ namespace app
                 strInputJson = objInputValue.GetValue("content") == null ? null : objInputValue.GetValue("content").ToString();
                 if (String.IsNullOrEmpty(strInputJson))
                 {
-                    this.AddStatusLog("黑名单文件中没有 content 内容", "RED");
                     return;
                 }
 

@@ -26,11 +26,6 @@ namespace app
         }
 
         /// <summary>
-        /// 显示的授权状态
-        /// </summary>
-        public string StateText => this.labelState.Text;
-
-        /// <summary>
         /// 显示授权检查的结果；lotter 为 null 时表示正在检查
         /// </summary>
         public void ShowLicenseState(LotterCCL lotter)

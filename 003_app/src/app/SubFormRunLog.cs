@@ -24,11 +24,6 @@ namespace app
         }
 
         /// <summary>
-        /// 全部日志文本
-        /// </summary>
-        public string LogText => this.richTextLog.Text;
-
-        /// <summary>
         /// 追加一行带时间的日志
         /// </summary>
         public void AddLog(string text, Color color)
