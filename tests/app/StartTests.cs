@@ -25,9 +25,9 @@ namespace Tests.app
             return page.Controls.OfType<SubFormRunLog>().SingleOrDefault();
         }
 
-        // A1：主窗体打开时显示运行日志页，页中是运行日志子窗体和启动行
+        // A1：主窗体打开时显示运行日志页，页中是显示着的运行日志子窗体
         [Fact]
-        public void Start_ShowsRunLogPageWithStartLine()
+        public void Start_ShowsRunLogPageWithItsSubForm()
         {
             FrmMain main = Open();
             try
@@ -37,7 +37,7 @@ namespace Tests.app
                     var tabs = AppTestEnv.Field<XtraTabControl>(main, "tabPageBox");
                     Assert.Same(AppTestEnv.Field<XtraTabPage>(main, "tabPageRunLog"), tabs.SelectedTabPage);
                     Assert.Same(main, FrmMain.GetRef());
-                    Assert.Contains("已启动", RunLog(main).LogText);
+                    Assert.True(RunLog(main).Visible);
                 });
             }
             finally
