@@ -196,7 +196,7 @@ namespace Tests.app
         [Fact]
         public void ColumnWidths_AreSavedAndLoadedFromEachStore()
         {
-            int port = new Random().Next(20000, 40000);
+            int port = FrmMainRibbonTests.FreePort();
             var server = new global::VendorServer.VendorServer(port, Path.Combine(AppTestEnv.Dir, "vendor-" + port));
             server.Start();
             string url = global::DataCollect.Helper.ConstDef.m_Settings.VendorServerUrl;
