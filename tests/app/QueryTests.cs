@@ -37,7 +37,7 @@ namespace Tests.app
         }
 
         /// <summary>
-        /// 像程序一样打开主窗体和指数页，填好账号、关键词与日期；signIn 时先点登录
+        /// 像程序一样打开主窗体和指数页，填好账号、关键词与日期，查询历史选清除历史；signIn 时先点登录
         /// </summary>
         static T WithPage<T>(string keyWords, string start, string end, bool signIn, Func<SubFormBaiduIndex, T> body)
         {
@@ -60,6 +60,7 @@ namespace Tests.app
                     AppTestEnv.Field<MemoEdit>(p, "memoChart").Text = keyWords;
                     AppTestEnv.Field<DateEdit>(p, "dateEditStart").DateTime = DateTime.Parse(start);
                     AppTestEnv.Field<DateEdit>(p, "dateEditEnd").DateTime = DateTime.Parse(end);
+                    AppTestEnv.Field<RadioGroup>(p, "radioGroupClearHistory").SelectedIndex = 1;
                     if (signIn)
                     {
                         AppTestEnv.Call(p, "OnLoginClick", p, EventArgs.Empty);
@@ -127,6 +128,29 @@ namespace Tests.app
                 GlobalConfig.gListGraphIndex = null;
                 UiThread.Run(() => AppTestEnv.Call(page, "OnCollectClick", page, EventArgs.Empty));
                 Assert.Equal(8, GlobalConfig.gListGraphIndex.Count);
+                return 0;
+            });
+        }
+
+        // A10：查询历史 —— 保留历史时上一次查询的记录留在表中，清除历史时只有这次查询的
+        [Fact]
+        public void Query_KeepsOrClearsHistoryAsChosen()
+        {
+            WithPage("咖啡", "2024-03-01", "2024-03-03", true, page =>
+            {
+                Query(page);
+                Func<string, int, string[]> again = (keyWord, history) =>
+                {
+                    UiThread.Run(() =>
+                    {
+                        AppTestEnv.Field<RadioGroup>(page, "radioGroupClearHistory").SelectedIndex = history;
+                        AppTestEnv.Field<MemoEdit>(page, "memoChart").Text = keyWord;
+                    });
+                    Query(page);
+                    return new BaiduSearchIndexBLL().GetList().Select(o => o.sKeyword).Distinct().OrderBy(o => o, StringComparer.Ordinal).ToArray();
+                };
+                Assert.Equal(new[] { "咖啡", "手机" }, again("手机", 0));
+                Assert.Equal(new[] { "电影" }, again("电影", 1));
                 return 0;
             });
         }

@@ -121,11 +121,11 @@ namespace DataCollect.CCL
         #endregion
 
         /// <summary>
-        /// 清空上一次查询的采集数据：五个结果表
+        /// 清空上一次查询的采集数据：五个结果表（选项为保留历史时不清空）
         /// </summary>
         public static bool ClearBaiduDataBase()
         {
-            return new app.BaiduSearchIndexBLL().RemoveAll() && new app.BaiduGraphIndexBLL().RemoveAll() && new app.BaiduSocialIndexBLL_Region().RemoveAll()
+            return !gbIsClearQueryHistoryIndex || new app.BaiduSearchIndexBLL().RemoveAll() && new app.BaiduGraphIndexBLL().RemoveAll() && new app.BaiduSocialIndexBLL_Region().RemoveAll()
                 && new app.BaiduSocialIndexBLL_Age().RemoveAll() && new app.BaiduSocialIndexBLL_Hobby().RemoveAll();
         }
 
