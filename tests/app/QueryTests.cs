@@ -169,16 +169,15 @@ namespace Tests.app
             });
         }
 
-        // 没有登录会话时（点查询时浏览器里没有会话 Cookie）替身答未登录：不入库，结果列表为空
+        // A10：没有先点登录时查询自己登录，第一次查询就采集
         [Fact]
-        public void Query_WithoutSession_IsRefused()
+        public void Query_WithoutPriorLogin_SignsInAndCollects()
         {
             WithPage("咖啡", "2024-03-01", "2024-03-03", false, page =>
             {
                 Query(page);
-                Assert.Contains("未登录：请先登录再查询", Log(page));
-                Assert.Empty(new BaiduSearchIndexBLL().GetList());
-                Assert.Null(List(page, "searchIndexList"));
+                Assert.DoesNotContain("未登录", Log(page));
+                Assert.Equal(3, new BaiduSearchIndexBLL().GetList().Count);
                 return 0;
             });
         }

@@ -421,8 +421,10 @@ namespace app
                 }
                 return;
             }
-            // Sign-in runs before the login flag is read just below.
+            // Sign-in runs before the login flag is read just below; the session cookies it set
+            // are read again for this query.
             this.OnLoginClick(this, EventArgs.Empty);
+            this.InvokeMethod(this.browser.Address, baiduCookieCCL);
             try
             {
                 this.progressBar.Position = 0;
