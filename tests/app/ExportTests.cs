@@ -18,7 +18,7 @@ namespace Tests.app
         /// <summary>
         /// 读回 xlsx 的第一个工作表：工作表名和各行单元格的文字
         /// </summary>
-        static (string sheet, List<List<string>> rows) Read(string file)
+        internal static (string sheet, List<List<string>> rows) Read(string file)
         {
             ResultPage.Until(() => Written(file));
             using (var fs = new FileStream(file, FileMode.Open, FileAccess.Read))
@@ -97,21 +97,6 @@ namespace Tests.app
                 Assert.Equal("BaiduSearchIndex", empty.sheet);
                 Assert.Single(empty.rows);
                 Assert.Equal(p.Captions("gridViewTask"), empty.rows[0]);
-            }
-        }
-
-        // A12：新的查询开始前，各画像表格把显示的数据写进导出目录（以表格名为文件名）
-        [Fact]
-        public void PortraitGrid_ExportWriteExcelWritesShownRows()
-        {
-            using (var p = new ResultPage())
-            {
-                Collect(p, "键盘");
-                UiThread.Run(() => p.Get<BaiduSocialRegion_Default_GridConf>("regionGridConf").ExportWriteExcel(GlobalConfig.gStrOSXlsPath, Global_Icon.Header_FileName_Social_Region));
-                var region = Read(Path.Combine(GlobalConfig.gStrOSXlsPath, "地域分布.xlsx"));
-                Assert.Equal("地域分布", region.sheet);
-                Assert.Equal(p.Captions("gridViewRegion"), region.rows[0]);
-                Assert.Equal(new[] { "键盘", "", "", "省份", "广东", "900" }, region.rows[1]);
             }
         }
 

@@ -155,6 +155,26 @@ namespace Tests.app
             });
         }
 
+        // A12：查询后采集结果时，需求图谱、地域、人群属性、兴趣四个表格把这次查询的数据写进导出目录（文件名即工作表名）
+        [Fact]
+        public void Query_ThenCollect_WritesThisQuerysRowsToTheFourFiles()
+        {
+            GlobalConfig.gStrOSXlsPath = Path.Combine(AppTestEnv.Dir, "export-" + Guid.NewGuid().ToString("N"));
+            WithPage("电影", "2024-03-01", "2024-03-03", true, page =>
+            {
+                Query(page);
+                UiThread.Run(() => AppTestEnv.Call(page, "OnCollectClick", page, EventArgs.Empty));
+                foreach (string name in new[] { Global_Icon.Header_FileName_Search_Graph, Global_Icon.Header_FileName_Social_Region, Global_Icon.Header_FileName_Social_Age, Global_Icon.Header_FileName_Social_Hobby })
+                {
+                    var file = ExportTests.Read(Path.Combine(GlobalConfig.gStrOSXlsPath, name + ".xlsx"));
+                    Assert.Equal(name, file.sheet);
+                    Assert.True(file.rows.Count > 1);
+                    Assert.All(file.rows.Skip(1), row => Assert.Equal("电影", row[0]));
+                }
+                return 0;
+            });
+        }
+
         // 未收录的关键词记入页面日志，其余关键词照常采集
         [Fact]
         public void Query_UnknownKeyword_IsReportedAndTheOtherCollected()

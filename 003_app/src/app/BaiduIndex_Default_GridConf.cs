@@ -29,6 +29,9 @@ namespace app
 
         GridView m_View;
 
+        // 查询的数据写到的文件（ExportWriteExcel 指定），未指定时为 null
+        string m_ExportFile;
+
         IGridConfBase Conf => (IGridConfBase)this;
 
         /// <summary>
@@ -52,14 +55,18 @@ namespace app
         public bool GridViewDetailView { get; set; }
 
         /// <summary>
-        /// 显示查询记录的数据：queryId 是本次查询的第一条搜索指数记录，显示从它起各条记录的关键词的数据；
-        /// 0 显示库中全部记录
+        /// 显示查询记录的数据：queryId 是本次查询的第一条搜索指数记录，显示从它起各条记录的关键词的数据，
+        /// 并写进 ExportWriteExcel 指定的文件；0 显示库中全部记录
         /// </summary>
         public void OnQueryData(long queryId)
         {
             if (queryId > 0)
             {
                 ShowTable("sKeyword in (select sKeyword from [BaiduSearchIndex] where nId >= @nQueryId)", new SQLiteParameter("@nQueryId", queryId));
+                if (m_ExportFile != null)
+                {
+                    WriteExcel(ExportTable(GridViewDetailView), m_ExportFile, Path.GetFileNameWithoutExtension(m_ExportFile));
+                }
             }
             else
             {
@@ -76,15 +83,11 @@ namespace app
         }
 
         /// <summary>
-        /// 表格中的数据（显示的列）写成 path 下的 fileName.xlsx；表格没有数据源时不写
+        /// 查询的数据写到 path 下的 fileName.xlsx：表格显示查询的数据时（OnQueryData）写其中显示的列
         /// </summary>
         public void ExportWriteExcel(string path, string fileName)
         {
-            DataTable table = ExportTable(GridViewDetailView);
-            if (table != null)
-            {
-                WriteExcel(table, Path.Combine(path, fileName + ".xlsx"), fileName);
-            }
+            m_ExportFile = Path.Combine(path, fileName + ".xlsx");
         }
 
         /// <summary>
