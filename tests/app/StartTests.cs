@@ -46,19 +46,23 @@ namespace Tests.app
             }
         }
 
-        // A1：切换页签时各子窗体放进自己的页
+        // A1：切换页签时各子窗体放进自己的页；授权页显示出来并检查授权（A3）
         [Fact]
         public void SwitchingTabs_PutsEachSubFormIntoItsPage()
         {
             FrmMain main = Open();
             try
             {
-                UiThread.Run(() =>
+                var tabs = UiThread.Run(() => AppTestEnv.Field<XtraTabControl>(main, "tabPageBox"));
+                var license = UiThread.Run(() =>
                 {
-                    var tabs = AppTestEnv.Field<XtraTabControl>(main, "tabPageBox");
                     tabs.SelectedTabPage = AppTestEnv.Field<XtraTabPage>(main, "tabPageLicense");
                     Application.DoEvents();
-                    Assert.IsType<SubFormLicense>(tabs.SelectedTabPage.Controls[0]);
+                    return Assert.IsType<SubFormLicense>(tabs.SelectedTabPage.Controls[0]);
+                });
+                ResultPage.Until(() => license.Visible && AppTestEnv.Field<Label>(license, "labelState").Text.Contains("未授权"));
+                UiThread.Run(() =>
+                {
                     tabs.SelectedTabPageIndex = 2;
                     Application.DoEvents();
                     Assert.IsType<SubFormBaiduIndex>(tabs.SelectedTabPage.Controls[0]);

@@ -388,7 +388,12 @@ namespace app
         /// </summary>
         private async Task SetLicenseFormVisible()
         {
-            this.tabPageBox.SelectedTabPage = this.tabPageLicense;
+            //  换到授权页时由换页事件显示并检查
+            if (this.tabPageBox.SelectedTabPage != this.tabPageLicense)
+            {
+                this.tabPageBox.SelectedTabPage = this.tabPageLicense;
+                return;
+            }
             if (this.m_subFormLicense == null)
                 return;
             this.m_subFormLicense.Visible = true;

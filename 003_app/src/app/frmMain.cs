@@ -156,13 +156,13 @@ namespace app
                     if (this.m_subFormLicense == null)
                         this.m_subFormLicense = new SubFormLicense();
 
-                    // Unlike the other two pages, Visible is not set here, so the license form
-                    // shows only if its own Visible is already true.
                     this.m_subFormLicense.FormBorderStyle = FormBorderStyle.None;
                     this.m_subFormLicense.Dock = DockStyle.Fill;
                     //  增加至容器
                     this.tabPageLicense.Controls.Clear();
                     this.tabPageLicense.Controls.Add(m_subFormLicense);
+                    //  显示授权页并检查授权（同功能区的注册、登录）
+                    await this.SetLicenseFormVisible();
                 }
                 // 拼多多评论
                 else if(this.tabPageBox.SelectedTabPage.Text == XPageNameSpace.Name_业务爬虫页)
