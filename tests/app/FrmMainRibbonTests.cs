@@ -170,7 +170,10 @@ namespace Tests.app
             }
         }
 
-        // A5：选皮肤、边框颜色写进配置文件，下次启动时读回并用上
+        static void PickFrameColour(FrmMain main, Action<Form> inDialog, string button) =>
+            UiThread.Run(() => UiThread.WithNextForm(f => { inDialog(f); f.Controls.OfType<Button>().Single(b => b.Text == button).PerformClick(); }, () => Click(main, "barEditItem2")));
+
+        // A5：选皮肤、边框颜色（确定）写进配置文件，下次启动时读回并用上；点了色块再取消时颜色不变
         [Fact]
         public void SkinAndFrameColour_SavedAndReadBackAtNextStart()
         {
@@ -180,7 +183,7 @@ namespace Tests.app
                 Click(main, "barButtonItem9");
                 Assert.Equal("Sha", UserLookAndFeel.Default.SkinName);
                 UiThread.Run(() => AppTestEnv.Field<ColorDialog>(main, "m_DefColor").Color = Color.Red);
-                UiThread.Run(() => UiThread.WithNextForm(f => f.Close(), () => Click(main, "barEditItem2")));
+                PickFrameColour(main, f => { }, "OK");
                 Assert.Equal(new Padding(4), UiThread.Run(() => main.Padding));
             }
             finally
@@ -195,6 +198,10 @@ namespace Tests.app
             {
                 Assert.Equal("Sha", UserLookAndFeel.Default.SkinName);
                 Assert.Equal(Color.Red.ToArgb(), UiThread.Run(() => AppTestEnv.Field<Color>(main, "m_FrameColor")).ToArgb());
+                PickFrameColour(main, f => UiThread.Raise(UiThread.All<Control>(f).First(c => c.GetType().Name == "SmallColorControl"), "OnClick", EventArgs.Empty), "Cancel");
+                Assert.NotEqual(Color.Red.ToArgb(), UiThread.Run(() => AppTestEnv.Field<ColorDialog>(main, "m_DefColor").Color).ToArgb());
+                Assert.Equal(Color.Red.ToArgb(), UiThread.Run(() => AppTestEnv.Field<Color>(main, "m_FrameColor")).ToArgb());
+                Assert.Equal(Color.Red.ToArgb(), new AppConfigModel().m_FrameColor.ToArgb());
                 Click(main, "barButtonItem8");
                 Assert.Equal(0, new AppConfigModel().sSkin);
             }

@@ -261,11 +261,11 @@ namespace app
 		{
             try
             {
-                // Only the frame-colour item copies the picked colour into settings; every other
-                // item (the skins) just saves current settings.
+                // Only the frame-colour item copies the frame colour (picked with OK) into settings;
+                // every other item (the skins) just saves current settings.
                 if (Convert.ToString(e.Item.Caption).Equals("边框颜色", StringComparison.CurrentCultureIgnoreCase))
                 {
-                    ConstDef.m_Settings.m_FrameColor = this.m_DefColor.Color;
+                    ConstDef.m_Settings.m_FrameColor = this.m_FrameColor;
                     SettingsHelper.Instance.SaveSetting();
                 }
                 else
@@ -413,9 +413,10 @@ namespace app
         /// </summary>
         private void BarItemFrameColor_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            //  之后 SkinColorChange 保存的就是对话框中的颜色（取消时为原来的颜色）
-            m_DefColor.ShowDialog(this);
-            this.ApplyFrameColor(m_DefColor.Color);
+            //  确定时才换颜色（Mono 的选色对话框点了色块就改 Color，取消也不还原）；
+            //  之后 SkinColorChange 保存画着的颜色
+            if (m_DefColor.ShowDialog(this) == DialogResult.OK)
+                this.ApplyFrameColor(m_DefColor.Color);
         }
 
         /// <summary>
