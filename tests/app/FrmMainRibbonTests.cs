@@ -235,6 +235,26 @@ namespace Tests.app
             }
         }
 
+        // A6：显示进度先打开面板时开关也跟着面板，面板自己关掉时也是
+        [Fact]
+        public void ShowExportFirst_SwitchFollowsPanel()
+        {
+            FrmMain main = Open();
+            try
+            {
+                Click(main, "barButtonItem15");
+                var panel = UiThread.Run(() => AppTestEnv.Field<AssistProcessWorkForm>(main, "m_sxxProcessDlg"));
+                var toggle = UiThread.Run(() => AppTestEnv.Field<BarToggleSwitchItem>(main, "barToggleSwitchItem1"));
+                Assert.True(UiThread.Run(() => panel.Visible && toggle.Checked));
+                UiThread.Run(() => panel.Close());
+                Assert.False(UiThread.Run(() => panel.Visible || toggle.Checked));
+            }
+            finally
+            {
+                Close(main);
+            }
+        }
+
         // A7：检查更新、详细说明、帮助用系统的打开程序（xdg-open）打开；帮助是程序旁的 PDF；导出先确认
         [Fact]
         public void Links_OpenWithSystemOpener_ExportAsks()

@@ -145,13 +145,9 @@ namespace app
         {
             try
             {
-                // The dialog is created on first use and kept, so later clicks toggle the same
-                // instance.
-                if (m_sxxProcessDlg == null)
-                {
-                    m_sxxProcessDlg = new AssistProcessWorkForm();
-                }
-                VisibleGen(!m_sxxProcessDlg.Visible);
+                // The dialog is created on first use (by VisibleGen, with the switch following it)
+                // and kept, so later clicks toggle the same instance.
+                VisibleGen(m_sxxProcessDlg == null || !m_sxxProcessDlg.Visible);
             }
             catch (Exception ee)
             {
