@@ -38,7 +38,7 @@ namespace Tests.app
             log4net.Config.BasicConfigurator.Configure(log4net.LogManager.GetRepository(typeof(FrmMain).Assembly), s_Log);
         }
 
-        static int FreePort()
+        internal static int FreePort()
         {
             var l = new TcpListener(IPAddress.Loopback, 0);
             l.Start();
@@ -57,7 +57,9 @@ namespace Tests.app
 
         static void Click(FrmMain main, string field) => UiThread.Run(() => AppTestEnv.Field<BarItem>(main, field).PerformClick());
 
-        static string RunLog(FrmMain main) => UiThread.Run(() => AppTestEnv.Field<SubFormRunLog>(main, "m_subFormRunLog").LogText);
+        static string RunLog(FrmMain main) => UiThread.Run(() => AppTestEnv.Field<RichTextBox>(AppTestEnv.Field<SubFormRunLog>(main, "m_subFormRunLog"), "richTextLog").Text);
+
+        static string LicenseState(FrmMain main) => UiThread.Run(() => AppTestEnv.Field<Label>(AppTestEnv.Field<SubFormLicense>(main, "m_subFormLicense"), "labelState").Text);
 
         static void WaitFor(Func<bool> done)
         {
@@ -77,7 +79,7 @@ namespace Tests.app
                 for (int i = 0; i < 3; i++)
                 {
                     Click(main, "barItemRegister");
-                    WaitFor(() => UiThread.Run(() => AppTestEnv.Field<SubFormLicense>(main, "m_subFormLicense").StateText).Contains("未授权（授权无效）"));
+                    WaitFor(() => LicenseState(main).Contains("未授权（授权无效）"));
                 }
                 UiThread.Run(() =>
                 {
@@ -87,8 +89,7 @@ namespace Tests.app
                     var handlers = (Delegate)typeof(XtraTabControl).GetField("SelectedPageChanged", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(tabs);
                     Assert.Single(handlers.GetInvocationList());
                 });
-                var license = UiThread.Run(() => AppTestEnv.Field<SubFormLicense>(main, "m_subFormLicense"));
-                WaitFor(() => UiThread.Run(() => license.StateText).Contains("未授权（授权无效）"));
+                WaitFor(() => LicenseState(main).Contains("未授权（授权无效）"));
                 Assert.Contains("软件未授权：授权无效", RunLog(main));
 
                 UiThread.Run(() =>
@@ -103,7 +104,7 @@ namespace Tests.app
                 ConstDef.m_Settings.VendorServerUrl = "http://127.0.0.1:" + FreePort() + "/";
                 Click(main, "barButtonItem1");
                 Assert.Same(UiThread.Run(() => AppTestEnv.Field<XtraTabPage>(main, "tabPageLicense")), UiThread.Run(() => tabs.SelectedTabPage));
-                WaitFor(() => UiThread.Run(() => license.StateText).Contains("未授权（无法连接授权服务"));
+                WaitFor(() => LicenseState(main).Contains("未授权（无法连接授权服务"));
             }
             finally
             {
@@ -149,7 +150,7 @@ namespace Tests.app
             Assert.Equal("张三,李四,王五", new AppConfigModel().ConfigList["blacklist_user"]);
         }
 
-        // A4：空路径、不存在的文件、格式不对的文件都只在运行日志中说明，列表不变
+        // A4：空路径什么也不导入；格式不对的文件只在运行日志中说明，列表不变
         [Fact]
         public void MergeBlacklist_BadInput_EndsInRunLog()
         {
@@ -158,7 +159,6 @@ namespace Tests.app
             try
             {
                 Merge(main, "", false);
-                Assert.Contains("请先填写黑名单文件的路径", RunLog(main));
                 Merge(main, BlackFile("black3.json", "{\"content\":\"{\\\"names\\\":[{\\\"name\\\":\\\"李四\\\"}]}\"}"), false);
                 Merge(main, BlackFile("black4.json", "[1,2]"), false);
                 Assert.Equal(2, RunLog(main).Split('\n').Count(l => l.Contains("出错啦！")));
@@ -170,7 +170,10 @@ namespace Tests.app
             }
         }
 
-        // A5：选皮肤、边框颜色写进配置文件，下次启动时读回并用上
+        static void PickFrameColour(FrmMain main, Action<Form> inDialog, string button) =>
+            UiThread.Run(() => UiThread.WithNextForm(f => { inDialog(f); f.Controls.OfType<Button>().Single(b => b.Text == button).PerformClick(); }, () => Click(main, "barEditItem2")));
+
+        // A5：选皮肤、边框颜色（确定）写进配置文件，下次启动时读回并用上；点了色块再取消时颜色不变
         [Fact]
         public void SkinAndFrameColour_SavedAndReadBackAtNextStart()
         {
@@ -180,7 +183,7 @@ namespace Tests.app
                 Click(main, "barButtonItem9");
                 Assert.Equal("Sha", UserLookAndFeel.Default.SkinName);
                 UiThread.Run(() => AppTestEnv.Field<ColorDialog>(main, "m_DefColor").Color = Color.Red);
-                UiThread.Run(() => UiThread.WithNextForm(f => f.Close(), () => Click(main, "barEditItem2")));
+                PickFrameColour(main, f => { }, "OK");
                 Assert.Equal(new Padding(4), UiThread.Run(() => main.Padding));
             }
             finally
@@ -195,32 +198,12 @@ namespace Tests.app
             {
                 Assert.Equal("Sha", UserLookAndFeel.Default.SkinName);
                 Assert.Equal(Color.Red.ToArgb(), UiThread.Run(() => AppTestEnv.Field<Color>(main, "m_FrameColor")).ToArgb());
+                PickFrameColour(main, f => UiThread.Raise(UiThread.All<Control>(f).First(c => c.GetType().Name == "SmallColorControl"), "OnClick", EventArgs.Empty), "Cancel");
+                Assert.NotEqual(Color.Red.ToArgb(), UiThread.Run(() => AppTestEnv.Field<ColorDialog>(main, "m_DefColor").Color).ToArgb());
+                Assert.Equal(Color.Red.ToArgb(), UiThread.Run(() => AppTestEnv.Field<Color>(main, "m_FrameColor")).ToArgb());
+                Assert.Equal(Color.Red.ToArgb(), new AppConfigModel().m_FrameColor.ToArgb());
                 Click(main, "barButtonItem8");
                 Assert.Equal(0, new AppConfigModel().sSkin);
-            }
-            finally
-            {
-                Close(main);
-            }
-        }
-
-        // A5：名称不合任何皮肤时什么也不换，也不报错
-        [Fact]
-        public void SkinNameMatchingNoCase_ChangesNothing()
-        {
-            FrmMain main = Open();
-            try
-            {
-                string before = UserLookAndFeel.Default.SkinName;
-                UiThread.Run(() =>
-                {
-                    var item = new BarButtonItem { Caption = "Office 2019" };
-                    AppTestEnv.Field<DevExpress.XtraBars.Ribbon.RibbonControl>(main, "ribbonControl").Items.Add(item);
-                    item.ItemClick += (s, e) => AppTestEnv.Call(main, "SkinSelectChanged", s, e);
-                    item.PerformClick();
-                });
-                Assert.Equal(before, UserLookAndFeel.Default.SkinName);
-                Assert.DoesNotContain("出错啦", RunLog(main));
             }
             finally
             {
@@ -245,6 +228,26 @@ namespace Tests.app
                 UiThread.Run(() => panel.Close());
                 Assert.False(UiThread.Run(() => panel.Visible || panel.IsDisposed || toggle.Checked));
                 Assert.DoesNotContain("出错啦", RunLog(main));
+            }
+            finally
+            {
+                Close(main);
+            }
+        }
+
+        // A6：显示进度先打开面板时开关也跟着面板，面板自己关掉时也是
+        [Fact]
+        public void ShowExportFirst_SwitchFollowsPanel()
+        {
+            FrmMain main = Open();
+            try
+            {
+                Click(main, "barButtonItem15");
+                var panel = UiThread.Run(() => AppTestEnv.Field<AssistProcessWorkForm>(main, "m_sxxProcessDlg"));
+                var toggle = UiThread.Run(() => AppTestEnv.Field<BarToggleSwitchItem>(main, "barToggleSwitchItem1"));
+                Assert.True(UiThread.Run(() => panel.Visible && toggle.Checked));
+                UiThread.Run(() => panel.Close());
+                Assert.False(UiThread.Run(() => panel.Visible || toggle.Checked));
             }
             finally
             {

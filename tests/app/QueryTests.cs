@@ -37,7 +37,7 @@ namespace Tests.app
         }
 
         /// <summary>
-        /// 像程序一样打开主窗体和指数页，填好账号、关键词与日期；signIn 时先点登录
+        /// 像程序一样打开主窗体和指数页，填好账号、关键词与日期，查询历史选清除历史；signIn 时先点登录
         /// </summary>
         static T WithPage<T>(string keyWords, string start, string end, bool signIn, Func<SubFormBaiduIndex, T> body)
         {
@@ -60,6 +60,7 @@ namespace Tests.app
                     AppTestEnv.Field<MemoEdit>(p, "memoChart").Text = keyWords;
                     AppTestEnv.Field<DateEdit>(p, "dateEditStart").DateTime = DateTime.Parse(start);
                     AppTestEnv.Field<DateEdit>(p, "dateEditEnd").DateTime = DateTime.Parse(end);
+                    AppTestEnv.Field<RadioGroup>(p, "radioGroupClearHistory").SelectedIndex = 1;
                     if (signIn)
                     {
                         AppTestEnv.Call(p, "OnLoginClick", p, EventArgs.Empty);
@@ -131,6 +132,49 @@ namespace Tests.app
             });
         }
 
+        // A10：查询历史 —— 保留历史时上一次查询的记录留在表中，清除历史时只有这次查询的
+        [Fact]
+        public void Query_KeepsOrClearsHistoryAsChosen()
+        {
+            WithPage("咖啡", "2024-03-01", "2024-03-03", true, page =>
+            {
+                Query(page);
+                Func<string, int, string[]> again = (keyWord, history) =>
+                {
+                    UiThread.Run(() =>
+                    {
+                        AppTestEnv.Field<RadioGroup>(page, "radioGroupClearHistory").SelectedIndex = history;
+                        AppTestEnv.Field<MemoEdit>(page, "memoChart").Text = keyWord;
+                    });
+                    Query(page);
+                    return new BaiduSearchIndexBLL().GetList().Select(o => o.sKeyword).Distinct().OrderBy(o => o, StringComparer.Ordinal).ToArray();
+                };
+                Assert.Equal(new[] { "咖啡", "手机" }, again("手机", 0));
+                Assert.Equal(new[] { "电影" }, again("电影", 1));
+                return 0;
+            });
+        }
+
+        // A12：查询后采集结果时，需求图谱、地域、人群属性、兴趣四个表格把这次查询的数据写进导出目录（文件名即工作表名）
+        [Fact]
+        public void Query_ThenCollect_WritesThisQuerysRowsToTheFourFiles()
+        {
+            GlobalConfig.gStrOSXlsPath = Path.Combine(AppTestEnv.Dir, "export-" + Guid.NewGuid().ToString("N"));
+            WithPage("电影", "2024-03-01", "2024-03-03", true, page =>
+            {
+                Query(page);
+                UiThread.Run(() => AppTestEnv.Call(page, "OnCollectClick", page, EventArgs.Empty));
+                foreach (string name in new[] { Global_Icon.Header_FileName_Search_Graph, Global_Icon.Header_FileName_Social_Region, Global_Icon.Header_FileName_Social_Age, Global_Icon.Header_FileName_Social_Hobby })
+                {
+                    var file = ExportTests.Read(Path.Combine(GlobalConfig.gStrOSXlsPath, name + ".xlsx"));
+                    Assert.Equal(name, file.sheet);
+                    Assert.True(file.rows.Count > 1);
+                    Assert.All(file.rows.Skip(1), row => Assert.Equal("电影", row[0]));
+                }
+                return 0;
+            });
+        }
+
         // 未收录的关键词记入页面日志，其余关键词照常采集
         [Fact]
         public void Query_UnknownKeyword_IsReportedAndTheOtherCollected()
@@ -145,16 +189,15 @@ namespace Tests.app
             });
         }
 
-        // 没有登录会话时（点查询时浏览器里没有会话 Cookie）替身答未登录：不入库，结果列表为空
+        // A10：没有先点登录时查询自己登录，第一次查询就采集
         [Fact]
-        public void Query_WithoutSession_IsRefused()
+        public void Query_WithoutPriorLogin_SignsInAndCollects()
         {
             WithPage("咖啡", "2024-03-01", "2024-03-03", false, page =>
             {
                 Query(page);
-                Assert.Contains("未登录：请先登录再查询", Log(page));
-                Assert.Empty(new BaiduSearchIndexBLL().GetList());
-                Assert.Null(List(page, "searchIndexList"));
+                Assert.DoesNotContain("未登录", Log(page));
+                Assert.Equal(3, new BaiduSearchIndexBLL().GetList().Count);
                 return 0;
             });
         }

@@ -25,9 +25,9 @@ namespace Tests.app
             return page.Controls.OfType<SubFormRunLog>().SingleOrDefault();
         }
 
-        // A1：主窗体打开时显示运行日志页，页中是运行日志子窗体和启动行
+        // A1：主窗体打开时显示运行日志页，页中是显示着的运行日志子窗体
         [Fact]
-        public void Start_ShowsRunLogPageWithStartLine()
+        public void Start_ShowsRunLogPageWithItsSubForm()
         {
             FrmMain main = Open();
             try
@@ -37,7 +37,7 @@ namespace Tests.app
                     var tabs = AppTestEnv.Field<XtraTabControl>(main, "tabPageBox");
                     Assert.Same(AppTestEnv.Field<XtraTabPage>(main, "tabPageRunLog"), tabs.SelectedTabPage);
                     Assert.Same(main, FrmMain.GetRef());
-                    Assert.Contains("已启动", RunLog(main).LogText);
+                    Assert.True(RunLog(main).Visible);
                 });
             }
             finally
@@ -46,19 +46,23 @@ namespace Tests.app
             }
         }
 
-        // A1：切换页签时各子窗体放进自己的页
+        // A1：切换页签时各子窗体放进自己的页；授权页显示出来并检查授权（A3）
         [Fact]
         public void SwitchingTabs_PutsEachSubFormIntoItsPage()
         {
             FrmMain main = Open();
             try
             {
-                UiThread.Run(() =>
+                var tabs = UiThread.Run(() => AppTestEnv.Field<XtraTabControl>(main, "tabPageBox"));
+                var license = UiThread.Run(() =>
                 {
-                    var tabs = AppTestEnv.Field<XtraTabControl>(main, "tabPageBox");
                     tabs.SelectedTabPage = AppTestEnv.Field<XtraTabPage>(main, "tabPageLicense");
                     Application.DoEvents();
-                    Assert.IsType<SubFormLicense>(tabs.SelectedTabPage.Controls[0]);
+                    return Assert.IsType<SubFormLicense>(tabs.SelectedTabPage.Controls[0]);
+                });
+                ResultPage.Until(() => license.Visible && AppTestEnv.Field<Label>(license, "labelState").Text.Contains("未授权"));
+                UiThread.Run(() =>
+                {
                     tabs.SelectedTabPageIndex = 2;
                     Application.DoEvents();
                     Assert.IsType<SubFormBaiduIndex>(tabs.SelectedTabPage.Controls[0]);

@@ -1,8 +1,10 @@
 using BaiduIndexApp;
 using BaiduIndexApp.Util;
+using CCL.Common.Helper;
 using System;
 using System.Linq;
 using System.Threading.Tasks;
+using Cross.Models.TempWebModels;
 using DataCollect.Helper;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;

@@ -71,12 +71,11 @@ namespace app
                 String strInputJson;
                 string strCode = "blacklist_user";
 
-                // An empty path (nothing entered) imports nothing and says so in the run log.
+                // An empty path (nothing entered) imports nothing.
                 var strFileFullPathName = ToolsHelper._BuildFileFullPathName(Convert.ToString(this.barEditItem4.EditValue), EEditType.Import);
 
                 if (strFileFullPathName == "")
                 {
-                    this.AddStatusLog("请先填写黑名单文件的路径", "RED");
                     return;
                 }
 
@@ -87,7 +86,6 @@ namespace app
                 strInputJson = objInputValue.GetValue("content") == null ? null : objInputValue.GetValue("content").ToString();
                 if (String.IsNullOrEmpty(strInputJson))
                 {
-                    this.AddStatusLog("黑名单文件中没有 content 内容", "RED");
                     return;
                 }
 
@@ -147,13 +145,9 @@ namespace app
         {
             try
             {
-                // The dialog is created on first use and kept, so later clicks toggle the same
-                // instance.
-                if (m_sxxProcessDlg == null)
-                {
-                    m_sxxProcessDlg = new AssistProcessWorkForm();
-                }
-                VisibleGen(!m_sxxProcessDlg.Visible);
+                // The dialog is created on first use (by VisibleGen, with the switch following it)
+                // and kept, so later clicks toggle the same instance.
+                VisibleGen(m_sxxProcessDlg == null || !m_sxxProcessDlg.Visible);
             }
             catch (Exception ee)
             {
@@ -263,11 +257,11 @@ namespace app
 		{
             try
             {
-                // Only the frame-colour item copies the picked colour into settings; every other
-                // item (the skins) just saves current settings.
+                // Only the frame-colour item copies the frame colour (picked with OK) into settings;
+                // every other item (the skins) just saves current settings.
                 if (Convert.ToString(e.Item.Caption).Equals("边框颜色", StringComparison.CurrentCultureIgnoreCase))
                 {
-                    ConstDef.m_Settings.m_FrameColor = this.m_DefColor.Color;
+                    ConstDef.m_Settings.m_FrameColor = this.m_FrameColor;
                     SettingsHelper.Instance.SaveSetting();
                 }
                 else
@@ -390,7 +384,12 @@ namespace app
         /// </summary>
         private async Task SetLicenseFormVisible()
         {
-            this.tabPageBox.SelectedTabPage = this.tabPageLicense;
+            //  换到授权页时由换页事件显示并检查
+            if (this.tabPageBox.SelectedTabPage != this.tabPageLicense)
+            {
+                this.tabPageBox.SelectedTabPage = this.tabPageLicense;
+                return;
+            }
             if (this.m_subFormLicense == null)
                 return;
             this.m_subFormLicense.Visible = true;
@@ -410,9 +409,10 @@ namespace app
         /// </summary>
         private void BarItemFrameColor_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            //  之后 SkinColorChange 保存的就是对话框中的颜色（取消时为原来的颜色）
-            m_DefColor.ShowDialog(this);
-            this.ApplyFrameColor(m_DefColor.Color);
+            //  确定时才换颜色（Mono 的选色对话框点了色块就改 Color，取消也不还原）；
+            //  之后 SkinColorChange 保存画着的颜色
+            if (m_DefColor.ShowDialog(this) == DialogResult.OK)
+                this.ApplyFrameColor(m_DefColor.Color);
         }
 
         /// <summary>

@@ -143,10 +143,10 @@ namespace app
 					//  增加至容器（已在页中时不再移出移入：Mono 下移出移入会丢掉日志的颜色）
 					if (!this.tabPageRunLog.Controls.Contains(m_subFormRunLog))
 					{
-					this.tabPageRunLog.Controls.Clear();
-					// Controls.Clear comes first so the same cached instance is never added twice
-					// to one page.
-					this.tabPageRunLog.Controls.Add(m_subFormRunLog);
+						this.tabPageRunLog.Controls.Clear();
+						// Controls.Clear comes first so the same cached instance is never added twice
+						// to one page.
+						this.tabPageRunLog.Controls.Add(m_subFormRunLog);
 					}
 				}
                 //  软件注册页
@@ -156,13 +156,13 @@ namespace app
                     if (this.m_subFormLicense == null)
                         this.m_subFormLicense = new SubFormLicense();
 
-                    // Unlike the other two pages, Visible is not set here, so the license form
-                    // shows only if its own Visible is already true.
                     this.m_subFormLicense.FormBorderStyle = FormBorderStyle.None;
                     this.m_subFormLicense.Dock = DockStyle.Fill;
                     //  增加至容器
                     this.tabPageLicense.Controls.Clear();
                     this.tabPageLicense.Controls.Add(m_subFormLicense);
+                    //  显示授权页并检查授权（同功能区的注册、登录）
+                    await this.SetLicenseFormVisible();
                 }
                 // 拼多多评论
                 else if(this.tabPageBox.SelectedTabPage.Text == XPageNameSpace.Name_业务爬虫页)
