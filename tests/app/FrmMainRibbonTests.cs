@@ -158,7 +158,7 @@ namespace Tests.app
             FrmMain main = Open();
             try
             {
-                Merge(main, "", false);
+                Click(main, "barButtonItem4");
                 Merge(main, BlackFile("black3.json", "{\"content\":\"{\\\"names\\\":[{\\\"name\\\":\\\"李四\\\"}]}\"}"), false);
                 Merge(main, BlackFile("black4.json", "[1,2]"), false);
                 Assert.Equal(2, RunLog(main).Split('\n').Count(l => l.Contains("出错啦！")));

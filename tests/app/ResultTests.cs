@@ -142,6 +142,8 @@ namespace Tests.app
                     Assert.Equal("广东", p.Get<GridView>("gridViewRegion").GetRowCellValue(0, "sRegionName"));
                     Assert.Equal(5, p.Get<ProgressBarControl>("progressBar").Position);
                 });
+                // 数据页上五个表格都显示标题
+                Assert.Equal(new[] { "搜索指数", "需求图谱", "地域分布", "人群属性", "兴趣分布" }, UiThread.Run(() => p.Get<Control>("layoutControl3").Controls.OfType<Label>().Where(l => l.Visible).Select(l => l.Text).ToArray()));
                 // 列标题为字段的备注；记录自身的字段不显示
                 Assert.Equal("关键词", p.Captions("gridViewTask")[0]);
                 Assert.Contains("综合指数", p.Captions("gridViewTask"));

@@ -362,14 +362,5 @@ namespace app
 		}
 
 		#endregion
-
-		/// <summary>
-		/// 窗体加载：选中运行日志页，按配置恢复皮肤和边框颜色
-		/// </summary>
-		private void FrmMain_Load(object sender, System.EventArgs e)
-		{
-			this._InitPage();
-			this.InitSkinAndColor();
-		}
 	}
 }

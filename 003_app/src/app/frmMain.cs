@@ -29,6 +29,15 @@ namespace app
 
         private static FrmMain s_MainForm;
 
+        /// <summary>
+        /// 窗体加载：选中运行日志页，按配置恢复皮肤和边框颜色
+        /// </summary>
+        private void FrmMain_Load(object sender, EventArgs e)
+        {
+            this._InitPage();
+            this.InitSkinAndColor();
+        }
+
         #endregion
 
         #region 业务功能结点业务功能页
