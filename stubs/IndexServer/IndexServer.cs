@@ -52,11 +52,6 @@ namespace IndexServer
             new Thread(Loop) { IsBackground = true }.Start();
         }
 
-        public void Stop()
-        {
-            m_Listener.Close();
-        }
-
         void Loop()
         {
             while (m_Listener.IsListening)
