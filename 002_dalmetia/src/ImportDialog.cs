@@ -94,9 +94,10 @@ namespace dalmetia
         void RateInstance(object config, KeyPressEventArgs connection)
         {
             // Enter on an empty box opens the file picker instead of trying to add; with text it
-            // runs the same add as the Import button.
+            // runs the same add as the Import button. Either way the box gets no newline.
             if (connection.KeyChar == KeyUtil.Enter)
             {
+                connection.Handled = true;
                 if(txtName.Text.Length == 0)
                 {
                     EnableInstance();

@@ -97,8 +97,8 @@ namespace dalmetia
         /// </summary>
         private void RaisePageChanged()
         {
-            // With no subscribers nothing happens; handlers get the same PagerInfo instance the
-            // bar reads from.
+            // The bar shows the page first; handlers then get the same PagerInfo instance the bar
+            // reads from.
             ShowPageInfo();
             if (PageChanged != null)
                 PageChanged(this, this.PagerInfo);

@@ -1,4 +1,5 @@
 // 这些命名空间只出现在 using 行里，其中没有被使用的类型
+// 没有类型的命名空间不写进程序集，别的部分看不到，所以属于 001_ixnotia、bstlib 的也在这里声明
 namespace app.DB { }
 namespace app.util { }
 namespace app.util.Hook { }

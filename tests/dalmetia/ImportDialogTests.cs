@@ -11,19 +11,26 @@ namespace Tests.dalmetia
     [Collection("UI")]
     public class ImportDialogTests
     {
-        /// <summary>打开导入框，输入路径，按“导入”；弹出的提示框被关掉并记下标题</summary>
+        /// <summary>打开导入框，输入路径，按“导入”</summary>
         static string Import(List<string> list, string path, List<string> refreshed)
         {
             return UiThread.Run(() =>
             {
-                string warning = null;
                 var dlg = new ImportDialog { CrossPageData = new ImportDialog.SCrossPageData { ContentList = list, RefreshPageAction = s => refreshed.Add(s) } };
                 dlg.Show();
                 UiThread.All<MemoEdit>(dlg).Single().Text = path;
-                UiThread.WithNextForm(f => { warning = f.Text; f.Close(); }, UiThread.All<SimpleButton>(dlg).Single(b => b.Text == "导入").PerformClick);
+                var warning = ClickImport(dlg);
                 dlg.Close();
                 return warning;
             });
+        }
+
+        /// <summary>按“导入”；弹出的提示框被关掉，返回它的标题</summary>
+        static string ClickImport(ImportDialog dlg)
+        {
+            string warning = null;
+            UiThread.WithNextForm(f => { warning = f.Text; f.Close(); }, UiThread.All<SimpleButton>(dlg).Single(b => b.Text == "导入").PerformClick);
+            return warning;
         }
 
         // U3：已有的文件加入调用方的列表，并通知调用方刷新
@@ -55,14 +62,18 @@ namespace Tests.dalmetia
             File.Delete(file);
         }
 
-        // 空输入框里按回车：打开选择文件对话框；取消后输入框仍为空
-        [Fact]
-        public void EnterInEmptyBox_OpensFilePicker()
+        // 空输入框里按回车：打开选择文件对话框；选中的文件不带换行进入输入框，按“导入”即加入列表；取消后输入框仍为空
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void EnterInEmptyBox_OpensFilePicker(bool pick)
         {
-            var opened = UiThread.Run(() =>
+            var file = Path.GetTempFileName();
+            var list = new List<string>();
+            var result = UiThread.Run(() =>
             {
                 Form picker = null;
-                var dlg = new ImportDialog { CrossPageData = new ImportDialog.SCrossPageData() };
+                var dlg = new ImportDialog { CrossPageData = new ImportDialog.SCrossPageData { ContentList = list } };
                 dlg.Show();
                 var box = UiThread.All<MemoEdit>(dlg).Single();
                 // Mono 的文件选择框在后台线程读目录，读完之前关掉会让那个线程出错，所以稍等再关
@@ -70,14 +81,34 @@ namespace Tests.dalmetia
                 {
                     picker = f;
                     var wait = new Timer { Interval = 1500 };
-                    wait.Tick += (s, e) => { wait.Dispose(); f.Close(); };
+                    wait.Tick += (s, e) =>
+                    {
+                        wait.Dispose();
+                        if (!pick) { f.Close(); return; }
+                        // 在“File name:”框里填上文件，按“Open”
+                        UiThread.All<ComboBox>(f).Single(c => c.GetType() == typeof(ComboBox) && c.Text == "").Text = file;
+                        UiThread.All<Button>(f).Single(b => b.Text == "Open").PerformClick();
+                    };
                     wait.Start();
-                }, () => UiThread.Raise(box, "OnKeyPress", new KeyPressEventArgs('\r')));
+                }, () => PressKey(box, '\r'));
                 var text = box.Text;
+                var warning = pick ? ClickImport(dlg) : null;
                 dlg.Close();
-                return picker != null && text == "";
+                return (picker != null, text, warning);
             });
-            Assert.True(opened);
+            Assert.True(result.Item1);
+            Assert.Equal(pick ? file : "", result.Item2);
+            Assert.Null(result.Item3);
+            Assert.Equal(pick ? new[] { file } : new string[0], list);
+            File.Delete(file);
+        }
+
+        /// <summary>像键盘一样把一个字符送进窗口过程（按下、字符两条消息）</summary>
+        static void PressKey(Control c, char key)
+        {
+            var wndProc = typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            foreach (var msg in new[] { 0x100, 0x102 })
+                wndProc.Invoke(c, new object[] { Message.Create(c.Handle, msg, (System.IntPtr)key, System.IntPtr.Zero) });
         }
     }
 }

@@ -146,7 +146,7 @@ namespace app
 			// barButtonItem1
 			// 
 			this.barButtonItem1.Caption = "登录";
-			this.barButtonItem1.Name = "barItemLogin";
+			this.barButtonItem1.Name = "barButtonItem1";
 			this.barButtonItem1.ItemClick += new ItemClickEventHandler(this.BarItemLogin_ItemClick);
 			// 
 			// barItemRegister
@@ -158,7 +158,7 @@ namespace app
 			// barButtonItem3
 			// 
 			this.barButtonItem3.Caption = "详细说明";
-			this.barButtonItem3.Name = "barItemDetail";
+			this.barButtonItem3.Name = "barButtonItem3";
 			this.barButtonItem3.ItemClick += new ItemClickEventHandler(this.BarItemDetail_ItemClick);
 			// 
 			// barEditItem4
@@ -166,18 +166,18 @@ namespace app
 			this.barEditItem4.Caption = "黑名单文件";
 			this.barEditItem4.Edit = this.repositoryItemPopupContainerEdit1;
 			this.barEditItem4.EditWidth = 160;
-			this.barEditItem4.Name = "barEditItemMergePath";
+			this.barEditItem4.Name = "barEditItem4";
 			// 
 			// barButtonItem4
 			// 
 			this.barButtonItem4.Caption = "合并黑名单";
-			this.barButtonItem4.Name = "barItemMerge";
+			this.barButtonItem4.Name = "barButtonItem4";
 			this.barButtonItem4.ItemClick += new ItemClickEventHandler(this.BarItemMerge_ItemClick);
 			// 
 			// barButtonItem5
 			// 
 			this.barButtonItem5.Caption = "导出";
-			this.barButtonItem5.Name = "barItemExport";
+			this.barButtonItem5.Name = "barButtonItem5";
 			this.barButtonItem5.ItemClick += new ItemClickEventHandler(this.BarItemExport_Click);
 			// 
 			// skinRibbonGalleryBarItem1
@@ -188,28 +188,28 @@ namespace app
 			// barButtonItem8
 			// 
 			this.barButtonItem8.Caption = "Default 默认";
-			this.barButtonItem8.Name = "barItemSkinDef";
+			this.barButtonItem8.Name = "barButtonItem8";
 			this.barButtonItem8.ItemClick += new ItemClickEventHandler(this.SkinSelectChanged);
 			this.barButtonItem8.ItemClick += new ItemClickEventHandler(this.SkinColorChange);
 			// 
 			// barButtonItem9
 			// 
 			this.barButtonItem9.Caption = "Sharp 窗体";
-			this.barButtonItem9.Name = "barItemSkinSha";
+			this.barButtonItem9.Name = "barButtonItem9";
 			this.barButtonItem9.ItemClick += new ItemClickEventHandler(this.SkinSelectChanged);
 			this.barButtonItem9.ItemClick += new ItemClickEventHandler(this.SkinColorChange);
 			// 
 			// barButtonItem10
 			// 
 			this.barButtonItem10.Caption = "Body 表体";
-			this.barButtonItem10.Name = "barItemSkinBod";
+			this.barButtonItem10.Name = "barButtonItem10";
 			this.barButtonItem10.ItemClick += new ItemClickEventHandler(this.SkinSelectChanged);
 			this.barButtonItem10.ItemClick += new ItemClickEventHandler(this.SkinColorChange);
 			// 
 			// barButtonItem11
 			// 
 			this.barButtonItem11.Caption = "Background 背景";
-			this.barButtonItem11.Name = "barItemSkinBac";
+			this.barButtonItem11.Name = "barButtonItem11";
 			this.barButtonItem11.ItemClick += new ItemClickEventHandler(this.SkinSelectChanged);
 			this.barButtonItem11.ItemClick += new ItemClickEventHandler(this.SkinColorChange);
 			// 
@@ -227,50 +227,50 @@ namespace app
 			// 
 			this.barEditItem2.Caption = "边框颜色";
 			this.barEditItem2.Edit = this.repositoryItemColorPickEdit1;
-			this.barEditItem2.Name = "barEditItemFrameColor";
+			this.barEditItem2.Name = "barEditItem2";
 			this.barEditItem2.ItemClick += new ItemClickEventHandler(this.BarItemFrameColor_ItemClick);
 			this.barEditItem2.ItemClick += new ItemClickEventHandler(this.SkinColorChange);
 			// 
 			// barButtonItem6
 			// 
 			this.barButtonItem6.Caption = "字体";
-			this.barButtonItem6.Name = "barItemFont";
+			this.barButtonItem6.Name = "barButtonItem6";
 			this.barButtonItem6.ItemClick += new ItemClickEventHandler(this.BarItemFont_ItemClick);
 			// 
 			// barButtonItem7
 			// 
 			this.barButtonItem7.Caption = "窗口重建";
-			this.barButtonItem7.Name = "barItemRecreate";
+			this.barButtonItem7.Name = "barButtonItem7";
 			this.barButtonItem7.ItemClick += new ItemClickEventHandler(this.BarItemRecreate_ItemClick);
 			// 
 			// barButtonItem15
 			// 
 			this.barButtonItem15.Caption = "显示进度";
-			this.barButtonItem15.Name = "barItemShowExport";
+			this.barButtonItem15.Name = "barButtonItem15";
 			this.barButtonItem15.ItemClick += new ItemClickEventHandler(this.BarItemShowExport_ItemClick);
 			// 
 			// barToggleSwitchItem1
 			// 
 			this.barToggleSwitchItem1.Caption = "进度开关";
-			this.barToggleSwitchItem1.Name = "barItemSwitch";
+			this.barToggleSwitchItem1.Name = "barToggleSwitchItem1";
 			this.barToggleSwitchItem1.ItemClick += new ItemClickEventHandler(this.BarItemSwitch_EditValueChanged);
 			// 
 			// barButtonItem16
 			// 
 			this.barButtonItem16.Caption = "检查更新";
-			this.barButtonItem16.Name = "barItemCheckUpdate";
+			this.barButtonItem16.Name = "barButtonItem16";
 			this.barButtonItem16.ItemClick += new ItemClickEventHandler(this.BarItemCheckUpdate_ItemClick);
 			// 
 			// barButtonItem17
 			// 
 			this.barButtonItem17.Caption = "帮助";
-			this.barButtonItem17.Name = "barItemHelp";
+			this.barButtonItem17.Name = "barButtonItem17";
 			this.barButtonItem17.ItemClick += new ItemClickEventHandler(this.BarItemHelp_Click);
 			// 
 			// barButtonItem18
 			// 
 			this.barButtonItem18.Caption = "退出";
-			this.barButtonItem18.Name = "barItemExit";
+			this.barButtonItem18.Name = "barButtonItem18";
 			this.barButtonItem18.ItemClick += new ItemClickEventHandler(this.BarItemExit_Click);
 			// 
 			// ribbonPage1

@@ -226,6 +226,8 @@ namespace app
         public SubFormBaiduIndex()
         {
             InitializeComponent();
+            this.engineControl = new EngineControl(this.browser);
+            this.indexSpider = new BaiduIndexSpider();
             this.searchIndexGridConf = BaiduSearchIndex_Search_GridConf.GetNewInstance(typeof(SubFormBaiduIndex), "BaiduSearchIndex_Search");
             this.graphIndexGridConf = new BaiduGraphIndex_Default_GridConf();
             this.regionGridConf = BaiduSocialRegion_Default_GridConf.GetNewInstance(typeof(SubFormBaiduIndex), "BaiduSocialRegion_Default_Grid_Conf");

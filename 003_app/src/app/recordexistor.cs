@@ -77,7 +77,11 @@ namespace app
         /// <summary>
         /// 写入成功后把记录注册为成功
         /// </summary>
-        public void AddRecord(object record) => RecordIdSet.Add(Key(record));
+        public void AddRecord(object record)
+        {
+            lock (m_Object)
+                RecordIdSet.Add(Key(record));
+        }
 
         /// <summary>
         /// 检查人群画像_地域分析是否已注册为成功
