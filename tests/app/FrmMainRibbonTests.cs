@@ -122,16 +122,17 @@ namespace Tests.app
         static string Names(params string[] names) =>
             new JObject { ["content"] = new JObject { ["blacklist"] = new JArray(names.Select(n => new JObject { ["name"] = n })) }.ToString() }.ToString();
 
-        static void Merge(FrmMain main, string path, bool asks = true)
+        // answer：确认框上点的按钮（Yes 合并，No 不合并）
+        static void Merge(FrmMain main, string path, bool asks = true, string answer = "Yes")
         {
             UiThread.Run(() => AppTestEnv.Field<BarEditItem>(main, "barEditItem4").EditValue = path);
             if (asks)
-                UiThread.Run(() => UiThread.WithNextForm(f => f.Close(), () => Click(main, "barButtonItem4")));
+                UiThread.Run(() => UiThread.WithNextForm(f => UiThread.All<Button>(f).Single(b => b.Text == answer).PerformClick(), () => Click(main, "barButtonItem4")));
             else
                 Click(main, "barButtonItem4");
         }
 
-        // A4：新名称追加到 blacklist_user（已有的、文件中重复的只留一个），重启后仍在
+        // A4：确认后新名称追加到 blacklist_user（已有的、文件中重复的只留一个），重启后仍在；不确认时不合并
         [Fact]
         public void MergeBlacklist_AppendsNewNames_KeptAcrossRestart()
         {
@@ -140,6 +141,8 @@ namespace Tests.app
             try
             {
                 Merge(main, BlackFile("black1.json", Names("张三", "李四")));
+                Assert.Equal("张三,李四", new AppConfigModel().ConfigList["blacklist_user"]);
+                Merge(main, BlackFile("black5.json", Names("赵六")), answer: "No");
                 Assert.Equal("张三,李四", new AppConfigModel().ConfigList["blacklist_user"]);
                 Merge(main, BlackFile("black2.json", Names("李四", "王五", "王五")));
             }

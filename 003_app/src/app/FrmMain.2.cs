@@ -117,16 +117,15 @@ namespace app
                     }
                 }
 
-                // The setting is saved before the confirmation box, so answering No does not undo
-                // the merge.
-                UtilHelper.SetConfigListSetting(strCode, strUserStringConfigListItem);
-
+                // The setting is saved only after the confirmation box is answered Yes; No leaves
+                // the stored list unchanged.
                 if (MessageBox.Show(SystemHelper.BarItem_Merge,
                     ConstDef.APP_NAME, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
                 {
                     return;
                 }
 
+                UtilHelper.SetConfigListSetting(strCode, strUserStringConfigListItem);
             }
             catch (Exception ee)
             {

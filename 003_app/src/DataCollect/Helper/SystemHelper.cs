@@ -10,6 +10,6 @@ namespace DataCollect.Helper
         public static string AppPath => AppDomain.CurrentDomain.BaseDirectory;
 
         public const string BarItem_Export = "确定要导出吗？";
-        public const string BarItem_Merge = "黑名单已合并，是否继续？";
+        public const string BarItem_Merge = "是否合并黑名单？";
     }
 }
