@@ -105,5 +105,31 @@ namespace Tests.app
             Assert.Equal(new[] { 1, 2 }, ages());
             Assert.Equal(1, hobbies());
         }
+
+        // 人群画像：库一时拒绝写入（插入出错）之后，写库线程照常写后来推送的记录
+        [Fact]
+        public void PortraitWriter_KeepsWritingAfterAFailedInsert()
+        {
+            AppTestEnv.Init();
+            string kw = "出错" + Tag;
+            var queue = (ConcurrentQueue<BaiduSocialRegionModel>)typeof(RedirectIOThd_人群画像).GetField("configurationPage", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            Func<string[]> regions = () => new BaiduSocialIndexBLL_Region().GetList().Where(m => m.sKeyword == kw).Select(m => m.sBeginDate).ToArray();
+            regions();
+            RedirectIOThd_人群画像.Start(EIndexType.SOCIAL);
+            global::alvonor.SQLiteHelper.ExecuteNonQuery("create trigger refuse_region before insert on [BaiduSocialRegion] begin select raise(abort, '库忙'); end", null);
+            try
+            {
+                for (int i = 1; i <= 4; i++)
+                    RedirectIOThd_人群画像.PushData(new BaiduSocialRegionModel { sKeyword = kw, sRegionName = "广东", sBeginDate = "2024-0" + i + "-01", sEndDate = "2024-0" + i + "-28", nValue = i });
+                WaitUntil(() => queue.IsEmpty);
+            }
+            finally
+            {
+                global::alvonor.SQLiteHelper.ExecuteNonQuery("drop trigger refuse_region", null);
+            }
+            RedirectIOThd_人群画像.PushData(new BaiduSocialRegionModel { sKeyword = kw, sRegionName = "广东", sBeginDate = "2024-06-01", sEndDate = "2024-06-30", nValue = 6 });
+            WaitUntil(() => regions().Contains("2024-06-01"));
+            Assert.Contains("2024-06-01", regions());
+        }
     }
 }

@@ -29,8 +29,8 @@ namespace app
         static ConcurrentQueue<BaiduSocialHobbyModel> m_RegPage = new ConcurrentQueue<BaiduSocialHobbyModel>();
         
         /// <summary>
-        /// async void: the caller cannot await this method or observe its exceptions, and each call
-        /// starts three more loops that never end.
+        /// async void: the caller cannot await this method, and each call starts three more loops
+        /// that never end (a failed insert is logged and skipped).
         /// </summary>
         public static async void Start(EIndexType param)
         {
@@ -54,11 +54,18 @@ namespace app
                         // registered there once it has been written.
                         if (!RecordExistor.GetRef().ExistRecord_人群画像_地域分析(item))
                         {
-                            // An exception from Insert ends this loop for good, and the task's
-                            // fault is never observed.
-                            remoteRegionIndexer.Insert(item);
-                            RecordExistor.GetRef().AddRecord(item);
-                            Log4Neter.Logger("插入人群画像_地域分析完成...");
+                            // An exception from Insert is logged and the record dropped; the loop
+                            // goes on with the next one.
+                            try
+                            {
+                                remoteRegionIndexer.Insert(item);
+                                RecordExistor.GetRef().AddRecord(item);
+                                Log4Neter.Logger("插入人群画像_地域分析完成...");
+                            }
+                            catch (Exception ex)
+                            {
+                                Log4Neter.Logger("插入人群画像_地域分析失败：" + ex.Message);
+                            }
                         }
                     }
                     #endregion
@@ -74,9 +81,16 @@ namespace app
                     {
                         if (!RecordExistor.GetRef().ExistRecord_人群画像_年龄分析(asset))
                         {
-                            remoteAgeIndexer.Insert(asset);
-                            RecordExistor.GetRef().AddRecord(asset);
-                            Log4Neter.Logger("插入人群画像_年龄分析完成...");
+                            try
+                            {
+                                remoteAgeIndexer.Insert(asset);
+                                RecordExistor.GetRef().AddRecord(asset);
+                                Log4Neter.Logger("插入人群画像_年龄分析完成...");
+                            }
+                            catch (Exception ex)
+                            {
+                                Log4Neter.Logger("插入人群画像_年龄分析失败：" + ex.Message);
+                            }
                         }
                     }
                     #endregion
@@ -92,9 +106,16 @@ namespace app
                     {
                         if (!RecordExistor.GetRef().ExistRecord_人群画像_兴趣爱好(res))
                         {
-                            remoteHobbyIndexer.Insert(res);
-                            RecordExistor.GetRef().AddRecord(res);
-                            Log4Neter.Logger("插入人群画像_兴趣爱好完成...");
+                            try
+                            {
+                                remoteHobbyIndexer.Insert(res);
+                                RecordExistor.GetRef().AddRecord(res);
+                                Log4Neter.Logger("插入人群画像_兴趣爱好完成...");
+                            }
+                            catch (Exception ex)
+                            {
+                                Log4Neter.Logger("插入人群画像_兴趣爱好失败：" + ex.Message);
+                            }
                         }
                     }
                     #endregion
