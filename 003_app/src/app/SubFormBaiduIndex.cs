@@ -321,13 +321,13 @@ namespace app
             if (null == loginModel)
             {
                 GlobalConfig.gbIsLogin = false;
-                this.CheckLoginErrorCount( "登录信息获取失败！\t");
 
-                // A null result clears the stored cookies so the next attempt does not reuse a
-                // failed session.
+                // A null result clears the stored cookies before the retry, so the next attempt
+                // does not reuse a failed session and a retry that succeeds keeps its own.
                 BaiduCookieCCL baiduCookieCCL = new BaiduCookieCCL();
                 baiduCookieCCL.Clear();
 
+                this.CheckLoginErrorCount( "登录信息获取失败！\t");
                 return;
             }
             string strMsg = loginModel.msg;
@@ -473,6 +473,7 @@ namespace app
                     // If the database cannot be cleared, nothing is started.
                     if (false == GlobalConfig.ClearBaiduDataBase())
                     {
+                        GlobalConfig.gbIsRuning = false;
                         return;
                     }
 
@@ -506,7 +507,7 @@ namespace app
             }
             catch (Exception ex)
             {
-                GlobalConfig.gbIsRuning = true;
+                GlobalConfig.gbIsRuning = false;
                 log4net.ILog iLog4Net = log4net.LogManager.GetLogger("BaiduIndexApp");
                 iLog4Net.Warn(ex.Message, ex);
             }
@@ -930,8 +931,8 @@ namespace app
 
         private void ExportGridData()
         {
-            // The export runs on a thread-pool thread and is not awaited, so this method returns
-            // before the file is written.
+            // The export reads the grid and the export option, so it is queued to this (UI)
+            // thread; it is not awaited, so this method returns before the file is written.
             _ = Task.Factory.StartNew(() =>
             {
                 JObject jsnRegionConfItem = GlobalConfig.gService_DefaultConf.DeepCopy();
@@ -946,7 +947,7 @@ namespace app
                 string strSaveFile = GlobalConfig.gService_DefaultExcel;
                 this.searchIndexGridConf.TableViewName = GlobalConfig.gService_DefaultTable;
                 this.searchIndexGridConf.OnExportGridDataToExcel(showFieldList, jsnRegionConfItem, strSaveFile, CrossConfig.gbAutoOpenExportExcel, null, strOtherData);
-            });
+            }, CancellationToken.None, TaskCreationOptions.None, TaskScheduler.FromCurrentSynchronizationContext());
         }
 
         private void ClearSearchGrid(string hint)
@@ -1010,17 +1011,16 @@ namespace app
                 string szLocalAccount = GlobalConfig.g_strLoginID;
                 foreach (AccountModel acntModel in GlobalConfig.gListAccount)
                 {
-                    // Each stored password is replaced in place with its decoded value in the
-                    // shared account list.
+                    // Each stored password is decoded into a local value; the shared account list
+                    // keeps the stored (encoded) password, so a second check decodes it once again.
                     string strDecryptPassword = bstlib.DataSecurity.DeCode(acntModel.strPassword);
-                    acntModel.strPassword = strDecryptPassword;
                     if (acntModel.strAcount == szLocalAccount )
                     {
-                        string szLocalPsd = acntModel.strPassword;
+                        string szLocalPsd = strDecryptPassword;
                         // Only the first account whose name matches decides the result. The name
                         // and password comparisons are always true here, so the enabled flag
                         // decides.
-                        return (true == acntModel.bIsEnable && acntModel.strAcount == szLocalAccount && acntModel.strPassword == szLocalPsd);
+                        return (true == acntModel.bIsEnable && acntModel.strAcount == szLocalAccount && strDecryptPassword == szLocalPsd);
                     }
                 }
                 return false;
