@@ -117,6 +117,9 @@ namespace app
 
         private void btnSearch_Click(object sender, EventArgs e)
         {//搜索事件
+            // 关键词服务在 Load 的后台初始化完成前为 null，此时的搜索不做
+            if (this._serverManager == null)
+                return;
             int pn = 0;
              // The search covers the arguments 1 and 365 with the trimmed keyword text; pn is
              // passed by ref and is not read afterwards.
