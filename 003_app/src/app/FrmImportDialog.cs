@@ -248,6 +248,7 @@ namespace app
         /// <param name="disposing"></param>
         protected override void Dispose(bool disposing)
         {
+            base.Dispose(disposing);
         }
 
         /// <summary>

@@ -83,9 +83,9 @@ namespace app
 		/// </summary>
 		/// <param name="disposing"></param>
 		protected override void Dispose(bool disposing) {
-			// The layout item is released here before the base form disposes the remaining
-			// controls.
-			if (this.layoutControlItem1 != null) { layoutControlItem1.Dispose(); }
+			// The layout item is released here (not on the finalizer path) before the base form
+			// disposes the remaining controls.
+			if (disposing && this.layoutControlItem1 != null) { layoutControlItem1.Dispose(); }
 			base.Dispose(disposing);
 		}
 		

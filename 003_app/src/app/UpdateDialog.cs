@@ -73,9 +73,9 @@ namespace app
 		/// </summary>
 		/// <param name="disposing"></param>
 		protected override void Dispose(bool disposing) {
-			// The layout item is disposed before the base call, and the null check allows for an
-			// incomplete setup.
-			if (this.layoutControlItem1 != null) { layoutControlItem1.Dispose(); }
+			// The layout item is disposed before the base call (not on the finalizer path), and the
+			// null check allows for an incomplete setup.
+			if (disposing && this.layoutControlItem1 != null) { layoutControlItem1.Dispose(); }
 			base.Dispose(disposing);
 		}
 		
