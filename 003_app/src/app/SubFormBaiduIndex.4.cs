@@ -130,7 +130,7 @@ namespace app
         }
 
         /// <summary>
-        /// 导出：搜索指数表格按导出方式写成 Excel（后台进行）
+        /// 导出：搜索指数表格按导出方式写成 Excel（排到界面线程，不等待）
         /// </summary>
         private void OnExportGridClick(object sender, EventArgs e)
         {
