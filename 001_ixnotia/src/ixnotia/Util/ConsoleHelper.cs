@@ -43,7 +43,7 @@ namespace ixnotia.Util
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void Setting(string task)
         {
-            bool enable = task == "Enable" ? false : true;
+            bool enable = task == "Enable";
             // -10 is the standard input handle, and the quick edit flag is an input-buffer mode.
             IntPtr conHandle = GetStdHandle(-10);
             uint mode;
