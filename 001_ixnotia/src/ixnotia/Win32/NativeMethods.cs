@@ -136,10 +136,10 @@ namespace ixnotia.Win32
         [DllImport("kernel32.dll")]
         public static extern void GetSystemInfo(ref CPU_INFO param);
 
-        [DllImport("kernel32.dll")]
+        [DllImport("kernel32.dll", EntryPoint = "GlobalMemoryStatus")]
         public static extern void GlobalMemory(ref MEMORY_INFO task);
 
-        [DllImport("kernel32.dll")]
+        [DllImport("kernel32.dll", EntryPoint = "GetSystemTime")]
         public static extern void GetSystem(ref SYSTEMTIME_INFO setup);
 
         [DllImport("shell32.dll")]
