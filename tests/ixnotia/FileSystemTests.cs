@@ -30,7 +30,7 @@ namespace Tests.ixnotia
             return path;
         }
 
-        // X6：按名称/大小/修改时间列出文件（含子目录），按正则列出，取文件名
+        // X6：按名称/大小/修改时间列出文件（含子目录），按正则列出（含目录树），取文件名
         [Fact]
         public void ListsAndSortsFiles()
         {
@@ -48,6 +48,7 @@ namespace Tests.ixnotia
             Assert.Equal("b", FileSystemEx.GetStdIOName(a));
             Assert.Equal("b_7", FileSystemEx.GetOrderedFileName(a, "7"));
             Assert.Equal(new[] { Path.Combine(m_Dir, "sub"), b }, FileSystemEx.GetFileTreeListNotMatched(m_Dir, @"\.txt$|\.log$").Concat(FileSystemEx.GetFileTreeList(Path.Combine(m_Dir, "sub"))));
+            Assert.Equal(new[] { b }, FileSystemEx.GetFileTreeList(m_Dir, "^a_"));
         }
 
         // 两种分隔符都能取出文件名；缺失目录为空列表

@@ -322,12 +322,13 @@ namespace ixnotia.Util
                 {
                     if (fileIdxBase is DirectoryInfo)
                     {
-                        //如果是文件夹，则添加到列表
-                        _Info.Add(fileIdxBase.FullName);
+                        //如果是名称匹配 search 正则的文件夹，则添加到列表
+                        if (Regex.IsMatch(fileIdxBase.Name, search))
+                            _Info.Add(fileIdxBase.FullName);
                         //然后对该文件夹内的文件和文件夹进行添加
                         _Info.AddRange(GetFileTreeList(fileIdxBase.FullName, search));
                     }
-                    else
+                    else if (Regex.IsMatch(fileIdxBase.Name, search))
                     {
                         _Info.Add(fileIdxBase.FullName);
                     }
