@@ -7,7 +7,7 @@ namespace Tests.ixnotia
 {
     public class CryptoTests
     {
-        // X4：AES 往返、HMAC 十六进制、转义、Base64（URL 安全）
+        // X4：AES 往返、HMAC 十六进制、转义（可解回原文）、Base64（URL 安全）
         [Fact]
         public void EncryptAndEncode()
         {
@@ -20,6 +20,7 @@ namespace Tests.ixnotia
             Assert.Equal("AB05", HexStringHelper.ToHexString(new byte[] { 0xAB, 0x05 }));
             Assert.Equal("&#60;a&#62;", HexEncrypt.Enc_HexEscapeSeq("<a>"));
             Assert.Equal("<a>", HexEncrypt.Dec_HexEscapeSeq("\\x3Ca>"));
+            Assert.Equal("<a href=\"x\">&'\\", HexEncrypt.Dec_HexEscapeSeq(HexEncrypt.Enc_HexEscapeSeq("<a href=\"x\">&'\\")));
             Assert.Equal("Pz4-", Base64Ex.Encode("?>>", false));
             Assert.Equal("?>>", Base64Ex.Decode("Pz4-", false));
             Assert.Equal("é", Base64Ex.Decode(Base64Ex.Encode("é")));

@@ -40,8 +40,9 @@ namespace ixnotia.Util
         public static string Dec_HexEscapeSeq(string res)
         {
             // Regex.Unescape expands backslash escapes and throws ArgumentException on a malformed
-            // one.
-            return Regex.Unescape(res);
+            // one. The decimal character entities written by Enc_HexEscapeSeq are then turned back
+            // into their characters.
+            return Regex.Replace(Regex.Unescape(res), "&#(\\d+);", match => ((char)int.Parse(match.Groups[1].Value)).ToString());
         }
         #endregion
     }
