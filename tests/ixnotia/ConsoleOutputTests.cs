@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using ixnotia.Http;
 using ixnotia.Util;
 using Xunit;
 
@@ -18,7 +19,7 @@ namespace Tests.ixnotia
             return sw.ToString().Replace("\r\n", "\n");
         }
 
-        // X8：字节查找替换与十六进制打印、键值对列表、字典打印
+        // X8：字节查找替换与十六进制打印、键值对列表（含空的头集合可遍历）、字典打印
         [Fact]
         public void BuffersNameValuesAndPrint()
         {
@@ -40,6 +41,7 @@ namespace Tests.ixnotia
             Assert.Equal("d", lst.GetValue("none", "d"));
             Assert.Equal("name=\"b\", value=\"3\"\nname=\"a\", value=\"4\"\n", Capture(lst.Print));
             Assert.False(lst.Remove("none"));
+            Assert.Empty(new HeaderCollection());
 
             var dct = new Dictionary<string, int> { { "x", 1 }, { "y", 2 } };
             Assert.Equal("(Print) Target:t\nx:1\ny:2\n", Capture(() => dct.Print("t")));

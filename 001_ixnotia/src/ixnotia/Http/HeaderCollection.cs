@@ -87,7 +87,7 @@ namespace ixnotia.Http
 
         public IEnumerator GetEnumerator()
         {
-            return null;
+            return (m_Singleton ?? new Dictionary<string, string>()).GetEnumerator();
         }
 
         #endregion
