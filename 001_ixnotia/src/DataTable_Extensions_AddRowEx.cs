@@ -22,7 +22,7 @@ public static class DataTable_Extensions_AddRowEx
         {
             pColumn = res.Columns[i];
             //最後列の場合　Null or 空文字列の可能性がある場合特殊処理
-            if (i == pol.Count - 1)
+            if (i == res.Columns.Count - 1)
             {
                 //int型フィールドで文字列が入っている場合は整数値に変換
                 if (pColumn.DataType.Name.ToLower().IndexOf("int") >= 0)

@@ -37,9 +37,10 @@ namespace ixnotia.Util
         /// <returns></returns>
         public static string GetTodayDate()
         {
-            int y = DateTime.Now.Year;
-            int m = DateTime.Now.Month;
-            int d = DateTime.Now.Day;
+            DateTime now = DateTime.Now;
+            int y = now.Year;
+            int m = now.Month;
+            int d = now.Day;
             // Only the date is kept, and the time part always prints as 00:00:00.000.
             return new DateTime(y, m, d, 0, 0, 0).ToString("yyyy-MM-dd HH:mm:ss.fff");
         }

@@ -185,10 +185,12 @@ namespace ixnotia.Util
 
             // StreamWriter defaults to UTF-8 without a BOM. Closing the writer also closes the
             // underlying FileStream.
-            var objStreamReader = new StreamWriter(fs);
-            objStreamReader.Write(content);
+            using (var objStreamReader = new StreamWriter(fs))
+            {
+                objStreamReader.Write(content);
 
-            objStreamReader.Close();
+                objStreamReader.Close();
+            }
         }
 
         /// <param name="fname"></param> 
@@ -207,10 +209,12 @@ namespace ixnotia.Util
                 fs = new FileStream(fname, FileMode.Create, FileAccess.Write);
             }
 
-            var objStreamReader = new StreamWriter(fs);
-            objStreamReader.Write(content);
+            using (var objStreamReader = new StreamWriter(fs))
+            {
+                objStreamReader.Write(content);
 
-            objStreamReader.Close();
+                objStreamReader.Close();
+            }
         }
 
         public static string ReadFile(string path)
