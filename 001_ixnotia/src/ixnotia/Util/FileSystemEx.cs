@@ -185,10 +185,12 @@ namespace ixnotia.Util
 
             // StreamWriter defaults to UTF-8 without a BOM. Closing the writer also closes the
             // underlying FileStream.
-            var objStreamReader = new StreamWriter(fs);
-            objStreamReader.Write(content);
+            using (var objStreamReader = new StreamWriter(fs))
+            {
+                objStreamReader.Write(content);
 
-            objStreamReader.Close();
+                objStreamReader.Close();
+            }
         }
 
         /// <param name="fname"></param> 
@@ -207,10 +209,12 @@ namespace ixnotia.Util
                 fs = new FileStream(fname, FileMode.Create, FileAccess.Write);
             }
 
-            var objStreamReader = new StreamWriter(fs);
-            objStreamReader.Write(content);
+            using (var objStreamReader = new StreamWriter(fs))
+            {
+                objStreamReader.Write(content);
 
-            objStreamReader.Close();
+                objStreamReader.Close();
+            }
         }
 
         public static string ReadFile(string path)
@@ -322,12 +326,13 @@ namespace ixnotia.Util
                 {
                     if (fileIdxBase is DirectoryInfo)
                     {
-                        //如果是文件夹，则添加到列表
-                        _Info.Add(fileIdxBase.FullName);
+                        //如果是名称匹配 search 正则的文件夹，则添加到列表
+                        if (Regex.IsMatch(fileIdxBase.Name, search))
+                            _Info.Add(fileIdxBase.FullName);
                         //然后对该文件夹内的文件和文件夹进行添加
                         _Info.AddRange(GetFileTreeList(fileIdxBase.FullName, search));
                     }
-                    else
+                    else if (Regex.IsMatch(fileIdxBase.Name, search))
                     {
                         _Info.Add(fileIdxBase.FullName);
                     }
