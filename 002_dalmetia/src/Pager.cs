@@ -174,6 +174,7 @@ namespace dalmetia
                 {
                     return;
                 }
+                this.PagerInfo.RecordCount = value;
                 // Page count is the record count divided by the page size, rounded up: 101 records
                 // at 50 per page give 3 pages, 100 give 2, and 0 give 0. The text must parse as a
                 // non-zero integer.
@@ -260,6 +261,7 @@ namespace dalmetia
 
         public void RefreshData(int pageIndex)
         {
+            this.CurrentPageIndex = pageIndex;
             RaisePageChanged();
         }
 

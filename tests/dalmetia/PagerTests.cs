@@ -75,6 +75,22 @@ namespace Tests.dalmetia
             Assert.Equal(expected < 0, warning != null);
         }
 
+        // 宿主直接设置记录总数后翻页照常；刷新指定页时事件带该页
+        [Fact]
+        public void Pager_HostSetRecordCountAndRefreshedPage()
+        {
+            var pages = new List<int>();
+            UiThread.Run(() =>
+            {
+                var p = NewPager(0, pages, out var form);
+                p.RecordCount = 101;
+                Button(p, "下一页").PerformClick();
+                p.RefreshData(2);
+                form.Close();
+            });
+            Assert.Equal(new[] { 1, 2 }, pages);
+        }
+
         // 没有记录时跳到任何页都回到第 0 页、共 1 页
         [Fact]
         public void Pager_WithoutRecords_StaysOnFirstPage()
