@@ -14,12 +14,12 @@ namespace dalmetia
         public static void SetDataSourceEx(this CheckedComboBoxEdit task, IList<MyCheckedComboItem> caller)
         {
             task.Properties.Items.Clear();
-            // These member names must match the property names of the anonymous items added below,
-            // or the display and value bindings find nothing.
+            // The display and value members apply only to a bound data source; each item added below
+            // takes the ID as its value and ChineseChar as its text.
             task.Properties.DisplayMember = "ChineseChar";
             task.Properties.ValueMember = "ID";
             caller.Select(o => new { ChineseChar = o.sText, ID = o.Value }).ToList().ForEach(existing =>
-                task.Properties.Items.Add(new { Choose = false, ChineseChar = existing.ChineseChar, ID = existing.ID }));
+                task.Properties.Items.Add(existing.ID, existing.ChineseChar));
         }
 
         public static List<T> GetUserDataList<T>(this CheckedComboBoxEdit ident)

@@ -82,9 +82,9 @@ namespace dalmetia
         {
             foreach (var item in caller)
             {
-                // Items are anonymous objects, not MyComboItem, so code that casts the selected
-                // item to MyComboItem will not match them.
-                config.Items.Add(new { item.Value, Display = item.Text });
+                // The items themselves are added, so the combo shows their Text and the selected
+                // item is the MyComboItem with its Value.
+                config.Items.Add(item);
             }
         }
         /// <summary>
@@ -96,13 +96,14 @@ namespace dalmetia
         {
             foreach (var item in pred)
             {
-                info.Items.Add(new { item.Value, ForeColor = item.ColorObj });
+                info.Items.Add(item);
             }
-            // Each call adds another DrawItem handler. e.Index maps straight into pred, so the
-            // items must stay in the same order as pred with nothing added before them.
+            // Each call adds another DrawItem handler; each paints the colour of the item at
+            // e.Index, and items that are not colour items are drawn as text.
             info.DrawItem += (object sender, ListBoxDrawItemEventArgs e) =>
             {
-                var item = pred[e.Index];
+                var item = info.Items[e.Index] as MyComboColorItem;
+                if (item == null) return;
                 e.Graphics.FillRectangle(new SolidBrush(e.Cache.GetSolidBrush(item.ColorObj).Color), e.Bounds);
                 e.Handled = true;
             };

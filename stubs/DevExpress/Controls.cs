@@ -56,11 +56,13 @@ namespace DevExpress.XtraEditors.Controls
         internal CheckedListBoxItem(object value) { Value = value; }
         public object Value { get; set; }
         public CheckState CheckState { get; set; }
+        public string Description { get; set; }
     }
 
     public class CheckedListBoxItemCollection : ChangingCollection<CheckedListBoxItem>
     {
-        public void Add(object value) { Add(value as CheckedListBoxItem ?? new CheckedListBoxItem(value)); }
+        public void Add(object value) { base.Add(value as CheckedListBoxItem ?? new CheckedListBoxItem(value)); }
+        public void Add(object value, string description) { base.Add(new CheckedListBoxItem(value) { Description = description }); }
     }
 
     public class RadioGroupItem

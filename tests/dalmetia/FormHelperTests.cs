@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
@@ -78,6 +79,42 @@ namespace Tests.dalmetia
                 Assert.Equal("订单", f.Got);
                 Assert.Equal(42, f.ExeMethodIfDefined<int>("Twice", "21"));
                 Assert.Equal(0, f.ExeMethodIfDefined<int>("Missing", "21"));
+            });
+        }
+
+        // 多选下拉框：每项显示名称，勾选的项按 ID 取回
+        [Fact]
+        public void CheckedCombo_ShowsTextAndGivesCheckedIds()
+        {
+            UiThread.Run(() =>
+            {
+                var cb = new CheckedComboBoxEdit();
+                cb.SetDataSourceEx(new List<MyCheckedComboItem> { new MyCheckedComboItem("甲", 1, false), new MyCheckedComboItem("乙", 2, false) });
+                cb.Properties.Items[1].CheckState = CheckState.Checked;
+                Assert.Equal("乙", cb.Properties.Items[1].Description);
+                Assert.Equal(new[] { 2 }, cb.GetUserDataList<int>());
+            });
+        }
+
+        // 下拉框按项绑定：显示项的文字，选中的就是该项；颜色项排在已有项之后也按自己的颜色画
+        [Fact]
+        public void ComboItems_ShowTextAndDrawTheirColour()
+        {
+            UiThread.Run(() =>
+            {
+                var combo = new ComboBoxEdit();
+                combo.Properties.SetDataSourceEx(new List<MyComboItem> { new MyComboItem("甲", 1) });
+                combo.Properties.SetDataSourceEx(new List<MyComboColorItem> { new MyComboColorItem("红", 2, Color.Red) });
+                combo.SelectedIndex = 0;
+                Assert.Equal("甲", combo.Text);
+                Assert.Equal(1, ((MyComboItem)combo.SelectedItem).Value);
+                using (var bmp = new Bitmap(20, 20))
+                using (var g = Graphics.FromImage(bmp))
+                {
+                    typeof(ComboBox).GetMethod("OnDrawItem", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(combo, new object[] { new DrawItemEventArgs(g, combo.Font, new Rectangle(0, 0, 20, 20), 1, DrawItemState.None) });
+                    Assert.Equal(Color.Red.ToArgb(), bmp.GetPixel(5, 5).ToArgb());
+                }
             });
         }
     }
