@@ -137,6 +137,7 @@ namespace dalmetia
             // ScrollControl must be set before this call. The separator takes the panel's current
             // width and does not follow later resizes.
             bstSeptor.Width = ScrollControl.Width;
+            bstSeptor.Parent = ScrollControl;
 
         }
         #region events

@@ -103,9 +103,9 @@ namespace dalmetia
                 //如果控件长度大于计算得到的文本长度宽度，则将HyperLinkLable的宽度设置为文本宽度，否则就设置为小于控件宽度缩小50%的文本宽度，让按钮边框离文本有一定的距离y
                 if (this.hyperlinkLable.Width <= (b + c + 8))
                 {
-                    // A label narrower than the text widens the whole control; the label itself
-                    // keeps its old width.
-                    this.Width = (int)b + (int)c + 8;
+                    // A label narrower than the text widens the whole control and the label to the
+                    // text width.
+                    this.Width = this.hyperlinkLable.Width = (int)b + (int)c + 8;
                 }
                 else
                 {
@@ -205,14 +205,15 @@ namespace dalmetia
             //如果文本为空
             if (this.hyperlinkLable.Text == "")
             {
-                // The control hides itself when the caption is empty and nothing here makes it
-                // visible again.
+                // The control hides itself when the caption is empty and shows again when a
+                // caption is set.
                 this.Visible = false;
                 return;
             }
             else
             {
                 // Reruns the width calculation whenever the caption text changes.
+                this.Visible = true;
                 this.FixedHeight = this.Height;
             }
         }

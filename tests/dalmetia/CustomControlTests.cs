@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Linq;
+using System.Windows.Forms;
 using dalmetia;
 using DevExpress.XtraEditors;
 using Xunit;
@@ -87,7 +88,7 @@ namespace Tests.dalmetia
             });
         }
 
-        // 状态按钮：宽度随文字计算；文字为空时隐藏
+        // 状态按钮：宽度随文字计算，长文字不被截断；文字为空时隐藏
         [Fact]
         public void StatusButton_WidensForTextAndHidesWhenEmpty()
         {
@@ -97,8 +98,27 @@ namespace Tests.dalmetia
                 sb.ButtonText = "Status";
                 Assert.True(sb.Width > 40);
                 Assert.True(sb.Visible);
+                sb.ButtonText = "Collecting keyword index";
+                var label = UiThread.All<HyperlinkLabelControl>(sb).Single();
+                Assert.True(TextRenderer.MeasureText(sb.ButtonText, label.Font).Width <= label.Width);
                 sb.ButtonText = "";
                 Assert.False(sb.Visible);
+            });
+        }
+
+        // 选择对话框：添加的空白间行出现在滚动面板里
+        [Fact]
+        public void SelectDialogControl_SeparatorShowsInPanel()
+        {
+            UiThread.Run(() =>
+            {
+                var f = new Form();
+                var d = new SelectDialogControl();
+                f.Controls.Add(d);
+                f.Show();
+                d._AddSeptor();
+                Assert.Single(d.ScrollControl.Controls.OfType<BstSeptor>());
+                f.Close();
             });
         }
     }
