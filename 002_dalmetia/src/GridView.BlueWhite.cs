@@ -21,7 +21,8 @@ namespace dalmetia
             spec.AppearancePrint.EvenRow.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(232)))), ((int)(((byte)(255)))));
 
             // Runs for every painted cell, so each branch only writes appearance values and never
-            // keeps state between cells.
+            // keeps state between cells, apart from the read-only font made once.
+            Font readOnlyFont = null;
             spec.RowCellStyle += (sender, e) =>
             {
                 // A null column marks a cell outside the data columns; such a cell is recoloured
@@ -86,8 +87,8 @@ namespace dalmetia
                 {
                     e.Appearance.BackColor = System.Drawing.Color.GhostWhite;
                     e.Appearance.ForeColor = System.Drawing.Color.Black;
-                    // A new Font is created on every paint of a read-only cell.
-                    e.Appearance.Font = new Font(spec.PaintAppearance.Row.Font, FontStyle.Regular);
+                    // The Font is created on the first paint of a read-only cell and kept.
+                    e.Appearance.Font = readOnlyFont ?? (readOnlyFont = new Font(spec.PaintAppearance.Row.Font, FontStyle.Regular));
                 }
             };
 

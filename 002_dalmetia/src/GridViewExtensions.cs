@@ -44,9 +44,9 @@ namespace dalmetia
             // back.
             view.GridControl.DataSource = null;
             view.GridControl.DataSource = list_bak;
-            // An index at or past the last row is pulled to Count - 2; with 5 rows, index 4
-            // becomes 3.
-            view.FocusedRowHandle = indexOf_state >= list_bak.Count - 1 ? list_bak.Count - 2 : indexOf_state;
+            // An index at or past the last row is pulled to the last row, Count - 1; with 5 rows,
+            // index 5 becomes 4.
+            view.FocusedRowHandle = indexOf_state >= list_bak.Count - 1 ? list_bak.Count - 1 : indexOf_state;
         }
 
         /// <summary>
