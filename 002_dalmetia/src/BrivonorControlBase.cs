@@ -35,8 +35,8 @@ namespace dalmetia
         [Description("圆角角度")]
         public virtual int RadiusSize
         {
-            get { return 0; }
-            set { Invalidate(); }
+            get { return _radiusSize; }
+            set { _radiusSize = value; Invalidate(); }
         }
 
         private bool _isShowBorder = true;
@@ -44,17 +44,17 @@ namespace dalmetia
         [Description("是否显示边框")]
         public virtual bool IsShowBorder
         {
-            get { return true; }
-            set { Invalidate(); }
+            get { return _isShowBorder; }
+            set { _isShowBorder = value; Invalidate(); }
         }
 
-        private Color _borderColor;
+        private Color _borderColor = SystemColors.ControlDark;
         [Category("自定义")]
         [Description("边框颜色")]
         public virtual Color BorderColor
         {
-            get { return SystemColors.ControlDark; }
-            set { Invalidate(); }
+            get { return _borderColor; }
+            set { _borderColor = value; Invalidate(); }
         }
 
         private int _borderWidth = 1;
@@ -62,8 +62,8 @@ namespace dalmetia
         [Description("边框宽度")]
         public virtual int BorderWidth
         {
-            get { return 1; }
-            set { Invalidate(); }
+            get { return _borderWidth; }
+            set { _borderWidth = value; Invalidate(); }
         }
 
         private Color _fillColor;
@@ -79,7 +79,7 @@ namespace dalmetia
 
         #region 功能函数
 
-        private void DrawBorder()
+        private void DrawBorder(Graphics g)
         {
             try
             {
@@ -102,11 +102,9 @@ namespace dalmetia
                     //设置控件显示区域
                     Region = rg;
 
-                    using (Graphics g = Graphics.FromImage(new Bitmap(Width, Height)))
+                    //画在控件的绘图面上
                     {
                         Pen pen = new Pen(BorderColor, BorderWidth);
-                        //画边框
-                        g.DrawPath(pen, gp);
                         // Transparent takes the parent's back colour, Empty takes this control's
                         // BackColor, and any other colour is used as given. A null Parent throws
                         // here and ends in the catch below.
@@ -115,9 +113,12 @@ namespace dalmetia
                                                     : (_fillColor == Color.Empty ? BackColor : _fillColor));
                         //填充颜色
                         g.FillPath(br, gp);
+                        //画边框（在填充之后，不被填充盖住）
+                        g.DrawPath(pen, gp);
                         pen.Dispose();
                         br.Dispose();
                     }
+                    gp.Dispose();
                 }
                 Invalidate();
             }
@@ -177,12 +178,13 @@ namespace dalmetia
                     {
                         HatchBrush backBrush = new HatchBrush(HatchStyle.SmallCheckerBoard, Color.Silver, Color.White);
                         e.Graphics.FillRectangle(backBrush, ClientRectangle);
+                        backBrush.Dispose();
                     }
                 }
 
                 if (IsShowBorder)
                 {
-                    DrawBorder();
+                    DrawBorder(e.Graphics);
                 }
             }
             catch

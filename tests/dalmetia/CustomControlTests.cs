@@ -51,6 +51,20 @@ namespace Tests.dalmetia
             });
         }
 
+        // 控件基类：边框按设置的颜色画在控件上
+        [Fact]
+        public void BrivonorControlBase_DrawsBorderInItsColour()
+        {
+            var bmp = UiThread.Run(() =>
+            {
+                var ctl = new BrivonorControlBase { Size = new Size(60, 30), BackColor = Color.White, BorderColor = Color.Red };
+                var b = new Bitmap(60, 30);
+                ctl.DrawToBitmap(b, new Rectangle(0, 0, 60, 30));
+                return b;
+            });
+            Assert.Equal(Color.Red.ToArgb(), bmp.GetPixel(30, 1).ToArgb());
+        }
+
         // 下划线输入框：只读时不引发点击和验证事件，可写时引发
         [Theory]
         [InlineData(true)]
