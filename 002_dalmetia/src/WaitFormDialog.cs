@@ -44,9 +44,15 @@ namespace dalmetia {
             this.SetCaption(crossPageData.Caption);
             this.SetDesc(crossPageData.Desc);
             // The job receives this dialog so it can update the description while running; the
-            // close waits for its Task.
-            await crossPageData.DoingAction(this);
-            this.Close();
+            // close waits for its Task and also runs when the job throws.
+            try
+            {
+                await crossPageData.DoingAction(this);
+            }
+            finally
+            {
+                this.Close();
+            }
         }
         protected void SetCaption(string setup)
         {

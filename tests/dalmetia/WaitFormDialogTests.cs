@@ -37,5 +37,17 @@ namespace Tests.dalmetia
             Assert.Equal("标题", caption);
             Assert.Equal("第二步", desc);
         }
+
+        // 任务出错时等待框同样关闭
+        [Fact]
+        public void OpenWaitFormDialog_JobThrows_StillCloses()
+        {
+            var dlg = UiThread.Run(() => WaitFormDialog.OpenWaitFormDialog(async w =>
+            {
+                await Task.Delay(100);
+                throw new System.InvalidOperationException("任务出错");
+            }));
+            Assert.True(SpinWait.SpinUntil(() => UiThread.Run(() => dlg.IsDisposed || !dlg.Visible), 10000));
+        }
     }
 }
