@@ -84,9 +84,9 @@ namespace dalmetia
         /// <returns></returns>
         public static EGridViewRunAs GetRunAsProperty(this TreeList treeList)
         {
-            // If SetRunAs has not been called, the stored value is null and this unboxing cast
-            // throws, so SetRunAs must come first.
-            return (EGridViewRunAs)GetPropertyValue(treeList, "RUNAS_PROP");
+            // If SetRunAs has not been called, nothing is stored and the default mode (Reader) is
+            // returned.
+            return (EGridViewRunAs)(GetPropertyValue(treeList, "RUNAS_PROP") ?? EGridViewRunAs.RunAsReader);
         }
 
 

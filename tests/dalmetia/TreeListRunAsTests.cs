@@ -24,6 +24,8 @@ namespace Tests.dalmetia
                 Assert.Equal(new List<string> { "ID", "Y", "ZX", "SORT", "UNUSED" }, reader.GetReadColumnListProperty());
                 Assert.Equal(EGridViewRunAs.RunAsReader, other.GetRunAsProperty());
                 Assert.Null(other.GetReadColumnListProperty());
+                // 没设过运行方式的树表按默认的“浏览”
+                Assert.Equal(EGridViewRunAs.RunAsReader, new TreeList().GetRunAsProperty());
 
                 // 换成专用编辑只设编辑列，只读列保留
                 reader.RunAsPsiEditor();
