@@ -63,7 +63,14 @@ namespace dalmetia
         /// </summary>
         /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        protected override void Dispose(bool disposing) { }
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
 
         /// <summary>
         /// Designer-built layout; must run in the constructor before Setting or SetFontSize touch

@@ -33,13 +33,15 @@ namespace dalmetia
         #region ctor
 
         /// <summary>
-        /// Sets default button captions only; no controls are created here, so members such as
-        /// tipLabel stay null.
+        /// Sets default button captions and creates the tip label; the other controls are not
+        /// created here and stay null.
         /// </summary>
         public RichTipDialog()
         {
             OkBtnText = "确定";
             CloseBtnText = "关闭";
+            this.tipLabel = new LabelControl();
+            this.Controls.Add(this.tipLabel);
         }
         #endregion ctor
         #region Setting

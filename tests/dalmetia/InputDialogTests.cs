@@ -57,5 +57,31 @@ namespace Tests.dalmetia
             });
             Assert.Equal(new[] { false, true, true, false }, handled);
         }
+
+        // 提示对话框：新建后即可设置提示文字的字号
+        [Fact]
+        public void RichTipDialog_SetFontSize_SizesTipLabel()
+        {
+            var size = UiThread.Run(() =>
+            {
+                var dlg = new RichTipDialog();
+                dlg.SetFontSize(15f);
+                return UiThread.All<LabelControl>(dlg).Single().Font.Size;
+            });
+            Assert.Equal(15f, size);
+        }
+
+        // 消息对话框：关闭后窗体被释放
+        [Fact]
+        public void DisplayDialog_Close_DisposesForm()
+        {
+            Assert.True(UiThread.Run(() =>
+            {
+                var dlg = new DisplayDialog();
+                dlg.Show();
+                dlg.Close();
+                return dlg.IsDisposed;
+            }));
+        }
     }
 }
