@@ -68,10 +68,10 @@ namespace dalmetia
 			// of stepping back.
 			if (xtraTabControlWizard.SelectedTabPageIndex > 1)
 			{
-				// Hides the page being returned to, not the current one, so from index 3 page 2 is
-				// hidden and then selected.
-				xtraTabControlWizard.TabPages[xtraTabControlWizard.SelectedTabPageIndex - 1].PageVisible = false;
+				// Selects the previous page first, then hides the page just left, so from index 3
+				// page 2 is selected and page 3 hidden.
 				xtraTabControlWizard.SelectedTabPageIndex--;
+				xtraTabControlWizard.TabPages[xtraTabControlWizard.SelectedTabPageIndex + 1].PageVisible = false;
 			}
 			else
 			{

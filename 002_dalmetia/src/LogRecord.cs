@@ -23,9 +23,8 @@ namespace dalmetia
                 {
                     form1.Visible = true;
                     form1.Activate();
-                    // ShowInTaskbar is read from WindowState before the minimized state is reset,
-                    // so restoring a minimized window leaves the taskbar button hidden.
-                    form1.ShowInTaskbar = System.Windows.Forms.FormWindowState.Normal == form1.WindowState;
+                    // The shown window always gets its taskbar button back, whatever its state.
+                    form1.ShowInTaskbar = true;
                     // A minimized window comes back as Normal; a Maximized or Normal state is
                     // kept.
                     form1.WindowState = form1.WindowState != System.Windows.Forms.FormWindowState.Minimized ? form1.WindowState : System.Windows.Forms.FormWindowState.Normal;

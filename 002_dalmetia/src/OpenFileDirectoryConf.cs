@@ -21,6 +21,10 @@ namespace dalmetia
 
         public static OpenFileDirectoryConf GetRef()
         {
+            lock (Singleton)
+            {
+                if (m_Singleton == null) m_Singleton = new OpenFileDirectoryConf();
+            }
             return m_Singleton;
         }
 
