@@ -42,9 +42,9 @@ namespace dalmetia
                     {
                         try
                         {
-                            // This stream is not disposed here.
-                            var contentStream = System.IO.File.OpenRead(e.Uri);
-                            init.LoadDocument(contentStream, Text.RichText.StreamText.GuessFileFormat(contentStream));
+                            // The stream is closed once the document is loaded.
+                            using (var contentStream = System.IO.File.OpenRead(e.Uri))
+                                init.LoadDocument(contentStream, Text.RichText.StreamText.GuessFileFormat(contentStream));
                         }
                         catch (System.Exception f)
                         {

@@ -120,18 +120,18 @@ namespace dalmetia
                         // A factor of 0.25 scales every channel, alpha included, to a quarter; for
                         // example a channel of 128 becomes 32.
                         Color grayColor = DisableProperty(SystemColors.GrayText, 0.25F);
-                        param.Graphics.DrawLine(new Pen(grayColor), 0, bounds.Height - 1, bounds.Width - offset, bounds.Height - 1);
+                        using (Pen pen = new Pen(grayColor)) param.Graphics.DrawLine(pen, 0, bounds.Height - 1, bounds.Width - offset, bounds.Height - 1);
                     }
                     else
                     {
-                        param.Graphics.DrawLine(new Pen(LineColor), 0, bounds.Height - 1, bounds.Width - offset, bounds.Height - 1);
+                        using (Pen pen = new Pen(LineColor)) param.Graphics.DrawLine(pen, 0, bounds.Height - 1, bounds.Width - offset, bounds.Height - 1);
                     }
                 }
                 else
                 {
                     // Focus always draws this fixed red, whatever LineColor or the mouse effect is
                     // set to.
-                    param.Graphics.DrawLine(new Pen(Color.FromArgb(245, 108, 108)), 0, bounds.Height - 1, bounds.Width - offset, bounds.Height - 1);
+                    using (Pen pen = new Pen(Color.FromArgb(245, 108, 108))) param.Graphics.DrawLine(pen, 0, bounds.Height - 1, bounds.Width - offset, bounds.Height - 1);
                 }
             }
         }
@@ -255,7 +255,8 @@ namespace dalmetia
         {
             if (ide_textEdit != null)
             {
-                double height = ide_textEdit.Properties.Appearance.CalcTextSize(CreateGraphics(), "0", 99999).Height;
+                double height;
+                using (Graphics g = CreateGraphics()) height = ide_textEdit.Properties.Appearance.CalcTextSize(g, "0", 99999).Height;
                 // MidpointRounding.AwayFromZero rounds .5 up, where the default Math.Round would
                 // round to even.
                 int newHeight = 7 + (int)Math.Round(height, MidpointRounding.AwayFromZero);

@@ -180,6 +180,7 @@ namespace dalmetia
             e.Graphics.DrawLine(myPen, p2, p3);
             e.Graphics.DrawLine(myPen, p3, p4);
             e.Graphics.DrawLine(myPen, p4, p1);
+            myPen.Dispose();
         }
         private void txtEdit_Enter(object sender, EventArgs e)
         {
