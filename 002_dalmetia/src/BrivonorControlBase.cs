@@ -87,9 +87,10 @@ namespace dalmetia
                 {
                     Rectangle rec = new Rectangle(0, 0, Width - 1, Height - 1);
                     // Clamps the radius to 4..50: 0 or less becomes 4, and 60 becomes 50.
-                    RadiusSize = RadiusSize <= 0 ? 4 : (RadiusSize > 50 ? 50 : RadiusSize);
+                    // 画的时候只写字段：经属性会再请求重画，界面线程就一直在画
+                    _radiusSize = RadiusSize <= 0 ? 4 : (RadiusSize > 50 ? 50 : RadiusSize);
                     // A negative width becomes 1; a width of 0 is kept.
-                    BorderWidth = BorderWidth < 0 ? 1 : BorderWidth;
+                    _borderWidth = BorderWidth < 0 ? 1 : BorderWidth;
                     // Offset is half the pen width rounded up: width 3 gives 1 + 1 = 2, width 4
                     // gives 2.
                     int sum = BorderWidth / 2 + BorderWidth % 2;   //计算出线的偏移量
@@ -120,7 +121,6 @@ namespace dalmetia
                     }
                     gp.Dispose();
                 }
-                Invalidate();
             }
             catch
             {

@@ -61,8 +61,18 @@ namespace Tests.dalmetia
                 var ctl = new BrivonorControlBase { Size = new Size(60, 30), BackColor = Color.White, BorderColor = Color.Red };
                 var b = new Bitmap(60, 30);
                 ctl.DrawToBitmap(b, new Rectangle(0, 0, 60, 30));
-                return b;
+                // 显示在窗体上：画过之后不再请求重画（否则界面线程一直在画）
+                int n = 0;
+                using (var f = new Form())
+                {
+                    f.Controls.Add(ctl);
+                    f.Show();
+                    ctl.Invalidated += (s, e) => n++;
+                    for (var end = DateTime.Now.AddMilliseconds(500); DateTime.Now < end;) Application.DoEvents();
+                }
+                return n < 5 ? b : null;
             });
+            Assert.NotNull(bmp);
             Assert.Equal(Color.Red.ToArgb(), bmp.GetPixel(30, 1).ToArgb());
         }
 
