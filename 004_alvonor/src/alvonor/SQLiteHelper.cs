@@ -45,6 +45,7 @@ namespace alvonor
                 SQLiteConnectionStringBuilder builder = new SQLiteConnectionStringBuilder();
                 builder.DataSource = DbFilePath;
                 builder.DefaultTimeout = BusyTimeoutSeconds;
+                builder.BusyTimeout = BusyTimeoutSeconds * 1000;
                 m_Conn = new SQLiteConnection(builder.ToString());
                 m_Conn.Open();
                 m_ConnFile = DbFilePath;
