@@ -110,11 +110,24 @@ namespace Tests.alvonor
             Assert.Equal(2, bll.GetList("nValue > @v", CommandType.Text, bll.GetTableName(), new SQLiteParameter("@v", 15)).Rows.Count);
             Assert.Equal("k20", bll.GetModelById(2, "").sKeyword);
             Assert.Null(bll.GetModelById(9, ""));
+            Assert.Null(bll.GetModel<AlvIndexModel>("", "nId = @id", Paras("@id", 9)));
             Assert.Equal(2, bll.GetCount("nValue > @v", Paras("@v", 15)));
             Assert.True(bll.Exist("sKeyword = @k", Paras("@k", "k10")));
             Assert.False(bll.Exist("sKeyword = @k", Paras("@k", "zz")));
             Assert.Equal(EDataExistType.Exist, bll.GetExistType("sKeyword = @param0", "k30"));
             Assert.Equal(EDataExistType.NotExist, bll.GetExistType("sKeyword = @param0", "zz"));
+            Assert.Equal(1, bll.GetCount(WhereClauseEx.GetWhereClause<AlvIndexModel>("sKeyword", EDataQueryType.EqualTo), Paras("@sKeyword", "k10")));
+            Assert.Equal(2, bll.GetCount(WhereClauseEx.GetWhereClause<AlvIndexModel>("sKeyword", EDataQueryType.NotEqualTo), Paras("@sKeyword", "k10")));
+
+            // 参数多于一批时分批查询，每批只留本批的参数（列表的末项也去掉）
+            string[] names = Enumerable.Range(0, ESQLite.sqliteParamMax).Select(i => "@0_" + i).Concat(new[] { "@1_0" }).ToArray();
+            SQLiteParameter[] ids = names.Select(n => new SQLiteParameter(n, n == "@1_0" ? 2 : 1)).ToArray();
+            Assert.Equal(new[] { 1, 2 }, bll.GetModelList("", "nId in (" + string.Join(",", names) + ")", "", ids).Select(m => m.nId).OrderBy(n => n));
+
+            // 结果里没有模型某属性的同名列时，该属性跳过
+            DataTable keywords = SQLiteHelper.ExecuteDataTable("select sKeyword from AlvIndex", CommandType.Text, null);
+            Assert.Equal(3, MySqlDbConvert.DataTableToList<AlvIndexModel>(keywords, "").Count);
+            Assert.Equal(3, SQLiteDbConvert.DataTableToList<AlvIndexModel>(keywords, "").Count);
         }
 
         // D3：按主键修改、按语句批量修改；修改不存在的记录抛出

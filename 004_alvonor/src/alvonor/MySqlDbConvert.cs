@@ -31,10 +31,15 @@ namespace alvonor
                 // T needs a public parameterless constructor, or CreateInstance throws
                 // MissingMethodException.
                 model = Activator.CreateInstance<T>();
-                // Indexing the row by property name throws ArgumentException when the row has no
-                // such column, so every public property of T must exist as a column.
+                // Properties without a column of the same name are skipped and keep the value set
+                // by T's constructor.
                 foreach (PropertyInfo propertyInfo in (typeof(T).GetProperties()))  //反射出属性, public
                 {
+                    if (!dr.Table.Columns.Contains(propertyInfo.Name))
+                    {
+                        continue;
+                    }
+
                     //自定义的转换
                     CustomizeMap(model, dr[propertyInfo.Name], custom);
                 }

@@ -30,10 +30,15 @@ namespace alvonor
                 // T needs a public parameterless constructor, or CreateInstance throws
                 // MissingMethodException.
                 model = Activator.CreateInstance<T>();
-                // Every public property of T must exist as a column, because a missing name makes
-                // the row indexer throw ArgumentException.
+                // Properties without a column of the same name are skipped and keep the value set
+                // by T's constructor.
                 foreach (PropertyInfo propertyInfo in (typeof(T).GetProperties()))  //反射出属性, public
                 {
+                    if (!dr.Table.Columns.Contains(propertyInfo.Name))
+                    {
+                        continue;
+                    }
+
                     //自定义的转换
                     CustomizeMap(model, dr[propertyInfo.Name], custom);
                 }

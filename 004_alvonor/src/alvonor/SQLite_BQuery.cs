@@ -266,17 +266,17 @@ namespace alvonor
                         // The leading prefix character is dropped before the batch index is looked
                         // for in the name.
                         paraName = paraName.Substring(1, paraName.Length - 1);
-                        // A parameter belongs to batch i when its name contains i followed by "_";
+                        // A parameter belongs to batch i when its name starts with i followed by "_";
                         // others are removed from this batch's SQL.
-                        if (paraName.Contains(i + "_"))
+                        if (paraName.StartsWith(i + "_"))
                         {
                             listInside.Add(sqlModel.parameters[j]);
                         }
                         else
                         {
-                            // Removal only matches a name followed by a comma, so the last item of
-                            // a list stays in the text.
-                            sqlCoverIn = sqlCoverIn.Replace(sqlModel.parameters[j].ParameterName + ",", "");
+                            // A name followed by a comma is removed with it; the last item of a
+                            // list goes with the comma before it.
+                            sqlCoverIn = sqlCoverIn.Replace(sqlModel.parameters[j].ParameterName + ",", "").Replace("," + sqlModel.parameters[j].ParameterName + ")", ")");
                         }
 
                     }
@@ -494,8 +494,8 @@ namespace alvonor
 
             //返回实体
             List<M> list = PublicHelper.ConvertToClass<M>(table);
-            // Throws when no row is returned, unlike GetModel, which returns null.
-            return list[0];
+            // No row gives the default value, as GetModel does.
+            return list.Count == 0 ? default(M) : list[0];
         }
 
 

@@ -172,7 +172,7 @@ namespace alvonor
                                                    {
                                                        ParameterName = "@" + instanceRow.Name,
 
-                                                       Value = instanceRow.GetType() != typeof(EGlobals) ? PublicHelper.CreateParamValue(instanceRow.GetValue(t, null)) : instanceRow.GetValue(t, null).ToString(),
+                                                       Value = instanceRow.PropertyType != typeof(EGlobals) ? PublicHelper.CreateParamValue(instanceRow.GetValue(t, null)) : instanceRow.GetValue(t, null).ToString(),
                                                        IsNullable = (instanceRow.GetValue(t, null)  == (object)"$Node.isEnd_RithtNullable?") ? true : false,
                                                    }).ToArray();
 

@@ -54,6 +54,8 @@ namespace alvonor {
         private static String SearchMap (EDataQueryType eDataQueryType) {
             switch(eDataQueryType) {
                 case EDataQueryType.Contains: return "LIKE [BINARY]";
+                case EDataQueryType.EqualTo: return "=";
+                case EDataQueryType.NotEqualTo: return "<>";
                 default : return eDataQueryType.ToString();
             }
         }
