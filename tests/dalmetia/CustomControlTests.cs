@@ -56,7 +56,7 @@ namespace Tests.dalmetia
         [Fact]
         public void BrivonorControlBase_DrawsBorderInItsColour()
         {
-            var bmp = UiThread.Run(() =>
+            var (bmp, repaints) = UiThread.Run(() =>
             {
                 var ctl = new BrivonorControlBase { Size = new Size(60, 30), BackColor = Color.White, BorderColor = Color.Red };
                 var b = new Bitmap(60, 30);
@@ -70,9 +70,9 @@ namespace Tests.dalmetia
                     ctl.Invalidated += (s, e) => n++;
                     for (var end = DateTime.Now.AddMilliseconds(500); DateTime.Now < end;) Application.DoEvents();
                 }
-                return n < 5 ? b : null;
+                return (b, n);
             });
-            Assert.NotNull(bmp);
+            Assert.True(repaints < 5);
             Assert.Equal(Color.Red.ToArgb(), bmp.GetPixel(30, 1).ToArgb());
         }
 
