@@ -34,8 +34,7 @@ namespace alvonor
         static T ValidateMap<T>(object first, List<string> attr, object proc)
         {
             // Returns the default of T unchanged, so no input is mapped into it.
-            var result = default(T);
-            return result;
+            return default(T);
         }
 
         /// <summary>

@@ -96,9 +96,7 @@ namespace alvonor
             object countRaw = SQLiteHelper.ExecuteScalar(sqlRetn, CommandType.Text, paras.ToArray());
 
             // A null scalar is counted as 0; a non-numeric result makes Convert.ToInt32 throw.
-            int count = Convert.ToInt32(countRaw == null ? 0 : countRaw);
-
-            return count;
+            return Convert.ToInt32(countRaw == null ? 0 : countRaw);
         }
 
         /// <summary>
@@ -217,9 +215,7 @@ namespace alvonor
             DataTable table = SQLiteHelper.ExecuteDataTable(cmdText, cmdType, paras);
 
             //返回实体
-            List<T> list = PublicHelper.ConvertToClass<T>(table);
-
-            return list;
+            return PublicHelper.ConvertToClass<T>(table);
         }
 
         /// <summary>
@@ -252,7 +248,7 @@ namespace alvonor
             else
             {
                 //循环获取2100条记录,然后合并
-                int readCount = (int)(sqlModel.parameters.Count / ESQLite.sqliteParamMax) + 1; //需要读取次数
+                int readCount = sqlModel.parameters.Count / ESQLite.sqliteParamMax + 1; //需要读取次数
 
                 List<T> listOutside = new List<T>();
                 for (int i = 0; i < readCount; i++)
@@ -327,8 +323,7 @@ namespace alvonor
                 // table without a primary key is read unordered.
                 string orderbySql = string.IsNullOrEmpty(orderby) ? "" : " order by [" + orderby.Replace("]", "]]") + "] desc";
                 SQLiteDataReader reader = SQLiteHelper.ExecuteReader(sql + orderbySql, from item in param select item);
-                List<T> listRetn = GetModelListByReader(reader, "");
-                return listRetn;
+                return GetModelListByReader(reader, "");
             }
         }
 

@@ -149,7 +149,7 @@ namespace alvonor
             // The update statement comes from the cached text for the entity type, with one
             // parameter per property.
             SQLite_SqlModel sqlModel = SQLite_CreateSql.GetUpdateSqlModel(item, tableName, this.GetPrimaryKeyColumnName());
-            return ExecuteSqlTran(sqlModel.sql, (SQLiteParameter[])sqlModel.parameters.ToArray());
+            return ExecuteSqlTran(sqlModel.sql, sqlModel.parameters.ToArray());
         }
 
 
@@ -232,7 +232,7 @@ namespace alvonor
             // Extra caller parameters are appended after the property parameters, so their names
             // must not clash with "p_" names.
             paras.ToList().ForEach(r => sqlmModel.parameters.Add(r));
-            return ExecuteSqlTran(sqlmModel.sql, (SQLiteParameter[])sqlmModel.parameters.ToArray());
+            return ExecuteSqlTran(sqlmModel.sql, sqlmModel.parameters.ToArray());
         }
 
         /// <summary>
@@ -305,7 +305,7 @@ namespace alvonor
             }
 
             SQLite_SqlModel sqlModel = SQLite_CreateSql.GetDeleteSqlModel<T>(id, deleteType);
-            return ExecuteSqlTran(sqlModel.sql, (SQLiteParameter[])sqlModel.parameters.ToArray());
+            return ExecuteSqlTran(sqlModel.sql, sqlModel.parameters.ToArray());
         }
 
         /// <summary>
@@ -375,7 +375,7 @@ namespace alvonor
             iparas.AddRange(whereParas);
             sqlModel.parameters = iparas;
 
-            return ExecuteSqlTran(sqlModel.sql, (SQLiteParameter[])sqlModel.parameters.ToArray());
+            return ExecuteSqlTran(sqlModel.sql, sqlModel.parameters.ToArray());
         }
 
 
@@ -514,7 +514,7 @@ namespace alvonor
 
                     //sqlMany执行
                     SQLiteHelper.InitMutipleConn();
-                    retnJudge.Add(SQLiteHelper.ExecuteSqlTran(sqlModel.sql, (SQLiteParameter[])paras.ToArray()));   //collection add,传参数。
+                    retnJudge.Add(SQLiteHelper.ExecuteSqlTran(sqlModel.sql, paras.ToArray()));   //collection add,传参数。
                 }
 
                 // The multiple-connection mode is closed only after all ids; an exception in the

@@ -16,8 +16,7 @@ namespace alvonor
         public static string GetSelectSql<T>(string key, string value)
         {
 
-            string operateRetn = string.Format(@"select * from {0} where {1}", PublicHelper.GetTableName<T>(), key + value);
-            return operateRetn;
+            return string.Format(@"select * from {0} where {1}", PublicHelper.GetTableName<T>(), key + value);
         }
 
         /// <summary>
