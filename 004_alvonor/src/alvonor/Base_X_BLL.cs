@@ -10,7 +10,7 @@ namespace alvonor
         /// <summary>
         /// Backing store for the request headers and cookies shared by derived logic classes.
         /// </summary>
-        private SHeaderCookies _Configuration;
+        private SHeaderCookies _HeaderCookies;
         /// <summary>
         /// 可供取用的头文件原件
         /// </summary>

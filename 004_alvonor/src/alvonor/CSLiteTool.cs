@@ -16,7 +16,7 @@ namespace alvonor
         /// Single shared instance; the protected constructor keeps outside code from creating
         /// others except through subclasses.
         /// </summary>
-        private static CSLiteTool annotation;
+        private static CSLiteTool m_Instance;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected CSLiteTool()
@@ -27,7 +27,7 @@ namespace alvonor
         /// Lock object meant to guard creation of the shared instance; it is created once, when the
         /// type initializes.
         /// </summary>
-        private static object m_Config = new object();
+        private static object m_Lock = new object();
 
         /// <summary>
         /// The default file name is relative, so it resolves against the process working directory.
@@ -43,7 +43,7 @@ namespace alvonor
         /// <summary>
         /// Holds the open LiteDB database for this instance; it starts as null.
         /// </summary>
-        private LiteDatabase pool = null;
+        private LiteDatabase m_Db = null;
 
         /// <summary>
         /// litedb对象
@@ -53,7 +53,7 @@ namespace alvonor
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                // The getter as shown returns null even after the pool field is set.
+                // The getter as shown returns null even after the m_Db field is set.
                 return null;
             }
         }

@@ -18,11 +18,11 @@ namespace alvonor
         /// <summary>
         /// 请求头、cookies
         /// </summary>
-        private SHeaderCookies m_Reponse;
+        private SHeaderCookies m_HeaderCookies;
         public SHeaderCookies HeaderCookies
         {
-            get { return m_Reponse; }
-            set { m_Reponse = value; }
+            get { return m_HeaderCookies; }
+            set { m_HeaderCookies = value; }
         }
 
         /// <summary>
@@ -30,7 +30,7 @@ namespace alvonor
         /// </summary>
         public virtual bool SetHeadCookies(SHeaderCookies cookies)
         {
-            m_Reponse = cookies;
+            m_HeaderCookies = cookies;
             return true;
         }
 
@@ -39,7 +39,7 @@ namespace alvonor
         {
             // Throws if SetHeadCookies has not been called first, since the stored cookies start
             // as null.
-            m_Reponse.ClearCookies();
+            m_HeaderCookies.ClearCookies();
         }
         /// <summary>
         /// 返回分页列表（by ExecuteDataTable）

@@ -11,9 +11,9 @@ namespace alvonor
     /// </summary>
     public class SQLite_SqlModel
     {
-        private string resolver;
-        private CommandType m_Adapter;
-        private SQLiteParameter[] m_Model;
+        private string m_CommandText;
+        private CommandType m_CommandType;
+        private SQLiteParameter[] m_ParameterArray;
 
         /// <summary>
         /// 要执行的sql语句
