@@ -33,7 +33,7 @@ namespace alvonor
         /// The default file name is relative, so it resolves against the process working directory.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static CSLiteTool GetRef(string param = "default.ldb")
+        public static CSLiteTool GetRef(string fileName = "default.ldb")
         {
             // The body as shown returns null for every name, so callers must not chain calls on
             // the result.
@@ -62,9 +62,9 @@ namespace alvonor
         /// 插入记录  
         /// </summary>
         /// <typeparam name="T"></typeparam>
-        /// <param name="ident"></param>
+        /// <param name="record"></param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void InsertRecord<T>(T ident, string ivk = "")
+        public void InsertRecord<T>(T record, string ivk = "")
         {
         }
 

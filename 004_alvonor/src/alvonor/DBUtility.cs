@@ -16,9 +16,9 @@ namespace alvonor {
         public static string GetPureFunctionText (string name) { return string.Format("select {0}", name); }
 
         #region Ver.170826.1040, Them ham tinh ma MD5
-        public static string GetContentMd5(string s, bool colreguired = true)
+        public static string GetContentMd5(string s, bool bRemoveCR = true)
         {
-            if (colreguired) s = s.Replace("\r", "");
+            if (bRemoveCR) s = s.Replace("\r", "");
 
             MD5 md5 = MD5.Create();
             Byte[] stream = ASCIIEncoding.ASCII.GetBytes(s);
@@ -36,13 +36,13 @@ namespace alvonor {
             return sSearchText.Replace("[", "[[]").Replace("%", "[%]").Replace("_", "[_]"); // Ought to be in wicked order
         }
 
-        public static string GetLikeParamedSql (String setup, String sSearchText, bool overridehelper = true) {
-            return setup.Replace("[SEARCH_CONTENT]", overridehelper ? GetSafedKeywrod(sSearchText) : sSearchText);
+        public static string GetLikeParamedSql (String sSql, String sSearchText, bool bSafe = true) {
+            return sSql.Replace("[SEARCH_CONTENT]", bSafe ? GetSafedKeywrod(sSearchText) : sSearchText);
         }
 
-        public static string GetRightLikeParamedSql (String result, String sSearchText, bool isproc = true) {
-            if (isproc) return result.Replace("[SEARCH_CONTENT]", GetSafedKeywrod(sSearchText) + "%"); /* Right Like, for specify to fit index column */
-            return result.Replace("[SEARCH_CONTENT]", GetSafedKeywrod(sSearchText));
+        public static string GetRightLikeParamedSql (String sSql, String sSearchText, bool bRightLike = true) {
+            if (bRightLike) return sSql.Replace("[SEARCH_CONTENT]", GetSafedKeywrod(sSearchText) + "%"); /* Right Like, for specify to fit index column */
+            return sSql.Replace("[SEARCH_CONTENT]", GetSafedKeywrod(sSearchText));
         }
     }
 

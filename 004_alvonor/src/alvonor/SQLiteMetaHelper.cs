@@ -24,12 +24,12 @@ namespace alvonor
         /// <summary>
         /// 获取表的字段定义集合
         /// </summary>
-        /// <param name="ident"></param>
+        /// <param name="tableName"></param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static List<FieldMetaModel> GetTableFieldMetaList(string ident)
+        public static List<FieldMetaModel> GetTableFieldMetaList(string tableName)
         {
-            // The body as shown returns null for any ident, including null or empty, so callers
+            // The body as shown returns null for any tableName, including null or empty, so callers
             // must check before iterating.
             return null;
         }

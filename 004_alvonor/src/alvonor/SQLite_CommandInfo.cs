@@ -28,12 +28,12 @@ namespace alvonor
         /// null parameters, IsProc false.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public SQLite_CommandInfo(string commandText, bool notoken)
+        public SQLite_CommandInfo(string commandText, bool isProc)
         {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public SQLite_CommandInfo(string value, bool containsb, SQLiteParameter[] third)
+        public SQLite_CommandInfo(string commandText, bool isProc, SQLiteParameter[] paras)
         {
         }
     }

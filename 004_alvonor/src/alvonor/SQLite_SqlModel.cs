@@ -83,7 +83,7 @@ namespace alvonor
         /// vParams is params, so calling with no parameters passes an empty array, not null.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void Setting(string last, CommandType ivk, params SQLiteParameter[] vParams)
+        public void Setting(string commandText, CommandType commandType, params SQLiteParameter[] vParams)
         {
         }
 
