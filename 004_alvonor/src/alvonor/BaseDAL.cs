@@ -114,11 +114,11 @@ namespace alvonor
         /// 删除数据记录
         /// </summary>
         /// <param name="key"></param>
-        /// <param name="deleteType">删除的类型,逻辑删除会将Reg_Low设为0</param>
+        /// <param name="deleteType">删除的类型,逻辑删除会将IsDeleted设为0</param>
         /// <returns></returns>
         public bool Delete(int key, EDeleteType deleteType = EDeleteType.LogicalDelete)
         {
-            // The default delete type is logical, per the parameter note that sets Reg_Low to 0;
+            // The default delete type is logical, per the parameter note that sets IsDeleted to 0;
             // the result here is true for any key.
             return true;
         }
@@ -137,7 +137,7 @@ namespace alvonor
         /// 批量删除数据记录
         /// </summary>
         /// <param name="keys"></param>
-        /// <param name="deleteType">删除的类型,逻辑删除会将Reg_Low设为0</param>
+        /// <param name="deleteType">删除的类型,逻辑删除会将IsDeleted设为0</param>
         /// <returns></returns>
         public bool DeleteList(List<int> keys, EDeleteType deleteType)
         {
@@ -149,9 +149,9 @@ namespace alvonor
         /// 记录激活
         /// </summary>
         /// <returns></returns>
-        public bool SetRecordActive(T model, int reg_Low)
+        public bool SetRecordActive(T model, int isActiveCol)
         {
-            // The result is true for any model and reg_Low value.
+            // The result is true for any model and isActiveCol value.
             return true;
         }
         #endregion

@@ -27,10 +27,9 @@ namespace alvonor
         /// <param name="field">要查询的字段,不能包含标识字段</param>
         /// <param name="where"></param>
         /// <returns></returns>
-        public static string GetSelectSql<T>(string cte, string table)
+        public static string GetSelectSql<T>(string field, string where)
         {
-            // Returns null for any arguments; the parameter names differ from those in the comment
-            // above.
+            // Returns null for any arguments.
             return default;
         }
 
@@ -38,9 +37,9 @@ namespace alvonor
         /// 新增数据 Sql 生成方法
         /// </summary>
         /// <param name="table">需要新增的表名</param>
-        /// <param name="p">生成参数对象</param>
+        /// <param name="param">生成参数对象</param>
         /// <returns>返回sql对象:0:主sql,1:参数集合,2:实际主键字段名</returns>
-        public static SqlModel GetInsertSqlModel<T>(T param, string table, ERetunType ident = ERetunType.ReturnNormal)
+        public static SqlModel GetInsertSqlModel<T>(T param, string table, ERetunType returnType = ERetunType.ReturnNormal)
         {
             // Returns default(SqlModel) for any arguments.
             return default;
@@ -51,9 +50,9 @@ namespace alvonor
         /// <typeparam name="T"></typeparam>
         /// <param name="parameter"></param>
         /// <param name="table"></param>
-        /// <param name="env"></param>
+        /// <param name="primaryKeyName"></param>
         /// <returns></returns>
-        public static SqlModel GetUpdateSqlModel<T>(T parameter, string table, string env)
+        public static SqlModel GetUpdateSqlModel<T>(T parameter, string table, string primaryKeyName)
         {
             // Returns default(SqlModel) for any arguments.
             return default;
@@ -71,15 +70,15 @@ namespace alvonor
         }
 
         /// <summary>
-        /// 逻辑删除数据, Reg_Low都设置为0
+        /// 逻辑删除数据, IsDeleted都设置为0
         /// </summary>
         /// <typeparam name="T"></typeparam>
         /// <param name="id"></param>
         /// <param name="val"></param>
         /// <returns></returns>
-        public static SqlModel GetLogicDeleteSqlModel<T>(int env, int ident = 1)
+        public static SqlModel GetLogicDeleteSqlModel<T>(int id, int val = 1)
         {
-            // Returns default(SqlModel) for any env and ident values.
+            // Returns default(SqlModel) for any id and val values.
             return default;
         }
         /// <summary>
@@ -89,7 +88,7 @@ namespace alvonor
         /// <param name="field">要查询的字段,不能包含标识字段</param>
         /// <param name="where"></param>
         /// <returns></returns>
-        public static string GetRowsSelectSql<T>(string tmp, string pool)
+        public static string GetRowsSelectSql<T>(string field, string where)
         {
             // Returns null for any arguments.
             return default;

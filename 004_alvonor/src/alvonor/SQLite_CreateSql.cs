@@ -52,7 +52,7 @@ namespace alvonor
 
             // One parameter is made for every public property, whether or not the statement uses
             // it.
-            sqlmModel.parameters = PopMap<T>(instance, instance).ToList();
+            sqlmModel.parameters = GetModelParameters<T>(instance, instance).ToList();
             sqlmModel.sql = sqlTableInsert;
 
 
@@ -80,7 +80,7 @@ namespace alvonor
             }
 
             SQLite_SqlModel sqlmModel = new SQLite_SqlModel();
-            List<SQLiteParameter> paras = PopMap<T>(instance, instance).ToList<SQLiteParameter>();
+            List<SQLiteParameter> paras = GetModelParameters<T>(instance, instance).ToList<SQLiteParameter>();
 
             sqlmModel.parameters = paras;
 
@@ -106,7 +106,7 @@ namespace alvonor
 
         /// </summary>
         /// <returns></returns>
-        public static SQLite_SqlModel GetLogicDeleteSqlModel<T>(int root, int no_result = 1)
+        public static SQLite_SqlModel GetLogicDeleteSqlModel<T>(int id, int val = 1)
         {
             string primaryKey = GetTableStructureInfo<T>().PrimaryKey;
             string tableName = PublicHelper.GetTableName<T>();
@@ -125,7 +125,7 @@ namespace alvonor
 
                             DbType = DbType.Int32,
 
-                            Value = root,
+                            Value = id,
 
                             IsNullable =false,
                         } };
@@ -164,7 +164,7 @@ namespace alvonor
         /// </summary>
         /// <param name="instance"></param>
         /// <returns></returns>
-        private static SQLiteParameter[] PopMap<T>(object instance, T t)
+        private static SQLiteParameter[] GetModelParameters<T>(object instance, T t)
         {
             return new List<SQLiteParameter>(from instanceRow in t.GetType().GetProperties()
                                                    select new SQLiteParameter()
