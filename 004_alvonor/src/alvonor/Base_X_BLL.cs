@@ -35,7 +35,7 @@ namespace alvonor
         /// returns true.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public virtual bool SetHeadCookies(SHeaderCookies reference)
+        public virtual bool SetHeadCookies(SHeaderCookies cookies)
         {
             return true;
         }

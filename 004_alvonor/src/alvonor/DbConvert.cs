@@ -13,17 +13,17 @@ namespace alvonor
     public class DbConvert
     {
         /// <summary>
-        /// ord is required while comp defaults to empty; the body as shown returns null, not an
+        /// custom is required while comp defaults to empty; the body as shown returns null, not an
         /// empty list.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static List<T> DataTableToList<T>(DataTable value, string ord, string comp = "")
+        public static List<T> DataTableToList<T>(DataTable dt, string custom, string comp = "")
         {
             return null;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static T DataRowToModel<T>(DataRow instance, string result, string template = "")
+        public static T DataRowToModel<T>(DataRow dr, string custom, string template = "")
         {
             // For a reference-type T this yields null, and for a value type T it yields a
             // zero-filled value.
