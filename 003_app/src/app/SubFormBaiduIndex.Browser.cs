@@ -14,7 +14,7 @@ namespace app
         /// <summary>
         /// 页面背景色
         /// </summary>
-        private Color InvokeMethod()
+        private Color GetPageBackColor()
         {
             return this.BackColor;
         }
@@ -22,7 +22,7 @@ namespace app
         /// <summary>
         /// 浏览器已就绪：进入浏览模式，要打开的趋势页记为搜索趋势页
         /// </summary>
-        private void InvokeMethod(string url)
+        private void OnBrowserInited(string url)
         {
             BaiduIndexSpider.m_SearchTrendUrl = url;
             this.SetViewModeBrowser();
@@ -31,7 +31,7 @@ namespace app
         /// <summary>
         /// 浏览器已打开地址：记下登录地址，显示浏览器页
         /// </summary>
-        private void ConcatMethod(string address)
+        private void OnBrowserLoaded(string address)
         {
             this.sHomeUrl = address;
             this.memoLog.Text += "已打开网页：" + address + Environment.NewLine;
@@ -41,7 +41,7 @@ namespace app
         /// <summary>
         /// 浏览器出错
         /// </summary>
-        private void ForgotMethod(string message)
+        private void OnBrowserFailed(string message)
         {
             this.memoLog.Text += "浏览器出错：" + message + Environment.NewLine;
             log4net.LogManager.GetLogger("BaiduIndexApp").Warn(message);
@@ -52,7 +52,7 @@ namespace app
         /// <summary>
         /// 页签上方显示（或撤下）该指数类型的名称
         /// </summary>
-        private void MirrorPage(EIndexType indexType, bool show = true)
+        private void SetIndexTypeCaption(EIndexType indexType, bool show = true)
         {
             string name = indexType == EIndexType.Const_INDEX_TYPE_GRAPH ? CrossConfig.Tab_Home_Cell_BaiduIndexGraph : CrossConfig.Tab_Home_Cell_BaiduIndexSearch;
             if (show)

@@ -17,7 +17,7 @@ namespace app
         /// <summary>
         /// 读取浏览器当前地址的会话 Cookie：作为本次查询的会话，并登记到当前账号的 Cookie 表
         /// </summary>
-        private void InvokeMethod(string address, BaiduCookieCCL cookieCCL)
+        private void LoadQueryCookies(string address, BaiduCookieCCL cookieCCL)
         {
             cookieCCL.Load(address);
             GlobalConfig.gQueryCookie = cookieCCL;
@@ -32,7 +32,7 @@ namespace app
         /// <summary>
         /// 读取页面上的查询条件：关键词（每行一个，也可用逗号分隔）与起止日期
         /// </summary>
-        private void VisitPage()
+        private void ReadQueryInput()
         {
             GlobalConfig.gListKeyWords = this.memoChart.Text.Split(new char[] { '\r', '\n', CrossConfig._CrossSplit }, StringSplitOptions.RemoveEmptyEntries)
                 .Select(o => o.Trim()).Where(o => o != "").Distinct().ToList();

@@ -33,7 +33,7 @@ namespace app
         /// <summary>
         /// 采集结果的进度：共 total 步的第 step 步
         /// </summary>
-        private void ReflectProgressMethod(int step, int total)
+        private void SetProgress(int step, int total)
         {
             this.progressBar.Properties.Maximum = total;
             this.progressBar.Position = step;
@@ -42,7 +42,7 @@ namespace app
         /// <summary>
         /// 搜索指数表格显示本次查询的记录（标识从本次查询的第一条 CrossConfig.gId 起）
         /// </summary>
-        private void PushPage()
+        private void ShowSearchIndexGrid()
         {
             GlobalConfig.gQueryID = CrossConfig.gId;
             this.searchIndexGridConf.OnQueryConData(GlobalConfig.gQueryID);
@@ -51,7 +51,7 @@ namespace app
         /// <summary>
         /// 其余四个表格显示已采到的数据
         /// </summary>
-        private void AssetPage()
+        private void RefreshCollectedGrids()
         {
             this.RefreshIndexGrids(GlobalConfig.gQueryKeyWord);
         }
@@ -59,7 +59,7 @@ namespace app
         /// <summary>
         /// 刷新结果前：查询的表回到主表（搜索指数），表格回到按列配置显示
         /// </summary>
-        private void PreparePage()
+        private void ResetResultGrids()
         {
             GlobalConfig.gService_DefaultTable = GlobalConfig.gService_DefaultMainTable;
             this.searchIndexGridConf.GridViewDetailView = false;
@@ -72,9 +72,9 @@ namespace app
         /// <summary>
         /// 五个表格显示本次采集的全部结果
         /// </summary>
-        private void ResolvePage()
+        private void ShowAllResultGrids()
         {
-            this.PushPage();
+            this.ShowSearchIndexGrid();
             this.RefreshIndexGrids(GlobalConfig.gQueryKeyWord);
         }
 
@@ -82,7 +82,7 @@ namespace app
         /// 采集报告：showFieldList 的每个字段一行“标题：值”（标题为空时只有值），值取自 otherData
         /// （键=值，以 &amp; 相连），标题取自 captionConf；写进页面日志，并带时间追加到报告文件 saveFile
         /// </summary>
-        private async Task RegisterPage(List<string> showFieldList, JObject captionConf, string otherData, string saveFile)
+        private async Task WriteCollectReportAsync(List<string> showFieldList, JObject captionConf, string otherData, string saveFile)
         {
             Dictionary<string, string> values = new Dictionary<string, string>();
             foreach (string pair in otherData.Split('&'))

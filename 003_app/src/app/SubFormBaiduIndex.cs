@@ -280,7 +280,7 @@ namespace app
 
             // The browser helper waits for initialisation, then loads this trend page and reports
             // back through the three callbacks.
-            browser.WaitBrowserInited( "https://index.baidu.com/?tpl=trend&word=%CD%B6%D7%CA", this.InvokeMethod, this.ConcatMethod, this.ForgotMethod);
+            browser.WaitBrowserInited( "https://index.baidu.com/?tpl=trend&word=%CD%B6%D7%CA", this.OnBrowserInited, this.OnBrowserLoaded, this.OnBrowserFailed);
 
         }
 
@@ -432,7 +432,7 @@ namespace app
         {
             // 独立Cookies类
             BaiduCookieCCL baiduCookieCCL = new BaiduCookieCCL();
-            this.InvokeMethod( this.browser.Address, baiduCookieCCL);
+            this.LoadQueryCookies( this.browser.Address, baiduCookieCCL);
 
             // 重置本地百度指数缓存信息
             this.searchIndexList = null;
@@ -463,7 +463,7 @@ namespace app
             // Sign-in runs before the login flag is read just below; the session cookies it set
             // are read again for this query.
             this.OnLoginClick(this, EventArgs.Empty);
-            this.InvokeMethod(this.browser.Address, baiduCookieCCL);
+            this.LoadQueryCookies(this.browser.Address, baiduCookieCCL);
             try
             {
                 this.progressBar.Position = 0;
@@ -521,40 +521,40 @@ namespace app
         /// </summary>
         private async void OnCollectClick(object sender, EventArgs e)
         {
-            this.ReflectProgressMethod(0, 7);
+            this.SetProgress(0, 7);
             this.ResetTabPages();
             if (this.searchIndexList == null)
             {
                 return;
             }
-            this.ReflectProgressMethod(1, 7);
-            this.PushPage();
+            this.SetProgress(1, 7);
+            this.ShowSearchIndexGrid();
             if (this.graphIndexList == null)
             {
                 return;
             }
-            this.ReflectProgressMethod(2, 7);
+            this.SetProgress(2, 7);
             this.CollectGraphIndex();
             if (this.regionList == null)
             {
                 return;
             }
-            this.ReflectProgressMethod(3, 7);
-            this.AssetPage();
+            this.SetProgress(3, 7);
+            this.RefreshCollectedGrids();
             if (this.ageList == null)
             {
                 return;
             }
-            this.ReflectProgressMethod(4, 7);
-            this.PushPage();
+            this.SetProgress(4, 7);
+            this.ShowSearchIndexGrid();
             if (this.hobbyList == null)
             {
                 return;
             }
-            this.ReflectProgressMethod(5, 7);
+            this.SetProgress(5, 7);
             try
             {
-                this.PreparePage();
+                this.ResetResultGrids();
                 // When relations exist, the results are refreshed; otherwise the default relation
                 // list is loaded.
                 if (GlobalConfig.gListBaiduRelation.Count>0)
@@ -565,7 +565,7 @@ namespace app
                 {
                     GlobalConfig.gListBaiduRelation = AppModel.GetBaiduRelationDefaultList();
                 }
-                ResolvePage();
+                ShowAllResultGrids();
                 // Builds '&'-joined key/value pairs from the other, keyword, start-date and
                 // end-date fields. ShowFieldList and jsnCaptionConf below list the same four keys
                 // in the same order.
@@ -588,7 +588,7 @@ namespace app
                 jsnCaptionConf[EKey.Const_KEY_START_DATE] = "起始日期";
                 jsnCaptionConf[EKey.Const_KEY_END_DATE] = "结束日期";
                 string strSaveFile = GlobalConfig.gStrOSAccountSavePath;
-                await RegisterPage(ShowFieldList, jsnCaptionConf, strOtherData, strSaveFile);
+                await WriteCollectReportAsync(ShowFieldList, jsnCaptionConf, strOtherData, strSaveFile);
                 this.SaveLoginState(6);
             }
             catch (Exception ex)
@@ -710,12 +710,12 @@ namespace app
                         break;
                     }
             }
-            MirrorPage(indexType);
+            SetIndexTypeCaption(indexType);
         }
 
         private void HideIndexType(EIndexType indexType)
         {
-            MirrorPage(indexType, false);
+            SetIndexTypeCaption(indexType, false);
         }
 
         private void OnSearchTrendClick(object sender, EventArgs e)
@@ -787,7 +787,7 @@ namespace app
             buttonLogin.Enabled = false;
             ClearSearchGrid(Global_Icon.Hint_Year_Max_Count);
             LoginAccount("", new EventArgs());
-            VisitPage();
+            ReadQueryInput();
             buttonLogin.Enabled = true;
         }
 
@@ -797,13 +797,13 @@ namespace app
         /// </summary>
         private void OnFormLoad(object sender, EventArgs e)
         {
-            MirrorPage(EIndexType.Const_INDEX_TYPE_SEARCH);
+            SetIndexTypeCaption(EIndexType.Const_INDEX_TYPE_SEARCH);
             ApplyColors((int)EWinMsg.Const_WIN_HOME, (int)EWinMsg.Const_WIN_BRAINS);
-            MirrorPage(EIndexType.Const_INDEX_TYPE_GRAPH);
+            SetIndexTypeCaption(EIndexType.Const_INDEX_TYPE_GRAPH);
             ApplyColors((int)EWinMsg.Const_WIN_GRAPH, (int)EWinMsg.Const_WIN_MENU);
-            MirrorPage(EIndexType.Const_INDEX_TYPE_GRAPH, false);
-            MirrorPage(EIndexType.Const_INDEX_TYPE_GRAPH, false);
-            MirrorPage(EIndexType.Const_INDEX_TYPE_SEARCH);
+            SetIndexTypeCaption(EIndexType.Const_INDEX_TYPE_GRAPH, false);
+            SetIndexTypeCaption(EIndexType.Const_INDEX_TYPE_GRAPH, false);
+            SetIndexTypeCaption(EIndexType.Const_INDEX_TYPE_SEARCH);
         }
 
         /// <summary>
@@ -814,23 +814,23 @@ namespace app
         {
             if (tabControlMain.SelectedTabPageIndex == 1)
             {
-                MirrorPage(EIndexType.Const_INDEX_TYPE_SEARCH, false);
-                MirrorPage(EIndexType.Const_INDEX_TYPE_GRAPH);
+                SetIndexTypeCaption(EIndexType.Const_INDEX_TYPE_SEARCH, false);
+                SetIndexTypeCaption(EIndexType.Const_INDEX_TYPE_GRAPH);
             }
             else if (tabControlMain.SelectedTabPageIndex == 0)
             {
-                MirrorPage(EIndexType.Const_INDEX_TYPE_GRAPH, false);
-                MirrorPage(EIndexType.Const_INDEX_TYPE_SEARCH);
+                SetIndexTypeCaption(EIndexType.Const_INDEX_TYPE_GRAPH, false);
+                SetIndexTypeCaption(EIndexType.Const_INDEX_TYPE_SEARCH);
             }
             else if (tabControlMain.SelectedTabPageIndex == 3)
             {
-                MirrorPage(EIndexType.Const_INDEX_TYPE_SEARCH, false);
-                MirrorPage(EIndexType.Const_INDEX_TYPE_GRAPH, false);
+                SetIndexTypeCaption(EIndexType.Const_INDEX_TYPE_SEARCH, false);
+                SetIndexTypeCaption(EIndexType.Const_INDEX_TYPE_GRAPH, false);
             }
             else
             {
-                MirrorPage(EIndexType.Const_INDEX_TYPE_SEARCH, false);
-                MirrorPage(EIndexType.Const_INDEX_TYPE_GRAPH, false);
+                SetIndexTypeCaption(EIndexType.Const_INDEX_TYPE_SEARCH, false);
+                SetIndexTypeCaption(EIndexType.Const_INDEX_TYPE_GRAPH, false);
             }
 
             if (tabControlMain.SelectedTabPageIndex == 2)
@@ -874,7 +874,7 @@ namespace app
 
         private void CheckKeyWords()
         {
-            this.VisitPage();
+            this.ReadQueryInput();
         }
 
         private void ShowHomePage()
@@ -1039,9 +1039,9 @@ namespace app
             // home.
             if (this.tabControlMain.SelectedTabPageIndex == 0)
             {
-                MirrorPage(EIndexType.Const_INDEX_TYPE_SEARCH, false);
-                MirrorPage(EIndexType.Const_INDEX_TYPE_GRAPH, false);
-                MirrorPage(EIndexType.Const_INDEX_TYPE_SEARCH);
+                SetIndexTypeCaption(EIndexType.Const_INDEX_TYPE_SEARCH, false);
+                SetIndexTypeCaption(EIndexType.Const_INDEX_TYPE_GRAPH, false);
+                SetIndexTypeCaption(EIndexType.Const_INDEX_TYPE_SEARCH);
             }
             if (this.tabControlMain.SelectedTabPageIndex == 3)
             {
@@ -1250,10 +1250,10 @@ namespace app
 
         private void ApplyBackground()
         {
-            this.BackColor = this.InvokeMethod();
-            this.richEditReport.BackColor = this.InvokeMethod();
-            SubForm_Default1.ValidateResolver.BackColor = this.InvokeMethod();
-            SubForm_Default1.ValidateResolver.panelLogMsg.BackColor = this.InvokeMethod();
+            this.BackColor = this.GetPageBackColor();
+            this.richEditReport.BackColor = this.GetPageBackColor();
+            SubForm_Default1.ValidateResolver.BackColor = this.GetPageBackColor();
+            SubForm_Default1.ValidateResolver.panelLogMsg.BackColor = this.GetPageBackColor();
 
             //加载背景图到窗体
             bstlib.AppManageForm iAppMng = new AppManageForm();
