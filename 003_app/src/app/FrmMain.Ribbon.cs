@@ -144,9 +144,9 @@ namespace app
         {
             try
             {
-                // The dialog is created on first use (by VisibleGen, with the switch following it)
+                // The dialog is created on first use (by ShowProgressPanel, with the switch following it)
                 // and kept, so later clicks toggle the same instance.
-                VisibleGen(m_sxxProcessDlg == null || !m_sxxProcessDlg.Visible);
+                ShowProgressPanel(m_sxxProcessDlg == null || !m_sxxProcessDlg.Visible);
             }
             catch (Exception ee)
             {
@@ -289,7 +289,7 @@ namespace app
             try
             {
                 // The panel is created on first use, by the switch as by show-export.
-                VisibleGen(m_sxxProcessDlg == null || !m_sxxProcessDlg.Visible, true);
+                ShowProgressPanel(m_sxxProcessDlg == null || !m_sxxProcessDlg.Visible, true);
             }
             catch( Exception ee )
             {
@@ -351,13 +351,13 @@ namespace app
         /// <summary>
         /// 显示或隐藏进度面板；bySwitch 为 true 时来自开关
         /// </summary>
-        private void VisibleGen(bool visible, bool bySwitch = false)
+        private void ShowProgressPanel(bool visible, bool bySwitch = false)
         {
             if (m_sxxProcessDlg == null)
             {
                 m_sxxProcessDlg = new AssistProcessWorkForm();
                 //  面板显示或隐藏（含自己关闭）时开关跟着变
-                m_sxxProcessDlg.VisibleChanged += (s, e) => ToggleGen();
+                m_sxxProcessDlg.VisibleChanged += (s, e) => SyncProgressSwitch();
             }
             if (visible)
             {
@@ -372,7 +372,7 @@ namespace app
         /// <summary>
         /// 同步进度面板的开关状态
         /// </summary>
-        private Task ToggleGen()
+        private Task SyncProgressSwitch()
         {
             this.barToggleSwitchItem1.Checked = m_sxxProcessDlg != null && m_sxxProcessDlg.Visible;
             return Task.CompletedTask;

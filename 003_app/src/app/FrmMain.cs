@@ -110,9 +110,9 @@ namespace app
         /// </summary>
         async System.Threading.Tasks.Task ActivatePageAsync()
         {
-            await ToggleGen();
+            await SyncProgressSwitch();
 
-            // The handler is detached only after ToggleGen completes, so a page change during the
+            // The handler is detached only after SyncProgressSwitch completes, so a page change during the
             // await still reaches TabPageBox_SelectedPageChanged.
             this.tabPageBox.SelectedPageChanged -= this.TabPageBox_SelectedPageChanged;
         }
@@ -134,9 +134,9 @@ namespace app
         {
             try
             {
-                // ToggleGen runs before the page check, so it runs for every page change,
+                // SyncProgressSwitch runs before the page check, so it runs for every page change,
                 // including pages that fall through to the final return.
-                await ToggleGen();
+                await SyncProgressSwitch();
 				//  运行日志
 				if (this.tabPageBox.SelectedTabPage == this.tabPageRunLog)
 				{
@@ -328,29 +328,29 @@ namespace app
 		/// <summary>
 		/// 添加进度日志
 		/// </summary>
-		/// <param name="asset"></param>
-		/// <param name="pol"></param>
-		public void AddStatusLog(string asset, string pol = "BLACK")
+		/// <param name="msg"></param>
+		/// <param name="colorName"></param>
+		public void AddStatusLog(string msg, string colorName = "BLACK")
 		{
-			this.AddStatusLog(asset, Color.FromName(pol));
+			this.AddStatusLog(msg, Color.FromName(colorName));
         }
 
 		/// <summary>
 		/// 添加状态日志
 		/// </summary>
-		/// <param name="config"></param>
-		/// <param name="map"></param>
-		public void AddStatusLog(string config, Color map)
+		/// <param name="msg"></param>
+		/// <param name="color"></param>
+		public void AddStatusLog(string msg, Color color)
 		{
 			if (this.InvokeRequired)
 			{
-				this.BeginInvoke(new Action(() => this.AddStatusLog(config, map)));
+				this.BeginInvoke(new Action(() => this.AddStatusLog(msg, color)));
 				return;
 			}
 			//  运行日志页第一次写日志时建立
 			if (this.m_subFormRunLog == null)
 				this.m_subFormRunLog = new SubFormRunLog();
-			this.m_subFormRunLog.AddLog(config, map);
+			this.m_subFormRunLog.AddLog(msg, color);
 		}
         #endregion
 

@@ -1252,12 +1252,12 @@ namespace app
         {
             this.BackColor = this.GetPageBackColor();
             this.richEditReport.BackColor = this.GetPageBackColor();
-            SubForm_Default1.ValidateResolver.BackColor = this.GetPageBackColor();
-            SubForm_Default1.ValidateResolver.panelLogMsg.BackColor = this.GetPageBackColor();
+            SubForm_Default1.Instance.BackColor = this.GetPageBackColor();
+            SubForm_Default1.Instance.panelLogMsg.BackColor = this.GetPageBackColor();
 
             //加载背景图到窗体
             bstlib.AppManageForm iAppMng = new AppManageForm();
-            iAppMng.BackGroundImageByDefaultMethod(SubForm_Default1.ValidateResolver.panelLogMsg, CrossConfig.gStrImgPath + CrossConfig.ImageScaleByCenter);
+            iAppMng.BackGroundImageByDefaultMethod(SubForm_Default1.Instance.panelLogMsg, CrossConfig.gStrImgPath + CrossConfig.ImageScaleByCenter);
             iAppMng.BackGroundImageByDefaultMethod(this, CrossConfig.gStrImgPath + CrossConfig.ImageScaleByCenter);
 
             bstlib.AppAction iAppAct = new bstlib.AppAction();

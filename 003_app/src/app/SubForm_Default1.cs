@@ -5,7 +5,7 @@ namespace app
     /// </summary>
     public class SubForm_Default1 : DevExpress.XtraEditors.XtraForm
     {
-        public static SubForm_Default1 ValidateResolver { get; } = new SubForm_Default1();
+        public static SubForm_Default1 Instance { get; } = new SubForm_Default1();
 
         public DevExpress.XtraEditors.PanelControl panelLogMsg = new DevExpress.XtraEditors.PanelControl();
 
