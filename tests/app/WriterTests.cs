@@ -112,7 +112,7 @@ namespace Tests.app
         {
             AppTestEnv.Init();
             string kw = "出错" + Tag;
-            var queue = (ConcurrentQueue<BaiduSocialRegionModel>)typeof(RedirectIOThd_人群画像).GetField("configurationPage", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            var queue = (ConcurrentQueue<BaiduSocialRegionModel>)typeof(RedirectIOThd_人群画像).GetField("m_RegionQueue", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
             Func<string[]> regions = () => new BaiduSocialIndexBLL_Region().GetList().Where(m => m.sKeyword == kw).Select(m => m.sBeginDate).ToArray();
             regions();
             RedirectIOThd_人群画像.Start(EIndexType.SOCIAL);

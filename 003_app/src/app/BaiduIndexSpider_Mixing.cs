@@ -24,15 +24,13 @@ namespace app
         internal static ConcurrentQueue<BaiduSearchIndexModel> s_dataQueue;        
 
         static RedirectIOThd_搜索指数 s_instance;
-        public static void PushData(BaiduSearchIndexModel asset)
+        public static void PushData(BaiduSearchIndexModel model)
         {
-            s_dataQueue.Enqueue(asset);
+            s_dataQueue.Enqueue(model);
         }
 
-        public static async void Start(EIndexType v, Action<string, Color> col)
+        public static async void Start(EIndexType indexType, Action<string, Color> log)
         {
-            var log = col;
-            var indexType = v;
             while (true)
             {
                 var bll = new BaiduSearchIndexBLL();

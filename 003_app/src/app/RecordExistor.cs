@@ -63,13 +63,13 @@ namespace app
             {
                 // The key includes the date range, so the same word and area in another range
                 // counts as a separate record.
-                case BaiduSocialRegionModel item: return $"region!{item.sKeyword}!{item.sRegionName}!{item.sBeginDate}!{item.sEndDate}";
-                case BaiduSocialAgeModel asset: return $"age!{asset.sKeyword}!{asset.sBeginDate}";
+                case BaiduSocialRegionModel region: return $"region!{region.sKeyword}!{region.sRegionName}!{region.sBeginDate}!{region.sEndDate}";
+                case BaiduSocialAgeModel age: return $"age!{age.sKeyword}!{age.sBeginDate}";
                 // Uses the "age!" prefix too, but carries one segment more than an age key, so the
                 // two never match.
-                case BaiduSocialHobbyModel res: return $"age!{res.sKeyword}!{res.sBeginDate}!{res.sEndDate}";
-                case BaiduSearchIndexModel value: return $"s!{value.sKeyword}!{value.sArea}!{value.sBeginDate}";
-                case BaiduGraphIndexModel last: return $"r!{last.sKeyword}!{last.sRelaKW}";
+                case BaiduSocialHobbyModel hobby: return $"age!{hobby.sKeyword}!{hobby.sBeginDate}!{hobby.sEndDate}";
+                case BaiduSearchIndexModel search: return $"s!{search.sKeyword}!{search.sArea}!{search.sBeginDate}";
+                case BaiduGraphIndexModel graph: return $"r!{graph.sKeyword}!{graph.sRelaKW}";
             }
             return null;
         }
@@ -86,11 +86,11 @@ namespace app
         /// <summary>
         /// 检查人群画像_地域分析是否已注册为成功
         /// </summary>
-        /// <param name="item"></param>
+        /// <param name="model"></param>
         /// <returns></returns>
-        public bool ExistRecord_人群画像_地域分析(BaiduSocialRegionModel item)
+        public bool ExistRecord_人群画像_地域分析(BaiduSocialRegionModel model)
         {
-            var key = Key(item);
+            var key = Key(model);
             if (RecordIdSet.Contains(key))
                 return true;
             return false;
@@ -99,9 +99,9 @@ namespace app
         /// 检查人群画像_年龄分析是否已注册为成功
         /// </summary>
         /// <returns></returns>
-        public bool ExistRecord_人群画像_年龄分析(BaiduSocialAgeModel asset)
+        public bool ExistRecord_人群画像_年龄分析(BaiduSocialAgeModel model)
         {
-            var key = Key(asset);
+            var key = Key(model);
             if (RecordIdSet.Contains(key))
                 return true;
             return false;
@@ -110,9 +110,9 @@ namespace app
         /// 检查人群画像_兴趣爱好是否已注册为成功
         /// </summary>
         /// <returns></returns>
-        public bool ExistRecord_人群画像_兴趣爱好(BaiduSocialHobbyModel res)
+        public bool ExistRecord_人群画像_兴趣爱好(BaiduSocialHobbyModel model)
         {
-            var key = Key(res);
+            var key = Key(model);
             if (RecordIdSet.Contains(key))
                 return true;
             return false;
@@ -120,11 +120,11 @@ namespace app
         /// <summary>
         /// 检查搜索指数是否已注册为成功
         /// </summary>
-        /// <param name="value"></param>
+        /// <param name="model"></param>
         /// <returns></returns>
-        public bool ExistRecord_搜索指数(BaiduSearchIndexModel value)
+        public bool ExistRecord_搜索指数(BaiduSearchIndexModel model)
         {
-            var key = Key(value);
+            var key = Key(model);
             if (RecordIdSet.Contains(key))
                 return true;
             return false;
@@ -133,9 +133,9 @@ namespace app
         /// 检查需求图谱是否已注册为成功
         /// </summary>
         /// <returns></returns>
-        public bool ExistRecord_需求图谱(BaiduGraphIndexModel last)
+        public bool ExistRecord_需求图谱(BaiduGraphIndexModel model)
         {
-            var key = Key(last);
+            var key = Key(model);
             if (RecordIdSet.Contains(key))
                 return true;
             return false;

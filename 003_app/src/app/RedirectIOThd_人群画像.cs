@@ -12,27 +12,27 @@ namespace app
 {
     public class RedirectIOThd_人群画像
     {
-        public static void PushData(BaiduSocialRegionModel i)
+        public static void PushData(BaiduSocialRegionModel model)
         {
-            configurationPage.Enqueue(i);
+            m_RegionQueue.Enqueue(model);
         }
-        public static void PushData(BaiduSocialAgeModel config)
+        public static void PushData(BaiduSocialAgeModel model)
         {
-            _MapPage.Enqueue(config);
+            m_AgeQueue.Enqueue(model);
         }
-        public static void PushData(BaiduSocialHobbyModel asset)
+        public static void PushData(BaiduSocialHobbyModel model)
         {
-            m_RegPage.Enqueue(asset);
+            m_HobbyQueue.Enqueue(model);
         }
-        static ConcurrentQueue<BaiduSocialRegionModel> configurationPage = new ConcurrentQueue<BaiduSocialRegionModel>();
-        static ConcurrentQueue<BaiduSocialAgeModel> _MapPage = new ConcurrentQueue<BaiduSocialAgeModel>();
-        static ConcurrentQueue<BaiduSocialHobbyModel> m_RegPage = new ConcurrentQueue<BaiduSocialHobbyModel>();
+        static ConcurrentQueue<BaiduSocialRegionModel> m_RegionQueue = new ConcurrentQueue<BaiduSocialRegionModel>();
+        static ConcurrentQueue<BaiduSocialAgeModel> m_AgeQueue = new ConcurrentQueue<BaiduSocialAgeModel>();
+        static ConcurrentQueue<BaiduSocialHobbyModel> m_HobbyQueue = new ConcurrentQueue<BaiduSocialHobbyModel>();
         
         /// <summary>
         /// async void: the caller cannot await this method, and each call starts three more loops
         /// that never end (a failed insert is logged and skipped).
         /// </summary>
-        public static async void Start(EIndexType param)
+        public static async void Start(EIndexType indexType)
         {
             var remoteRegionIndexer = new BaiduSocialIndexBLL_Region();
             var remoteAgeIndexer = new BaiduSocialIndexBLL_Age();
@@ -48,7 +48,7 @@ namespace app
                     // queue is empty; it caps each worker at roughly 1–5 inserts per second.
                     await Task.Delay(RandomHelper.NextInt(200, 800));
                     #region 插入人群画像_地域分析
-                    if (configurationPage.TryDequeue(out BaiduSocialRegionModel item))
+                    if (m_RegionQueue.TryDequeue(out BaiduSocialRegionModel item))
                     {
                         // A record found in the session set is dropped, not requeued; a record is
                         // registered there once it has been written.
@@ -77,14 +77,14 @@ namespace app
                 {
                     await Task.Delay(RandomHelper.NextInt(200, 800));
                     #region 插入人群画像_年龄分析
-                    if (_MapPage.TryDequeue(out BaiduSocialAgeModel asset))
+                    if (m_AgeQueue.TryDequeue(out BaiduSocialAgeModel age))
                     {
-                        if (!RecordExistor.GetRef().ExistRecord_人群画像_年龄分析(asset))
+                        if (!RecordExistor.GetRef().ExistRecord_人群画像_年龄分析(age))
                         {
                             try
                             {
-                                remoteAgeIndexer.Insert(asset);
-                                RecordExistor.GetRef().AddRecord(asset);
+                                remoteAgeIndexer.Insert(age);
+                                RecordExistor.GetRef().AddRecord(age);
                                 Log4Neter.Logger("插入人群画像_年龄分析完成...");
                             }
                             catch (Exception ex)
@@ -102,14 +102,14 @@ namespace app
                 {
                     await Task.Delay(RandomHelper.NextInt(200, 800));
                     #region 插入人群画像_兴趣爱好
-                    if (m_RegPage.TryDequeue(out BaiduSocialHobbyModel res))
+                    if (m_HobbyQueue.TryDequeue(out BaiduSocialHobbyModel hobby))
                     {
-                        if (!RecordExistor.GetRef().ExistRecord_人群画像_兴趣爱好(res))
+                        if (!RecordExistor.GetRef().ExistRecord_人群画像_兴趣爱好(hobby))
                         {
                             try
                             {
-                                remoteHobbyIndexer.Insert(res);
-                                RecordExistor.GetRef().AddRecord(res);
+                                remoteHobbyIndexer.Insert(hobby);
+                                RecordExistor.GetRef().AddRecord(hobby);
                                 Log4Neter.Logger("插入人群画像_兴趣爱好完成...");
                             }
                             catch (Exception ex)

@@ -20,13 +20,13 @@ namespace app
         internal static RedirectIOThd_需求图谱 CheckResolver;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 
-        public static void PushData(BaiduGraphIndexModel instance)
+        public static void PushData(BaiduGraphIndexModel model)
         {
-            m_DataQueue.Enqueue(instance);
+            m_DataQueue.Enqueue(model);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static async void Start(EIndexType item, Action<string, System.Drawing.Color> reg)
+        public static async void Start(EIndexType indexType, Action<string, System.Drawing.Color> log)
         {
             // Settings are read once; the export type is checked only at start, while nThreadNum
             // is read again each round.
@@ -77,7 +77,7 @@ namespace app
                                 }
                                 catch (Exception e)
                                 {
-                                    reg(e.Message, MergeHelper.Block);
+                                    log(e.Message, WriteLogColor.Error);
                                 }
 
                                 index++;
@@ -88,11 +88,11 @@ namespace app
                             // queued again.
                             if (!thdRst)
                             {
-                                reg($"{outItem.sKeyword}，更新失败", MergeHelper.AICode);
+                                log($"{outItem.sKeyword}，更新失败", WriteLogColor.Failed);
                             }
                             // Shows how many records remain queued; other workers may dequeue at
                             // the same time, so the count is approximate.
-                            reg($"写库进度：{m_DataQueue.Count}", MergeHelper.Children);
+                            log($"写库进度：{m_DataQueue.Count}", WriteLogColor.Progress);
                         }
 
                         return;
@@ -100,14 +100,14 @@ namespace app
 
                     taskLst.Add(task);
                 }
-                reg("线程开启完成", MergeHelper.Children);
+                log("线程开启完成", WriteLogColor.Progress);
 
                 // Blocks this thread until every worker of the round has stopped.
                 foreach (var taskItem in taskLst)
                 {
                     taskItem.Wait();
                 }
-                reg("线程结束", MergeHelper.Children);
+                log("线程结束", WriteLogColor.Progress);
 
             }
 
