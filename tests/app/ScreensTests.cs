@@ -103,10 +103,10 @@ namespace Tests.app
             for (int i = 1; i <= 7; i++)
                 bll.Insert(new X_KeywordALLModel { sKeyword = "分页词" + i, sArea = "全国", nCount = i });
             int total = 0;
-            var page2 = bll.AZ__002__GetAllKeywordNameRealByKeywordName("分页词", 2, 3, ref total);
+            var page2 = bll.GetAllKeywordNameRealByKeywordName("分页词", 2, 3, ref total);
             Assert.Equal(7, total);
             Assert.Equal(new[] { 4, 3, 2 }, page2.Select(m => m.nCount).ToArray());
-            Assert.Empty(bll.AZ__002__GetAllKeywordNameRealByKeywordName("没有这个词", 1, 3, ref total));
+            Assert.Empty(bll.GetAllKeywordNameRealByKeywordName("没有这个词", 1, 3, ref total));
             Assert.Equal(0, total);
         }
 

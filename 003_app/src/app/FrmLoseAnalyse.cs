@@ -20,14 +20,14 @@ namespace app
     /// </summary>
     public class FrmLoseAnalyse : DevExpress.XtraEditors.XtraForm
     {
-        X_KeywordALL_Default_GridConf _FieldProc = null;
-        X_KeywordYearALL_Default_GridConf _FieldSvc = null;
+        X_KeywordALL_Default_GridConf _keywordGridConf = null;
+        X_KeywordYearALL_Default_GridConf _keywordYearGridConf = null;
 
-        X_KeywordALLBLL _serverManager = null;
-        X_KeywordYearALLBLL _serverSvc = null;
+        X_KeywordALLBLL _keywordBll = null;
+        X_KeywordYearALLBLL _keywordYearBll = null;
 
-        List<X_KeywordALLModel> _lstServer = new List<X_KeywordALLModel>();
-        List<X_KeywordYearALLModel> _lstServerSvc = new List<X_KeywordYearALLModel>();
+        List<X_KeywordALLModel> _lstKeyword = new List<X_KeywordALLModel>();
+        List<X_KeywordYearALLModel> _lstKeywordYear = new List<X_KeywordYearALLModel>();
 
         private System.ComponentModel.IContainer components = null;
         private DevExpress.XtraLayout.LayoutControl layoutControlMain;
@@ -68,42 +68,42 @@ namespace app
             InitializeComponent();
             // Both grid configurations receive their view and the value 128.3, and need
             // InitializeComponent to have created the views first.
-            _FieldProc = new X_KeywordALL_Default_GridConf(this.gridViewKeyword, 128.3);
+            _keywordGridConf = new X_KeywordALL_Default_GridConf(this.gridViewKeyword, 128.3);
 
-            _FieldSvc = new X_KeywordYearALL_Default_GridConf(this.gridViewKeywordYear, 128.3);
+            _keywordYearGridConf = new X_KeywordYearALL_Default_GridConf(this.gridViewKeywordYear, 128.3);
         }
 
         private async void FrmLoseAnalyse_Load(object sender, EventArgs e)
         {
-            // The services must exist before the lists are read, because _serverManager is only
-            // assigned inside InitDataAsync; calling AZ__001__GetAllKeywordReal before this await
+            // The services must exist before the lists are read, because _keywordBll is only
+            // assigned inside InitDataAsync; calling GetAllKeywordReal before this await
             // would dereference null.
             await InitDataAsync();
 
             // 年度页：全部年度记录
-            this._lstServerSvc = _serverSvc.GetKeywordAllList();
-            this.gridControlKeywordYear.DataSource = this._lstServerSvc;
+            this._lstKeywordYear = _keywordYearBll.GetKeywordAllList();
+            this.gridControlKeywordYear.DataSource = this._lstKeywordYear;
 
             // An empty list after initialisation triggers a second fetch through the keyword
             // service; if that is also empty the handler returns without binding, leaving the grid
             // with no data source.
-            if (this._lstServer.Count < 1)
+            if (this._lstKeyword.Count < 1)
             {
-                this._lstServer = _serverManager.AZ__001__GetAllKeywordReal();
-                if (this._lstServer.Count < 1)
+                this._lstKeyword = _keywordBll.GetAllKeywordReal();
+                if (this._lstKeyword.Count < 1)
                     return;
             }
 
             // Only the first 30 records are kept, and this runs on the initial list and on the
             // fallback list alike, so the grid never shows more than 30 rows on open.
-            _lstServer = this._lstServer.Take(30).ToList();
+            _lstKeyword = this._lstKeyword.Take(30).ToList();
 
             BindKeywordGrid();
         }
 
         private void BindKeywordGrid()
         {
-            this.gridControlKeyword.DataSource = this._lstServer;
+            this.gridControlKeyword.DataSource = this._lstKeyword;
         }
 
         private async System.Threading.Tasks.Task InitDataAsync()
@@ -118,15 +118,15 @@ namespace app
         private void btnSearch_Click(object sender, EventArgs e)
         {//搜索事件
             // 关键词服务在 Load 的后台初始化完成前为 null，此时的搜索不做
-            if (this._serverManager == null)
+            if (this._keywordBll == null)
                 return;
             int pn = 0;
              // The search covers the arguments 1 and 365 with the trimmed keyword text; pn is
              // passed by ref and is not read afterwards.
-             this._lstServer = _serverManager.AZ__002__GetAllKeywordNameRealByKeywordName(this.searchKeyword.Text.Trim(), 1, 365, ref pn);
+             this._lstKeyword = _keywordBll.GetAllKeywordNameRealByKeywordName(this.searchKeyword.Text.Trim(), 1, 365, ref pn);
             // Search results are cut to 30 in the same way as on load, so both paths bind at most
             // 30 rows.
-            this._lstServer = this._lstServer.Take(30).ToList();
+            this._lstKeyword = this._lstKeyword.Take(30).ToList();
             BindKeywordGrid();
         }
 
@@ -470,7 +470,7 @@ namespace app
             // that thread.
             await System.Threading.Tasks.Task.Factory.StartNew(() =>
             {
-                this._serverManager = new X_KeywordALLBLL();
+                this._keywordBll = new X_KeywordALLBLL();
             });
         }
 
@@ -480,7 +480,7 @@ namespace app
 
         private void InitKeywordYearBll()
         {
-            this._serverSvc = new X_KeywordYearALLBLL();
+            this._keywordYearBll = new X_KeywordYearALLBLL();
         }
 
         private async Task LoadDataAsync()

@@ -19,7 +19,7 @@ namespace app
 		/// <summary>
 		/// 全部关键词，数量多的在前
 		/// </summary>
-		public List<X_KeywordALLModel> AZ__001__GetAllKeywordReal()
+		public List<X_KeywordALLModel> GetAllKeywordReal()
 		{
 			return this.GetModelListByDirectSql("select * from [" + GetTableName() + "]", "nCount", new SQLiteParameter[0]);
 		}
@@ -27,7 +27,7 @@ namespace app
 		/// <summary>
 		/// 按名称查找关键词（名称包含 keyword，数量多的在前；pageIndex 从 1 起），total 返回符合的总数
 		/// </summary>
-		public List<X_KeywordALLModel> AZ__002__GetAllKeywordNameRealByKeywordName(string keyword, int pageIndex, int pageSize, ref int total)
+		public List<X_KeywordALLModel> GetAllKeywordNameRealByKeywordName(string keyword, int pageIndex, int pageSize, ref int total)
 		{
 			string from = " from [" + GetTableName() + "] where sKeyword like @keyword";
 			total = Convert.ToInt32(SQLiteHelper.ExecuteScalar("select count(*)" + from, CommandType.Text, new[] { new SQLiteParameter("@keyword", "%" + keyword + "%") }));
