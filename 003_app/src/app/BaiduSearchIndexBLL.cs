@@ -65,13 +65,9 @@ namespace app
 
         public List<string> GetHasedKeywordList()
         {
-            List<string> list = new List<string>();
-
             // Gives one name per stored row in the order GetList returns. Duplicate names are
             // kept, and an empty table gives an empty list.
-            list= this.GetList().Select(o => o.sKeyword).ToList();
-
-            return list;
+            return this.GetList().Select(o => o.sKeyword).ToList();
         }
 
         public DataTable GetRecordDataTable(string filter, ECycleType cycleType, int sortType, int sortOrder)

@@ -41,8 +41,7 @@ namespace app
                     // finish later.
                     m_Instance.LoadCustomConf();
                 }
-                var toret = m_Instance;
-                return toret;
+                return m_Instance;
             }
         }
 
@@ -211,10 +210,9 @@ namespace app
                 var parameter = j as JObject;
                 foreach (var k in keys)
                 {
-                    var kk = k;
                     // Each column gets every known field name as a key, set to null where it is
                     // absent.
-                    if (parameter.ContainsKey(kk) == false) { parameter[kk] = null; }
+                    if (parameter.ContainsKey(k) == false) { parameter[k] = null; }
                 }
             }
 

@@ -99,9 +99,7 @@ namespace app
         {
             // Synchronous read of the saved layout, used only to fill the message box when the
             // async load returns text that is not a JSON array.
-            string colsStr = DBClient.GetPageGridConfiguration1(PageId);
-
-            return colsStr;
+            return DBClient.GetPageGridConfiguration1(PageId);
         }
 
 
@@ -127,8 +125,7 @@ namespace app
         /// </summary>
         public async void LoadCustomConf()
         {
-            bool flag = WebClientCore.IsConnected;
-            if (flag)
+            if (WebClientCore.IsConnected)
             {
                 string confStr = await DBClient.GetPageGridConfigurationAsync(PageId);
                 // An empty reply or an empty array keeps the current layout.
@@ -318,9 +315,8 @@ namespace app
         }
         private async Task<bool> WriteEvent()
         {
-            bool flag = WebClientCore.IsConnected;
             bool ret;
-            if (!flag)
+            if (!WebClientCore.IsConnected)
             {
                 ret = false;
             }

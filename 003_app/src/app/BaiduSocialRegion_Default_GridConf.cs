@@ -300,7 +300,7 @@ namespace app
                     + @"'polLow':2"
                     + @"},"
                     + "]";
-                JArray initJson = JArray.Parse(distArrullSpeedSameLen) as JArray;
+                JArray initJson = JArray.Parse(distArrullSpeedSameLen);
                 // Merges the fixed columns with the AdornerJson entries before the default
                 // reference is applied.
                 JArray concatInfo = LevenshteinMatchLogger.FillBuildInfo(initJson, DictionaryTableProvider.PmaxId.AdornerJson,

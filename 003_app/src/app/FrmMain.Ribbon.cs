@@ -203,7 +203,7 @@ namespace app
             {
                 // The first three characters of the clicked item's caption pick the skin (the sender
                 // is the ribbon); a caption shorter than three characters throws and is reported.
-                switch (Convert.ToString(e.Item.Caption).Substring(0, 3))
+                switch (e.Item.Caption.Substring(0, 3))
                 {
                     // 默认窗体皮肤
                     case "Def":
@@ -258,7 +258,7 @@ namespace app
             {
                 // Only the frame-colour item copies the frame colour (picked with OK) into settings;
                 // every other item (the skins) just saves current settings.
-                if (Convert.ToString(e.Item.Caption).Equals("边框颜色", StringComparison.CurrentCultureIgnoreCase))
+                if (e.Item.Caption.Equals("边框颜色", StringComparison.CurrentCultureIgnoreCase))
                 {
                     ConstDef.m_Settings.m_FrameColor = this.m_FrameColor;
                     SettingsHelper.Instance.SaveSetting();

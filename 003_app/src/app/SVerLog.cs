@@ -33,8 +33,7 @@ namespace app
             // ItemList must not be null.
             string item = string.Join("\n\n", this.ItemList.Select(i => string.Format("。{0}。", i)));
             // For example, version "1.2", date "d" and items "a","b" give "1.2(d):\n。a。\n\n。b。".
-            var sResult = $"{this.sVersion}({this.sPublishDate}):\n{item}";
-            return sResult;
+            return $"{this.sVersion}({this.sPublishDate}):\n{item}";
         }
     }
 

@@ -452,7 +452,7 @@ namespace app
                 // skipped, but the method still returns.
                 if (items.Length > 1)
                 {
-                    string LoginId = items[0].ToString();
+                    string LoginId = items[0];
                     int iLoginType = GlobalConfig.cnstLoginTypeByBty;
                     int iIsDisable = GlobalConfig.cnstBaiduS;
                     richEditReport.Text = LoginId + "-" + Global_Icon.Header_Conf_Baidu_Permission_Hint;

@@ -12,8 +12,7 @@ namespace app
 		public List<X_KeywordALLModel> GetKeywordAllList()
 		{
 			// Returns every stored row unfiltered; all storage access comes from SQLite_BaseBLL.
-			List<X_KeywordALLModel> list = this.GetList();
-			return list;
+			return this.GetList();
 		}
 
 		/// <summary>

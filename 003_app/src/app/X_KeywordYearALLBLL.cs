@@ -10,8 +10,7 @@ namespace app
 		{
 			// Returns every stored yearly row unfiltered, using the inherited SQLite_BaseBLL
 			// query.
-			List<X_KeywordYearALLModel> list = this.GetList();
-			return list;
+			return this.GetList();
 		}
 	}
 }
