@@ -1080,7 +1080,7 @@ namespace app
 
             string key = GlobalConfig.gQueryKeyWord;
             // A keyword longer than ConstMaxTag is cut to its first 10 characters for the log.
-            key = key.Length > CrossConfig.ConstMaxTag ? key.Substring(0, 10) : key;
+            key = key.Length > CrossConfig.ConstMaxTag ? key.Substring(0, CrossConfig.ConstMaxTag) : key;
             string log = string.Format("采集任务({0}/{1}) - {2} - 获取完毕！", taskCounter, GlobalConfig.gTaskMaxCounter, key);
             // Any stage that is still null makes the whole task report as an error.
             if (this.searchIndexList == null || this.graphIndexList == null || this.regionList == null || this.ageList == null || this.hobbyList == null)
