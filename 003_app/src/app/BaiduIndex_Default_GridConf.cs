@@ -196,7 +196,7 @@ namespace app
         /// <summary>
         /// 采用保存的列配置；读不成列配置时保留当前的
         /// </summary>
-        protected void ViewInfo(string conf)
+        protected void ApplySavedConf(string conf)
         {
             try
             {
@@ -210,7 +210,7 @@ namespace app
         /// <summary>
         /// 当前列配置的文本（保存用）
         /// </summary>
-        protected string FlushInfo()
+        protected string GetConfText()
         {
             return Conf.JArrGridConf.ToString(Formatting.None);
         }
@@ -218,7 +218,7 @@ namespace app
         /// <summary>
         /// 用户配置中保存的列配置是否可用：没有保存，或读得成非空的列配置
         /// </summary>
-        protected Task<bool> EraseInfo(string pageId)
+        protected Task<bool> IsSavedConfValid(string pageId)
         {
             string conf = LocalUserConfHandler.GetIns().GetSectionItem(pageId);
             try

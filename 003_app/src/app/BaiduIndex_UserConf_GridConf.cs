@@ -34,7 +34,7 @@ namespace app
             var cusConfUserStr = LocalUserConfHandler.GetIns().GetSectionItem(PageId);
             if (!string.IsNullOrEmpty(cusConfUserStr))
             {
-                ViewInfo(cusConfUserStr);
+                ApplySavedConf(cusConfUserStr);
             }
         }
 
@@ -43,7 +43,7 @@ namespace app
         /// </summary>
         public Task<bool> SaveCustomConfAsync()
         {
-            return UserConfHandler.GetIns().SaveSectionItem(PageId, FlushInfo());
+            return UserConfHandler.GetIns().SaveSectionItem(PageId, GetConfText());
         }
 
         public bool UpdateColumnWidthByUser(string field, int width)

@@ -13,25 +13,25 @@ namespace app
         protected BaiduSearchIndex_Search_GridConf() { }
 
         static BaiduSearchIndex_Search_GridConf m_Instance = null;
-        public static BaiduSearchIndex_Search_GridConf GetRef(Type asset)
+        public static BaiduSearchIndex_Search_GridConf GetRef(Type pageType)
         {
             // Returns the shared instance only when it was created for this exact page type,
             // otherwise null.
             if (m_Instance == null) return null;
             if (m_Instance.m_PageType == null) return null;
-            if (m_Instance.m_PageType != asset) return null;
+            if (m_Instance.m_PageType != pageType) return null;
             return m_Instance;
         }
         private static object m_InstanceLock = new object();
-        public static BaiduSearchIndex_Search_GridConf GetNewInstance(Type param,string selection)
+        public static BaiduSearchIndex_Search_GridConf GetNewInstance(Type pageType,string pageId)
         {
             // Every call replaces the shared instance, so an earlier page's instance is no longer
             // returned by GetRef.
             lock (m_InstanceLock)
             {
                 m_Instance = new BaiduSearchIndex_Search_GridConf();
-                m_Instance.m_PageType = param;
-                m_Instance.PageId = selection;
+                m_Instance.m_PageType = pageType;
+                m_Instance.PageId = pageId;
                 // A freshly built instance has no grid yet, so this branch always runs and the
                 // load happens inside the lock.
                 if (m_Instance.JArrGridConf == null)
@@ -243,7 +243,7 @@ namespace app
             return val;
 
         }
-        public bool UpdateColumnWidthByUser(string ident,int caller)
+        public bool UpdateColumnWidthByUser(string ident,int width)
         {
 
             if (m_GridConf == null) return false;
@@ -258,7 +258,7 @@ namespace app
                 var e = m_GridConf.FirstOrDefault(a => (MappedPropertyNameEx(a["MappingName"].ToStringEx()) == ident)) as JObject;
                 // Nothing is written when no column matches.
                 if (e == null) return false;
-                e["FieldWidth"]=caller;
+                e["FieldWidth"]=width;
                 // The whole grid is stored, including any unsaved changes to other columns.
                 localData.grid = m_GridConf.ToJson();
                 db.Database.Upsert(localData);

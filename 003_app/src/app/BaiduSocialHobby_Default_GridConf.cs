@@ -22,46 +22,46 @@ namespace app
 {
     public class BaiduSocialHobby_Default_GridConf : BaiduIndex_Default_GridConf<DataCollect.Models.BaiduSocialHobbyModel, BaiduSocialIndexBLL_Hobby>, IGridConfBase
     {
-        private static BaiduSocialHobby_Default_GridConf m_ExceptionPage;
+        private static BaiduSocialHobby_Default_GridConf s_Instance;
 		private static object _StatePage;
         private JArray _DecoratorPage = null;
         private JArray _PredicatePage = null;
         private JArray consumerPage = null;
         private JArray m_AdvisorPage = null;
-        private string strategyPage = "BaiduSocialHobby_Default_Grid_Conf";
-        private JArray m_TemplatePage = null;
-        private Type refPage = typeof(BaiduSocialHobby_Default_GridConf);
+        private string m_PageId = "BaiduSocialHobby_Default_Grid_Conf";
+        private JArray m_GridConf = null;
+        private Type m_PageType = typeof(BaiduSocialHobby_Default_GridConf);
 
         private static BaiduSocialHobby_Default_GridConf ViewInfo;
         protected BaiduSocialHobby_Default_GridConf()
         {
-            this.PageId = this.strategyPage;
+            this.PageId = this.m_PageId;
             this.JArrGridConf = ResumeConf();
         }
         
         /// <summary>
         /// Returns one shared instance, created on first call without locking. A non-null type
-        /// replaces refPage on that shared instance for every caller.
+        /// replaces m_PageType on that shared instance for every caller.
         /// </summary>
-        public static BaiduSocialHobby_Default_GridConf GetRef(Type last)
+        public static BaiduSocialHobby_Default_GridConf GetRef(Type pageType)
         {
-            if (m_ExceptionPage == null) m_ExceptionPage = new BaiduSocialHobby_Default_GridConf();
-            if (last != default(Type))
-                m_ExceptionPage.refPage = last;
-            return m_ExceptionPage;
+            if (s_Instance == null) s_Instance = new BaiduSocialHobby_Default_GridConf();
+            if (pageType != default(Type))
+                s_Instance.m_PageType = pageType;
+            return s_Instance;
         }
 
         /// <summary>
         /// Builds a separate instance. An empty id keeps the default page id, since the PageId
         /// setter ignores empty values.
         /// </summary>
-        public static BaiduSocialHobby_Default_GridConf GetNewInstance(Type selector, string counter)
+        public static BaiduSocialHobby_Default_GridConf GetNewInstance(Type pageType, string pageId)
         {
             BaiduSocialHobby_Default_GridConf ret = new BaiduSocialHobby_Default_GridConf();
-            if (selector != default(Type))
-                ret.refPage = selector;
-            if (!string.IsNullOrEmpty(counter))
-                ret.PageId = counter;
+            if (pageType != default(Type))
+                ret.m_PageType = pageType;
+            if (!string.IsNullOrEmpty(pageId))
+                ret.PageId = pageId;
             return ret;
         }
 
@@ -69,12 +69,12 @@ namespace app
         {
             get
             {
-                return strategyPage;
+                return m_PageId;
             }
             set
             {
                 if (!string.IsNullOrEmpty(value))
-                    strategyPage = value;
+                    m_PageId = value;
             }
         }
 
@@ -82,20 +82,20 @@ namespace app
         {
             get
             {
-                return m_TemplatePage;
+                return m_GridConf;
             }
             set
             {
                 // A null or empty assignment falls back to the default layout, so JArrGridConf is
                 // never left empty through this setter.
                 if (value == null || value.Count == 0)
-                    m_TemplatePage = ResumeConf();
+                    m_GridConf = ResumeConf();
                 else
-                    m_TemplatePage = value;
+                    m_GridConf = value;
             }
         }
 
-        private string FillEvent()
+        private string ReadSavedConfText()
         {
             // Synchronous read of the saved layout, used only to fill the message box when the
             // async load returns text that is not a JSON array.
@@ -138,7 +138,7 @@ namespace app
                     }
                     catch
                     {
-                        XtraMessageBox.Show(this.FillEvent());
+                        XtraMessageBox.Show(this.ReadSavedConfText());
                         return;
                     }
                     if (jarrTmp.Count > 0)
@@ -158,7 +158,7 @@ namespace app
         /// property are dropped. Each kept entry is a reparsed copy, so edits to it do not touch
         /// JArrGridConf.
         /// </summary>
-        private JArray DeleteEvent(JArray item)
+        private JArray GetVisibleColumns(JArray item)
         {
             JArray ret = new JArray();
             for (int i = 0; i < item.Count; i++)
@@ -185,7 +185,7 @@ namespace app
             {
                 if (WebClientCore.IsConnected)
                 {
-                    string colsStr = await WebClientCore.SaveGridConfigurationAsync(PageId, DeleteEvent(JArrGridConf[0]["config"].ToObject<JArray>()).ToString());
+                    string colsStr = await WebClientCore.SaveGridConfigurationAsync(PageId, GetVisibleColumns(JArrGridConf[0]["config"].ToObject<JArray>()).ToString());
                     // An empty or null reply from the server counts as a failed save.
                     result = !string.IsNullOrEmpty(colsStr);
                 }
@@ -202,14 +202,14 @@ namespace app
             return result;
         }
 
-        public bool UpdateColumnWidthByUser(string v, int contcounter)
+        public bool UpdateColumnWidthByUser(string field, int width)
         {
-            JToken col = JArrGridConf[0]["config"].FirstOrDefault(j => j["name"].ToString() == v);
+            JToken col = JArrGridConf[0]["config"].FirstOrDefault(j => j["name"].ToString() == field);
             if (col == null)
             {
                 return false;
             }
-            col["width"] = contcounter;
+            col["width"] = width;
             _ = SaveCustomConfAsync();
             return true;
         }
@@ -231,7 +231,7 @@ namespace app
         /// </summary>
         public List<string> GetShownFieldList()
         {
-            List<string> methodBuilder = new List<string>();
+            List<string> fields = new List<string>();
             JContainer jArrGridConf1 = (JContainer)JArrGridConf[0]["config"];
             foreach (JObject item in jArrGridConf1.ToList())
             {
@@ -239,23 +239,23 @@ namespace app
                 string isShow = item.GetValue("visible").ToString();
 
                 if (isShow.Equals("true", StringComparison.OrdinalIgnoreCase))
-                    methodBuilder.Add(fn);
+                    fields.Add(fn);
             }
-            return methodBuilder;
+            return fields;
         }
 
         public List<string> GetAllFieldList()
         {
 
-            List<string> methodBuilder = new List<string>();
+            List<string> fields = new List<string>();
             JContainer jArrGridConf1 = (JContainer)JArrGridConf[0]["config"];
             foreach (JObject item in jArrGridConf1.ToList())
             {
                 string fn = item.GetValue("name").ToString();
 
-                methodBuilder.Add(fn);
+                fields.Add(fn);
             }
-            return methodBuilder;
+            return fields;
         }
 
         /// <summary>
@@ -276,25 +276,25 @@ namespace app
         }
 
 
-        private Type CancelEvent()
+        private Type GetPageType()
         {
-            return refPage;
+            return m_PageType;
         }
 
-        private void VisitEvent(Type def)
+        private void SetPageType(Type def)
         {
-            refPage = def;
+            m_PageType = def;
         }
 
         /// <summary>
-        /// When the save fails, refPage is reassigned its own current value, so it stays unchanged.
+        /// When the save fails, m_PageType is reassigned its own current value, so it stays unchanged.
         /// </summary>
         public async Task<bool> CheckConfValid()
         {
-            if (!await WriteEvent())
+            if (!await SaveVisibleConfAsync())
             {
-                Type def = CancelEvent();
-                VisitEvent(def);
+                Type def = GetPageType();
+                SetPageType(def);
                 return false;
 
             }
@@ -310,10 +310,10 @@ namespace app
             ConnectInfo();
             BaiduIndexApp.Adapter.DicTokenizerAdapter.CustomizeMethod();
             BaiduIndexApp.Wrappers.TagWriterWrapper.InterruptStub();
-            m_ExceptionPage = null;
+            s_Instance = null;
             _StatePage = new object();
         }
-        private async Task<bool> WriteEvent()
+        private async Task<bool> SaveVisibleConfAsync()
         {
             bool ret;
             if (!WebClientCore.IsConnected)
@@ -326,7 +326,7 @@ namespace app
                 {
                     // Sends the visible columns under the "ncm" key. Any exception, not only a
                     // network one, becomes false.
-                    await WebClientCore.SaveConfigurationAsync("ncm", DeleteEvent(JArrGridConf[0]["config"].ToObject<JArray>()).ToString(), this.PageId);
+                    await WebClientCore.SaveConfigurationAsync("ncm", GetVisibleColumns(JArrGridConf[0]["config"].ToObject<JArray>()).ToString(), this.PageId);
                     ret = true;
                 }
                 catch

@@ -48,13 +48,13 @@ namespace app
             _MappingPage = null;
             registryPage = new object();
         }
-        public static BaiduSocialRegion_Default_GridConf GetRef(Type param)
+        public static BaiduSocialRegion_Default_GridConf GetRef(Type pageType)
         {
             return null;
         }
-        public static BaiduSocialRegion_Default_GridConf GetNewInstance(Type init, string b)
+        public static BaiduSocialRegion_Default_GridConf GetNewInstance(Type pageType, string pageId)
         {
-            return new BaiduSocialRegion_Default_GridConf { PageId = b };
+            return new BaiduSocialRegion_Default_GridConf { PageId = pageId };
         }
         public string PageId { get; set; }
 
@@ -74,9 +74,9 @@ namespace app
         /// </summary>
         public async void LoadCustomConf()
         {
-            // A build-info config found by AwakeEvent wins, and the local user section is not read
+            // A build-info config found by ApplyBuildInfoConfAsync wins, and the local user section is not read
             // at all.
-            if (await AwakeEvent())
+            if (await ApplyBuildInfoConfAsync())
             {
                 return;
             }
@@ -86,7 +86,7 @@ namespace app
             // A null or empty saved section leaves the grid on its default columns.
             if (!string.IsNullOrEmpty(cusConfUserStr))
             {
-                ViewInfo(cusConfUserStr);
+                ApplySavedConf(cusConfUserStr);
             }
         }
 
@@ -101,11 +101,11 @@ namespace app
         /// <returns></returns>
         public async Task<bool> SaveCustomConfAsync()
         {
-            // Any exception from FlushInfo or the save is turned into false, so callers see a
+            // Any exception from GetConfText or the save is turned into false, so callers see a
             // failed save only as the return value.
             try
             {
-                var cusConfStr = FlushInfo();
+                var cusConfStr = GetConfText();
                 return await UserConfHandler.GetIns().SaveSectionItem(PageId, cusConfStr);
             }
             catch (Exception)
@@ -117,12 +117,12 @@ namespace app
         /// <summary>
         /// 根据列名和宽度更新Grid配置
         /// </summary>
-        /// <param name="reference"></param>
-        /// <param name="polLow"></param>
+        /// <param name="field"></param>
+        /// <param name="width"></param>
         /// <returns></returns>
-        public bool UpdateColumnWidthByUser(string reference, int polLow)
+        public bool UpdateColumnWidthByUser(string field, int width)
         {
-            if (SetFieldWidth(JArrGridConf, reference, polLow) == false)
+            if (SetFieldWidth(JArrGridConf, field, width) == false)
             {
                 return false;
             }
@@ -175,9 +175,9 @@ namespace app
             bool isValid = true;
             await Task.Run(() =>
             {
-                // Blocks on Result inside the worker thread, so an exception from EraseInfo comes
+                // Blocks on Result inside the worker thread, so an exception from IsSavedConfValid comes
                 // out of the awaited Task.Run wrapped in an AggregateException.
-                isValid = EraseInfo(PageId).Result;
+                isValid = IsSavedConfValid(PageId).Result;
             });
 
             // On false the stored settings for PageId are replaced by an empty string, which
@@ -193,7 +193,7 @@ namespace app
         /// Returns false when no build info exists for PageId or the stored conf is empty; true
         /// only after _ValuePage has been merged from that conf with JArrGridConf.
         /// </summary>
-        private async Task<bool> AwakeEvent()
+        private async Task<bool> ApplyBuildInfoConfAsync()
         {
             ListInfo first = new ListInfo();
             first.Set = new _BuildInfo();

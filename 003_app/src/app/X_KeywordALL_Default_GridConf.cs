@@ -46,7 +46,7 @@ namespace app
             return Task.FromResult(false);
         }
 
-        public bool UpdateColumnWidthByUser(string asset, int contoffset)
+        public bool UpdateColumnWidthByUser(string field, int width)
         {
             return true;
         }

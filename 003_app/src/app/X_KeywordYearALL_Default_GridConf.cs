@@ -61,13 +61,13 @@ namespace app
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static X_KeywordYearALL_Default_GridConf GetRef(Type config)
+        public static X_KeywordYearALL_Default_GridConf GetRef(Type pageType)
         {
             return instance;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static X_KeywordYearALL_Default_GridConf GetNewInstance(Type ident, string vis)
+        public static X_KeywordYearALL_Default_GridConf GetNewInstance(Type pageType, string pageId)
         {
             return instance;
         }
@@ -107,7 +107,7 @@ namespace app
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public bool UpdateColumnWidthByUser(string asset, int contoffset)
+        public bool UpdateColumnWidthByUser(string field, int width)
         {
             return true;
         }
