@@ -26,8 +26,8 @@ namespace app
             //初始化cookie
             string conf = File.ReadAllText("Cookie.config");
             // The cast yields null when the config's top-level JSON is not an object, so
-            // callbackPage can stay null.
-            callbackPage = JsonConvert.DeserializeObject(conf) as JObject;
+            // m_CookieConf can stay null.
+            m_CookieConf = JsonConvert.DeserializeObject(conf) as JObject;
         }
 
         private string m_IteratorPage;
@@ -42,7 +42,7 @@ namespace app
             return null;
         }
 
-        private JObject callbackPage = null;
+        private JObject m_CookieConf = null;
 
         private bool ChangeEvent()
         {

@@ -20,21 +20,21 @@ namespace app
         /// city over a province with the same name or id.
         /// </summary>
         public static JObject AllCityJson = CityJson.Properties().Union(ProvJson.Properties()).ToJObject();
-        public static string GetAreaName(string def)
+        public static string GetAreaName(string areaId)
         {
             // Every property value is reparsed on each call, so this is a linear scan; it returns
             // null when no region has the given id.
-            var val = AllCityJson.Properties().FirstOrDefault(o => JObject.Parse(o.Value.ToString())["id"].ToString() == def);
+            var val = AllCityJson.Properties().FirstOrDefault(o => JObject.Parse(o.Value.ToString())["id"].ToString() == areaId);
             return val != null ? val.Name : null;
         }
         /// <summary>
         /// 获取当前查询区域ID
         /// </summary>
         /// <returns></returns>
-        public static string GetAreaId(string instance)
+        public static string GetAreaId(string areaName)
         {
             // Exact, case-sensitive name match; it returns null when the name is unknown.
-            var val = AllCityJson.Properties().FirstOrDefault(o => o.Name == instance);
+            var val = AllCityJson.Properties().FirstOrDefault(o => o.Name == areaName);
             return val != null ? JObject.Parse(val.Value.ToString())["id"].ToString() : null;
         }
     }

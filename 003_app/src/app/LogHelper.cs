@@ -43,42 +43,42 @@ namespace app
         /// <summary>
         /// Record the status log method!
         /// </summary>
-        /// <param name="task">@cn 记录的日志信息 @en Log Record Message</param>
+        /// <param name="msg">@cn 记录的日志信息 @en Log Record Message</param>
         /// <param name="visitor">@cn 记录对应的标题 @en Log Record Key</param>
-        public static void AddLog(string task, string visitor = "BLACK")
+        public static void AddLog(string msg, string visitor = "BLACK")
         {
             // The visitor argument is not passed on; every call posts WM_STATUS_LOG with wparam 0
             // and the text only.
             SendMessageHelper.SendCustomMsg(
                     CustomMsgDefineEx.WM_STATUS_LOG,
                     0,
-                    task);
+                    msg);
             // Echoes the text to the debug output with a universal sortable timestamp, which only
             // appears in debug builds.
-            Debug.WriteLine("[" + DateTime.Now.ToString("u") + "]" + task);
+            Debug.WriteLine("[" + DateTime.Now.ToString("u") + "]" + msg);
         }
 
         /// <summary>
         /// Same status message as AddLog, but with an explicit text color and no debug echo.
         /// </summary>
-        public static void AddLog(string key, Color result)
+        public static void AddLog(string msg, Color color)
         {
             SendMessageHelper.SendCustomMsg(
                         CustomMsgDefineEx.WM_STATUS_LOG,
                         0,
-                        key,
-                        result);
+                        msg,
+                        color);
         }
 
         /// <summary>
-        /// Shorthand for AddLog(key, Color.Red).
+        /// Shorthand for AddLog(msg, Color.Red).
         /// </summary>
-        public static void AddRedLog(string key)
+        public static void AddRedLog(string msg)
         {
             SendMessageHelper.SendCustomMsg(
                         CustomMsgDefineEx.WM_STATUS_LOG,
                         0,
-                        key,
+                        msg,
                         Color.Red);
         }
 

@@ -836,7 +836,7 @@ namespace app
             if (tabControlMain.SelectedTabPageIndex == 2)
             {
                 GlobalConfig.gBrowserByBaiduOSMenu = false;
-                RemoteCall(EIndexType.Const_INDEX_TYPE_GRAPH);
+                BrowserGoBack(EIndexType.Const_INDEX_TYPE_GRAPH);
                 layoutItemBack.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
                 layoutItemIndexType.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
             }
@@ -1127,7 +1127,7 @@ namespace app
         /// In menu mode this only goes back in the browser. Otherwise the source view is opened
         /// first, and then it goes back for every index type.
         /// </summary>
-        public void RemoteCall(EIndexType reference)
+        public void BrowserGoBack(EIndexType indexType)
         {
             if (GlobalConfig.gBrowserByBaiduOSMenu == true)
             {
@@ -1142,7 +1142,7 @@ namespace app
                 engineControl.ViewSource();
             }
 
-            switch (reference)
+            switch (indexType)
             {
                 case EIndexType.Const_INDEX_TYPE_GRAPH:
                     {
@@ -1168,10 +1168,10 @@ namespace app
         /// <summary>
         /// An unknown export type returns the "null string" resource.
         /// </summary>
-        public string _GetExportTypeName(EExportType asset)
+        public string _GetExportTypeName(EExportType exportType)
         {
             var exportTypeName = DataCollect.CCL.BaiduResources.Const_DATACOLLECT_NULLSTRING;
-            switch (asset)
+            switch (exportType)
             {
                 case EExportType.Const_EXPORT_NEWS_TYPE:
                     {
