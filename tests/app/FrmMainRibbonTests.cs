@@ -185,7 +185,7 @@ namespace Tests.app
             {
                 Click(main, "barButtonItem9");
                 Assert.Equal("Sha", UserLookAndFeel.Default.SkinName);
-                UiThread.Run(() => AppTestEnv.Field<ColorDialog>(main, "m_DefColor").Color = Color.Red);
+                UiThread.Run(() => AppTestEnv.Field<ColorDialog>(main, "m_FrameColorDialog").Color = Color.Red);
                 PickFrameColour(main, f => { }, "OK");
                 Assert.Equal(new Padding(4), UiThread.Run(() => main.Padding));
             }
@@ -202,7 +202,7 @@ namespace Tests.app
                 Assert.Equal("Sha", UserLookAndFeel.Default.SkinName);
                 Assert.Equal(Color.Red.ToArgb(), UiThread.Run(() => AppTestEnv.Field<Color>(main, "m_FrameColor")).ToArgb());
                 PickFrameColour(main, f => UiThread.Raise(UiThread.All<Control>(f).First(c => c.GetType().Name == "SmallColorControl"), "OnClick", EventArgs.Empty), "Cancel");
-                Assert.NotEqual(Color.Red.ToArgb(), UiThread.Run(() => AppTestEnv.Field<ColorDialog>(main, "m_DefColor").Color).ToArgb());
+                Assert.NotEqual(Color.Red.ToArgb(), UiThread.Run(() => AppTestEnv.Field<ColorDialog>(main, "m_FrameColorDialog").Color).ToArgb());
                 Assert.Equal(Color.Red.ToArgb(), UiThread.Run(() => AppTestEnv.Field<Color>(main, "m_FrameColor")).ToArgb());
                 Assert.Equal(Color.Red.ToArgb(), new AppConfigModel().m_FrameColor.ToArgb());
                 Click(main, "barButtonItem8");

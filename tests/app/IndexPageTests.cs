@@ -305,8 +305,8 @@ namespace Tests.app
             {
                 UiThread.Run(() => SignIn(page, "alice-pw1"));
                 Assert.True(GlobalConfig.gbIsLogin);
-                GlobalConfig.gion_Call_Register = 2;
-                GlobalConfig.gbankLikeSecurityByBty = true;
+                GlobalConfig.gnClearHistoryOption = 2;
+                GlobalConfig.gbSkipPassword = true;
                 UiThread.Run(() =>
                 {
                     Click(page, "选项设置");
@@ -314,7 +314,7 @@ namespace Tests.app
                     Assert.Equal(0, F<RadioGroup>(page, "radioGroupSkipPassword").SelectedIndex);
                     F<RadioGroup>(page, "radioGroupClearHistory").SelectedIndex = 0;
                 });
-                Assert.Equal(1, GlobalConfig.gion_Call_Register);
+                Assert.Equal(1, GlobalConfig.gnClearHistoryOption);
                 for (int i = 0; i < 50 && !UiThread.Run(() => { Application.DoEvents(); return Log(page).Contains("账号已注销：alice"); }); i++) Thread.Sleep(100);
                 Assert.False(GlobalConfig.gbIsLogin);
                 Assert.Contains("账号已注销：alice", UiThread.Run(() => Log(page)));

@@ -43,7 +43,7 @@ namespace app
                         {
                             do
                             {
-                                if(bll.ChangeStatus())
+                                if(bll.TakeNextTask())
                                 {
                                     round += 1;
                                 }

@@ -23,7 +23,7 @@ namespace app
         /// <summary>
         /// 取下一个任务（到此为止推送的全部记录），没有记录时返回 false
         /// </summary>
-        public bool ChangeStatus()
+        public bool TakeNextTask()
         {
             m_Task.Clear();
             while (RedirectIOThd_搜索指数.s_dataQueue.TryDequeue(out BaiduSearchIndexModel record))

@@ -31,7 +31,7 @@ namespace app
         /// <summary>
         /// 生成基础列：搜索指数模型的每个字段一列（记录自身的字段除外），标题为字段的备注
         /// </summary>
-        public void CollectVisitorBaseConf()
+        public void BuildBaseConf()
         {
             JArrBaseConf = new JArray();
             foreach (JToken j in BaiduIndex_Default_GridConf<DataCollect.Models.BaiduSearchIndexModel, BaiduSearchIndexBLL>.DefaultConf())

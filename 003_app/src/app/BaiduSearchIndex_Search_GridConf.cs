@@ -109,7 +109,7 @@ namespace app
                 if (baseproperties == null)
                 {
                     baseproperties = new BaiduSearchIndex_Search_BaseConf(m_PageType);
-                    baseproperties.CollectVisitorBaseConf();
+                    baseproperties.BuildBaseConf();
                 }
                 var obj = new JArray();
                 if (baseproperties.JArrBaseConf != null)

@@ -88,7 +88,7 @@ namespace app
         /// <summary>
         /// 关键词在日期范围内的数据地址
         /// </summary>
-        public static string LoadInterestIndexUrl(string keyWord, string startDate, string endDate)
+        public static string FormatInterestIndexUrl(string keyWord, string startDate, string endDate)
         {
             return DataCollect.CCL.BaiduResources.FormatApiUrl(DataCollect.CCL.BaiduResources.Const_API_SOCIAL_INTEREST, keyWord, startDate, endDate);
         }

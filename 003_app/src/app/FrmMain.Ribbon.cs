@@ -343,7 +343,7 @@ namespace app
         private AssistProcessWorkForm m_sxxProcessDlg;
 
         // 边框颜色（选色对话框，从配置中的颜色开始）
-        private ColorDialog m_DefColor = new ColorDialog { Color = ConstDef.m_Settings.m_FrameColor };
+        private ColorDialog m_FrameColorDialog = new ColorDialog { Color = ConstDef.m_Settings.m_FrameColor };
 
         // 皮肤设置随程序配置保存
         private AppConfigModel m_SkinsMghr = ConstDef.m_Settings;
@@ -410,8 +410,8 @@ namespace app
         {
             //  确定时才换颜色（Mono 的选色对话框点了色块就改 Color，取消也不还原）；
             //  之后 SkinColorChange 保存画着的颜色
-            if (m_DefColor.ShowDialog(this) == DialogResult.OK)
-                this.ApplyFrameColor(m_DefColor.Color);
+            if (m_FrameColorDialog.ShowDialog(this) == DialogResult.OK)
+                this.ApplyFrameColor(m_FrameColorDialog.Color);
         }
 
         /// <summary>

@@ -233,8 +233,8 @@ namespace app
             this.regionGridConf = BaiduSocialRegion_Default_GridConf.GetNewInstance(typeof(SubFormBaiduIndex), "BaiduSocialRegion_Default_Grid_Conf");
             this.ageGridConf = new BaiduSocialAge_Default_GridConf();
             this.hobbyGridConf = BaiduSocialHobby_Default_GridConf.GetNewInstance(typeof(SubFormBaiduIndex), "BaiduSocialHobby_Default_Grid_Conf");
-            this.radioGroupSkipPassword.SelectedIndex = GlobalConfig.gbankLikeSecurityByBty ? 0 : 1;
-            this.radioGroupClearHistory.SelectedIndex = GlobalConfig.gion_Call_Register - 1;
+            this.radioGroupSkipPassword.SelectedIndex = GlobalConfig.gbSkipPassword ? 0 : 1;
+            this.radioGroupClearHistory.SelectedIndex = GlobalConfig.gnClearHistoryOption - 1;
             this.dateEditStart.DateTime = DateTime.Today.AddDays(-30);
             this.dateEditEnd.DateTime = DateTime.Today.AddDays(-1);
             // 结果表格交给各自的表格配置；其它模块经 CurrentForm 找到本页
@@ -255,7 +255,7 @@ namespace app
         /// </summary>
         private void OnSkipPasswordChanged(object sender, EventArgs e)
         {
-            GlobalConfig.gbankLikeSecurityByBty = this.radioGroupSkipPassword.SelectedIndex == 0;
+            GlobalConfig.gbSkipPassword = this.radioGroupSkipPassword.SelectedIndex == 0;
         }
 
         /// <summary>
@@ -263,7 +263,7 @@ namespace app
         /// </summary>
         private void OnClearHistoryChanged(object sender, EventArgs e)
         {
-            GlobalConfig.gion_Call_Register = this.radioGroupClearHistory.SelectedIndex + 1;
+            GlobalConfig.gnClearHistoryOption = this.radioGroupClearHistory.SelectedIndex + 1;
             GlobalConfig.gbIsClearQueryHistoryIndex = this.radioGroupClearHistory.SelectedIndex == 1;
         }
 
@@ -489,13 +489,13 @@ namespace app
                     this.regionBll = new BaiduSocialIndexBLL_Region();
                     BaiduSocialIndexBLL_Region._IsNewVersonApi = IsNewVersionApi;
                     //读取百度人群切片年龄数据
-                    GlobalConfig.gResponseAgeIndexUrl = BaiduSocialIndexBLL_Age.RegisterAgeIndexUrl(GlobalConfig.gQueryKeyWord, GlobalConfig.gQueryStartDate, GlobalConfig.gQueryEndDate);
+                    GlobalConfig.gResponseAgeIndexUrl = BaiduSocialIndexBLL_Age.FormatAgeIndexUrl(GlobalConfig.gQueryKeyWord, GlobalConfig.gQueryStartDate, GlobalConfig.gQueryEndDate);
                     this.ageGridConf.ExportWriteExcel(GlobalConfig.gStrOSXlsPath, Global_Icon.Header_FileName_Social_Age);
                     this.ageBll = new BaiduSocialIndexBLL_Age();
                     // Averages are turned off for age and interest in this run.
                     BaiduSocialIndexBLL_Age._IsCalucateAvgData = false;
                     //读取百度人群切片兴趣数据
-                    GlobalConfig.gResponseInterestIndexUrl = BaiduSocialIndexBLL_Hobby.LoadInterestIndexUrl(GlobalConfig.gQueryKeyWord, GlobalConfig.gQueryStartDate, GlobalConfig.gQueryEndDate);
+                    GlobalConfig.gResponseInterestIndexUrl = BaiduSocialIndexBLL_Hobby.FormatInterestIndexUrl(GlobalConfig.gQueryKeyWord, GlobalConfig.gQueryStartDate, GlobalConfig.gQueryEndDate);
                     this.hobbyGridConf.ExportWriteExcel(GlobalConfig.gStrOSXlsPath, Global_Icon.Header_FileName_Social_Hobby);
                     this.hobbyBll = new BaiduSocialIndexBLL_Hobby();
                     BaiduSocialIndexBLL_Hobby._IsCalucateAvgData = false;
@@ -959,9 +959,9 @@ namespace app
         {
             // The stored setting starts at 1 and the radio index starts at 0, so a value of 1
             // selects the first option.
-            radioGroupClearHistory.SelectedIndex = GlobalConfig.gion_Call_Register - 1;
+            radioGroupClearHistory.SelectedIndex = GlobalConfig.gnClearHistoryOption - 1;
             //是否跳过密码判断
-            radioGroupSkipPassword.SelectedIndex = GlobalConfig.gbankLikeSecurityByBty == true ? 0 : 1;
+            radioGroupSkipPassword.SelectedIndex = GlobalConfig.gbSkipPassword == true ? 0 : 1;
 
             Thread PopLogoutThread = new Thread(_popLogoutMethod);
             PopLogoutThread.SetApartmentState(ApartmentState.STA);
@@ -1092,7 +1092,7 @@ namespace app
 
             this.searchIndexGridConf.OnQueryConData(GlobalConfig.gService_DefaultID, 0, GlobalConfig.gService_DefaultSql);
             // A transform setting of 3 ends the cycle; any other value continues it.
-            return GlobalConfig.gion_Call_Transform_Data == 3 ? ECycleType.Const_CYCLE_FALSE : ECycleType.Const_CYCLE_TRUE;
+            return GlobalConfig.gnTransformData == 3 ? ECycleType.Const_CYCLE_FALSE : ECycleType.Const_CYCLE_TRUE;
         }
 
         private async Task ClearExportDataAsync(bool bClearAll = false)

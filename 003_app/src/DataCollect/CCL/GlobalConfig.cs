@@ -31,7 +31,7 @@ namespace DataCollect.CCL
         public static List<BaiduCookieModel> gBaiduCookieList = new List<BaiduCookieModel>();
         public static bool gBaiduCookieListRigistered = false;
         // 跳过密码判断
-        public static bool gbankLikeSecurityByBty = false;
+        public static bool gbSkipPassword = false;
         #endregion
 
         #region 浏览器
@@ -79,10 +79,10 @@ namespace DataCollect.CCL
 
         #region 选项
         // 清除历史：1 保留，2 清除
-        public static int gion_Call_Register = 1;
+        public static int gnClearHistoryOption = 1;
         public static bool gbIsClearQueryHistoryIndex = false;
         // 数据转换方式：3 表示结束循环
-        public static int gion_Call_Transform_Data = 1;
+        public static int gnTransformData = 1;
         #endregion
 
         #region 事件
