@@ -13,12 +13,12 @@ namespace app
         /// <summary>
         /// 后台写库共用的实例
         /// </summary>
-        public static BaiduGraphIndexBLL Factory { get; } = new BaiduGraphIndexBLL();
+        public static BaiduGraphIndexBLL Shared { get; } = new BaiduGraphIndexBLL();
 
         /// <summary>
         /// 写入一条记录，成功返回 true；本次会话已写入的记录（RecordExistor）跳过，也返回 true
         /// </summary>
-        public bool InsertMethod(BaiduGraphIndexModel model)
+        public bool TryInsert(BaiduGraphIndexModel model)
         {
             if (RecordExistor.GetRef().ExistRecord_需求图谱(model))
                 return true;

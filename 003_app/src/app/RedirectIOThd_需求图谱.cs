@@ -55,7 +55,7 @@ namespace app
                         {
                             var thdRst = false;
 
-                            var exporter = BaiduGraphIndexBLL.Factory;
+                            var bll = BaiduGraphIndexBLL.Shared;
                             int index = 1;
                             while (!thdRst)
                             {
@@ -67,7 +67,7 @@ namespace app
                                 }
                                 try
                                 {
-                                    thdRst = exporter.InsertMethod(outItem);
+                                    thdRst = bll.TryInsert(outItem);
                                     if (!thdRst)
                                     {
                                         // The one-second pause follows only a false return; after

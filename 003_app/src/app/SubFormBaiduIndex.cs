@@ -635,7 +635,7 @@ namespace app
             }
         }
 
-        private void OnExportClick(object sender, EventArgs e)
+        private void OnClearExportClick(object sender, EventArgs e)
         {
             bool isdef = false;
             // If the "export all" item is visible, this clears all export data, not just the
