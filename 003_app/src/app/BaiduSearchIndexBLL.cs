@@ -23,7 +23,7 @@ namespace app
         /// <summary>
         /// 取下一个任务（到此为止推送的全部记录），没有记录时返回 false
         /// </summary>
-        public bool ChangeStatus()
+        public bool TakeNextTask()
         {
             m_Task.Clear();
             while (RedirectIOThd_搜索指数.s_dataQueue.TryDequeue(out BaiduSearchIndexModel record))
@@ -65,13 +65,9 @@ namespace app
 
         public List<string> GetHasedKeywordList()
         {
-            List<string> list = new List<string>();
-
             // Gives one name per stored row in the order GetList returns. Duplicate names are
             // kept, and an empty table gives an empty list.
-            list= this.GetList().Select(o => o.sKeyword).ToList();
-
-            return list;
+            return this.GetList().Select(o => o.sKeyword).ToList();
         }
 
         public DataTable GetRecordDataTable(string filter, ECycleType cycleType, int sortType, int sortOrder)

@@ -233,8 +233,8 @@ namespace app
             this.regionGridConf = BaiduSocialRegion_Default_GridConf.GetNewInstance(typeof(SubFormBaiduIndex), "BaiduSocialRegion_Default_Grid_Conf");
             this.ageGridConf = new BaiduSocialAge_Default_GridConf();
             this.hobbyGridConf = BaiduSocialHobby_Default_GridConf.GetNewInstance(typeof(SubFormBaiduIndex), "BaiduSocialHobby_Default_Grid_Conf");
-            this.radioGroupSkipPassword.SelectedIndex = GlobalConfig.gbankLikeSecurityByBty ? 0 : 1;
-            this.radioGroupClearHistory.SelectedIndex = GlobalConfig.gion_Call_Register - 1;
+            this.radioGroupSkipPassword.SelectedIndex = GlobalConfig.gbSkipPassword ? 0 : 1;
+            this.radioGroupClearHistory.SelectedIndex = GlobalConfig.gnClearHistoryOption - 1;
             this.dateEditStart.DateTime = DateTime.Today.AddDays(-30);
             this.dateEditEnd.DateTime = DateTime.Today.AddDays(-1);
             // 结果表格交给各自的表格配置；其它模块经 CurrentForm 找到本页
@@ -255,7 +255,7 @@ namespace app
         /// </summary>
         private void OnSkipPasswordChanged(object sender, EventArgs e)
         {
-            GlobalConfig.gbankLikeSecurityByBty = this.radioGroupSkipPassword.SelectedIndex == 0;
+            GlobalConfig.gbSkipPassword = this.radioGroupSkipPassword.SelectedIndex == 0;
         }
 
         /// <summary>
@@ -263,7 +263,7 @@ namespace app
         /// </summary>
         private void OnClearHistoryChanged(object sender, EventArgs e)
         {
-            GlobalConfig.gion_Call_Register = this.radioGroupClearHistory.SelectedIndex + 1;
+            GlobalConfig.gnClearHistoryOption = this.radioGroupClearHistory.SelectedIndex + 1;
             GlobalConfig.gbIsClearQueryHistoryIndex = this.radioGroupClearHistory.SelectedIndex == 1;
         }
 
@@ -280,7 +280,7 @@ namespace app
 
             // The browser helper waits for initialisation, then loads this trend page and reports
             // back through the three callbacks.
-            browser.WaitBrowserInited( "https://index.baidu.com/?tpl=trend&word=%CD%B6%D7%CA", this.InvokeMethod, this.ConcatMethod, this.ForgotMethod);
+            browser.WaitBrowserInited( "https://index.baidu.com/?tpl=trend&word=%CD%B6%D7%CA", this.OnBrowserInited, this.OnBrowserLoaded, this.OnBrowserFailed);
 
         }
 
@@ -432,7 +432,7 @@ namespace app
         {
             // 独立Cookies类
             BaiduCookieCCL baiduCookieCCL = new BaiduCookieCCL();
-            this.InvokeMethod( this.browser.Address, baiduCookieCCL);
+            this.LoadQueryCookies( this.browser.Address, baiduCookieCCL);
 
             // 重置本地百度指数缓存信息
             this.searchIndexList = null;
@@ -452,7 +452,7 @@ namespace app
                 // skipped, but the method still returns.
                 if (items.Length > 1)
                 {
-                    string LoginId = items[0].ToString();
+                    string LoginId = items[0];
                     int iLoginType = GlobalConfig.cnstLoginTypeByBty;
                     int iIsDisable = GlobalConfig.cnstBaiduS;
                     richEditReport.Text = LoginId + "-" + Global_Icon.Header_Conf_Baidu_Permission_Hint;
@@ -463,7 +463,7 @@ namespace app
             // Sign-in runs before the login flag is read just below; the session cookies it set
             // are read again for this query.
             this.OnLoginClick(this, EventArgs.Empty);
-            this.InvokeMethod(this.browser.Address, baiduCookieCCL);
+            this.LoadQueryCookies(this.browser.Address, baiduCookieCCL);
             try
             {
                 this.progressBar.Position = 0;
@@ -489,13 +489,13 @@ namespace app
                     this.regionBll = new BaiduSocialIndexBLL_Region();
                     BaiduSocialIndexBLL_Region._IsNewVersonApi = IsNewVersionApi;
                     //读取百度人群切片年龄数据
-                    GlobalConfig.gResponseAgeIndexUrl = BaiduSocialIndexBLL_Age.RegisterAgeIndexUrl(GlobalConfig.gQueryKeyWord, GlobalConfig.gQueryStartDate, GlobalConfig.gQueryEndDate);
+                    GlobalConfig.gResponseAgeIndexUrl = BaiduSocialIndexBLL_Age.FormatAgeIndexUrl(GlobalConfig.gQueryKeyWord, GlobalConfig.gQueryStartDate, GlobalConfig.gQueryEndDate);
                     this.ageGridConf.ExportWriteExcel(GlobalConfig.gStrOSXlsPath, Global_Icon.Header_FileName_Social_Age);
                     this.ageBll = new BaiduSocialIndexBLL_Age();
                     // Averages are turned off for age and interest in this run.
                     BaiduSocialIndexBLL_Age._IsCalucateAvgData = false;
                     //读取百度人群切片兴趣数据
-                    GlobalConfig.gResponseInterestIndexUrl = BaiduSocialIndexBLL_Hobby.LoadInterestIndexUrl(GlobalConfig.gQueryKeyWord, GlobalConfig.gQueryStartDate, GlobalConfig.gQueryEndDate);
+                    GlobalConfig.gResponseInterestIndexUrl = BaiduSocialIndexBLL_Hobby.FormatInterestIndexUrl(GlobalConfig.gQueryKeyWord, GlobalConfig.gQueryStartDate, GlobalConfig.gQueryEndDate);
                     this.hobbyGridConf.ExportWriteExcel(GlobalConfig.gStrOSXlsPath, Global_Icon.Header_FileName_Social_Hobby);
                     this.hobbyBll = new BaiduSocialIndexBLL_Hobby();
                     BaiduSocialIndexBLL_Hobby._IsCalucateAvgData = false;
@@ -521,40 +521,40 @@ namespace app
         /// </summary>
         private async void OnCollectClick(object sender, EventArgs e)
         {
-            this.ReflectProgressMethod(0, 7);
+            this.SetProgress(0, 7);
             this.ResetTabPages();
             if (this.searchIndexList == null)
             {
                 return;
             }
-            this.ReflectProgressMethod(1, 7);
-            this.PushPage();
+            this.SetProgress(1, 7);
+            this.ShowSearchIndexGrid();
             if (this.graphIndexList == null)
             {
                 return;
             }
-            this.ReflectProgressMethod(2, 7);
+            this.SetProgress(2, 7);
             this.CollectGraphIndex();
             if (this.regionList == null)
             {
                 return;
             }
-            this.ReflectProgressMethod(3, 7);
-            this.AssetPage();
+            this.SetProgress(3, 7);
+            this.RefreshCollectedGrids();
             if (this.ageList == null)
             {
                 return;
             }
-            this.ReflectProgressMethod(4, 7);
-            this.PushPage();
+            this.SetProgress(4, 7);
+            this.ShowSearchIndexGrid();
             if (this.hobbyList == null)
             {
                 return;
             }
-            this.ReflectProgressMethod(5, 7);
+            this.SetProgress(5, 7);
             try
             {
-                this.PreparePage();
+                this.ResetResultGrids();
                 // When relations exist, the results are refreshed; otherwise the default relation
                 // list is loaded.
                 if (GlobalConfig.gListBaiduRelation.Count>0)
@@ -565,7 +565,7 @@ namespace app
                 {
                     GlobalConfig.gListBaiduRelation = AppModel.GetBaiduRelationDefaultList();
                 }
-                ResolvePage();
+                ShowAllResultGrids();
                 // Builds '&'-joined key/value pairs from the other, keyword, start-date and
                 // end-date fields. ShowFieldList and jsnCaptionConf below list the same four keys
                 // in the same order.
@@ -588,7 +588,7 @@ namespace app
                 jsnCaptionConf[EKey.Const_KEY_START_DATE] = "起始日期";
                 jsnCaptionConf[EKey.Const_KEY_END_DATE] = "结束日期";
                 string strSaveFile = GlobalConfig.gStrOSAccountSavePath;
-                await RegisterPage(ShowFieldList, jsnCaptionConf, strOtherData, strSaveFile);
+                await WriteCollectReportAsync(ShowFieldList, jsnCaptionConf, strOtherData, strSaveFile);
                 this.SaveLoginState(6);
             }
             catch (Exception ex)
@@ -635,7 +635,7 @@ namespace app
             }
         }
 
-        private void OnExportClick(object sender, EventArgs e)
+        private void OnClearExportClick(object sender, EventArgs e)
         {
             bool isdef = false;
             // If the "export all" item is visible, this clears all export data, not just the
@@ -710,12 +710,12 @@ namespace app
                         break;
                     }
             }
-            MirrorPage(indexType);
+            SetIndexTypeCaption(indexType);
         }
 
         private void HideIndexType(EIndexType indexType)
         {
-            MirrorPage(indexType, false);
+            SetIndexTypeCaption(indexType, false);
         }
 
         private void OnSearchTrendClick(object sender, EventArgs e)
@@ -787,7 +787,7 @@ namespace app
             buttonLogin.Enabled = false;
             ClearSearchGrid(Global_Icon.Hint_Year_Max_Count);
             LoginAccount("", new EventArgs());
-            VisitPage();
+            ReadQueryInput();
             buttonLogin.Enabled = true;
         }
 
@@ -797,13 +797,13 @@ namespace app
         /// </summary>
         private void OnFormLoad(object sender, EventArgs e)
         {
-            MirrorPage(EIndexType.Const_INDEX_TYPE_SEARCH);
+            SetIndexTypeCaption(EIndexType.Const_INDEX_TYPE_SEARCH);
             ApplyColors((int)EWinMsg.Const_WIN_HOME, (int)EWinMsg.Const_WIN_BRAINS);
-            MirrorPage(EIndexType.Const_INDEX_TYPE_GRAPH);
+            SetIndexTypeCaption(EIndexType.Const_INDEX_TYPE_GRAPH);
             ApplyColors((int)EWinMsg.Const_WIN_GRAPH, (int)EWinMsg.Const_WIN_MENU);
-            MirrorPage(EIndexType.Const_INDEX_TYPE_GRAPH, false);
-            MirrorPage(EIndexType.Const_INDEX_TYPE_GRAPH, false);
-            MirrorPage(EIndexType.Const_INDEX_TYPE_SEARCH);
+            SetIndexTypeCaption(EIndexType.Const_INDEX_TYPE_GRAPH, false);
+            SetIndexTypeCaption(EIndexType.Const_INDEX_TYPE_GRAPH, false);
+            SetIndexTypeCaption(EIndexType.Const_INDEX_TYPE_SEARCH);
         }
 
         /// <summary>
@@ -814,29 +814,29 @@ namespace app
         {
             if (tabControlMain.SelectedTabPageIndex == 1)
             {
-                MirrorPage(EIndexType.Const_INDEX_TYPE_SEARCH, false);
-                MirrorPage(EIndexType.Const_INDEX_TYPE_GRAPH);
+                SetIndexTypeCaption(EIndexType.Const_INDEX_TYPE_SEARCH, false);
+                SetIndexTypeCaption(EIndexType.Const_INDEX_TYPE_GRAPH);
             }
             else if (tabControlMain.SelectedTabPageIndex == 0)
             {
-                MirrorPage(EIndexType.Const_INDEX_TYPE_GRAPH, false);
-                MirrorPage(EIndexType.Const_INDEX_TYPE_SEARCH);
+                SetIndexTypeCaption(EIndexType.Const_INDEX_TYPE_GRAPH, false);
+                SetIndexTypeCaption(EIndexType.Const_INDEX_TYPE_SEARCH);
             }
             else if (tabControlMain.SelectedTabPageIndex == 3)
             {
-                MirrorPage(EIndexType.Const_INDEX_TYPE_SEARCH, false);
-                MirrorPage(EIndexType.Const_INDEX_TYPE_GRAPH, false);
+                SetIndexTypeCaption(EIndexType.Const_INDEX_TYPE_SEARCH, false);
+                SetIndexTypeCaption(EIndexType.Const_INDEX_TYPE_GRAPH, false);
             }
             else
             {
-                MirrorPage(EIndexType.Const_INDEX_TYPE_SEARCH, false);
-                MirrorPage(EIndexType.Const_INDEX_TYPE_GRAPH, false);
+                SetIndexTypeCaption(EIndexType.Const_INDEX_TYPE_SEARCH, false);
+                SetIndexTypeCaption(EIndexType.Const_INDEX_TYPE_GRAPH, false);
             }
 
             if (tabControlMain.SelectedTabPageIndex == 2)
             {
                 GlobalConfig.gBrowserByBaiduOSMenu = false;
-                RemoteCall(EIndexType.Const_INDEX_TYPE_GRAPH);
+                BrowserGoBack(EIndexType.Const_INDEX_TYPE_GRAPH);
                 layoutItemBack.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
                 layoutItemIndexType.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
             }
@@ -874,7 +874,7 @@ namespace app
 
         private void CheckKeyWords()
         {
-            this.VisitPage();
+            this.ReadQueryInput();
         }
 
         private void ShowHomePage()
@@ -959,9 +959,9 @@ namespace app
         {
             // The stored setting starts at 1 and the radio index starts at 0, so a value of 1
             // selects the first option.
-            radioGroupClearHistory.SelectedIndex = GlobalConfig.gion_Call_Register - 1;
+            radioGroupClearHistory.SelectedIndex = GlobalConfig.gnClearHistoryOption - 1;
             //是否跳过密码判断
-            radioGroupSkipPassword.SelectedIndex = GlobalConfig.gbankLikeSecurityByBty == true ? 0 : 1;
+            radioGroupSkipPassword.SelectedIndex = GlobalConfig.gbSkipPassword == true ? 0 : 1;
 
             Thread PopLogoutThread = new Thread(_popLogoutMethod);
             PopLogoutThread.SetApartmentState(ApartmentState.STA);
@@ -1039,9 +1039,9 @@ namespace app
             // home.
             if (this.tabControlMain.SelectedTabPageIndex == 0)
             {
-                MirrorPage(EIndexType.Const_INDEX_TYPE_SEARCH, false);
-                MirrorPage(EIndexType.Const_INDEX_TYPE_GRAPH, false);
-                MirrorPage(EIndexType.Const_INDEX_TYPE_SEARCH);
+                SetIndexTypeCaption(EIndexType.Const_INDEX_TYPE_SEARCH, false);
+                SetIndexTypeCaption(EIndexType.Const_INDEX_TYPE_GRAPH, false);
+                SetIndexTypeCaption(EIndexType.Const_INDEX_TYPE_SEARCH);
             }
             if (this.tabControlMain.SelectedTabPageIndex == 3)
             {
@@ -1080,7 +1080,7 @@ namespace app
 
             string key = GlobalConfig.gQueryKeyWord;
             // A keyword longer than ConstMaxTag is cut to its first 10 characters for the log.
-            key = key.Length > CrossConfig.ConstMaxTag ? key.Substring(0, 10) : key;
+            key = key.Length > CrossConfig.ConstMaxTag ? key.Substring(0, CrossConfig.ConstMaxTag) : key;
             string log = string.Format("采集任务({0}/{1}) - {2} - 获取完毕！", taskCounter, GlobalConfig.gTaskMaxCounter, key);
             // Any stage that is still null makes the whole task report as an error.
             if (this.searchIndexList == null || this.graphIndexList == null || this.regionList == null || this.ageList == null || this.hobbyList == null)
@@ -1092,7 +1092,7 @@ namespace app
 
             this.searchIndexGridConf.OnQueryConData(GlobalConfig.gService_DefaultID, 0, GlobalConfig.gService_DefaultSql);
             // A transform setting of 3 ends the cycle; any other value continues it.
-            return GlobalConfig.gion_Call_Transform_Data == 3 ? ECycleType.Const_CYCLE_FALSE : ECycleType.Const_CYCLE_TRUE;
+            return GlobalConfig.gnTransformData == 3 ? ECycleType.Const_CYCLE_FALSE : ECycleType.Const_CYCLE_TRUE;
         }
 
         private async Task ClearExportDataAsync(bool bClearAll = false)
@@ -1127,7 +1127,7 @@ namespace app
         /// In menu mode this only goes back in the browser. Otherwise the source view is opened
         /// first, and then it goes back for every index type.
         /// </summary>
-        public void RemoteCall(EIndexType reference)
+        public void BrowserGoBack(EIndexType indexType)
         {
             if (GlobalConfig.gBrowserByBaiduOSMenu == true)
             {
@@ -1142,7 +1142,7 @@ namespace app
                 engineControl.ViewSource();
             }
 
-            switch (reference)
+            switch (indexType)
             {
                 case EIndexType.Const_INDEX_TYPE_GRAPH:
                     {
@@ -1168,10 +1168,10 @@ namespace app
         /// <summary>
         /// An unknown export type returns the "null string" resource.
         /// </summary>
-        public string _GetExportTypeName(EExportType asset)
+        public string _GetExportTypeName(EExportType exportType)
         {
             var exportTypeName = DataCollect.CCL.BaiduResources.Const_DATACOLLECT_NULLSTRING;
-            switch (asset)
+            switch (exportType)
             {
                 case EExportType.Const_EXPORT_NEWS_TYPE:
                     {
@@ -1250,14 +1250,14 @@ namespace app
 
         private void ApplyBackground()
         {
-            this.BackColor = this.InvokeMethod();
-            this.richEditReport.BackColor = this.InvokeMethod();
-            SubForm_Default1.ValidateResolver.BackColor = this.InvokeMethod();
-            SubForm_Default1.ValidateResolver.panelLogMsg.BackColor = this.InvokeMethod();
+            this.BackColor = this.GetPageBackColor();
+            this.richEditReport.BackColor = this.GetPageBackColor();
+            SubForm_Default1.Instance.BackColor = this.GetPageBackColor();
+            SubForm_Default1.Instance.panelLogMsg.BackColor = this.GetPageBackColor();
 
             //加载背景图到窗体
             bstlib.AppManageForm iAppMng = new AppManageForm();
-            iAppMng.BackGroundImageByDefaultMethod(SubForm_Default1.ValidateResolver.panelLogMsg, CrossConfig.gStrImgPath + CrossConfig.ImageScaleByCenter);
+            iAppMng.BackGroundImageByDefaultMethod(SubForm_Default1.Instance.panelLogMsg, CrossConfig.gStrImgPath + CrossConfig.ImageScaleByCenter);
             iAppMng.BackGroundImageByDefaultMethod(this, CrossConfig.gStrImgPath + CrossConfig.ImageScaleByCenter);
 
             bstlib.AppAction iAppAct = new bstlib.AppAction();

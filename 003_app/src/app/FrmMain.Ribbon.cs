@@ -144,9 +144,9 @@ namespace app
         {
             try
             {
-                // The dialog is created on first use (by VisibleGen, with the switch following it)
+                // The dialog is created on first use (by ShowProgressPanel, with the switch following it)
                 // and kept, so later clicks toggle the same instance.
-                VisibleGen(m_sxxProcessDlg == null || !m_sxxProcessDlg.Visible);
+                ShowProgressPanel(m_sxxProcessDlg == null || !m_sxxProcessDlg.Visible);
             }
             catch (Exception ee)
             {
@@ -203,7 +203,7 @@ namespace app
             {
                 // The first three characters of the clicked item's caption pick the skin (the sender
                 // is the ribbon); a caption shorter than three characters throws and is reported.
-                switch (Convert.ToString(e.Item.Caption).Substring(0, 3))
+                switch (e.Item.Caption.Substring(0, 3))
                 {
                     // 默认窗体皮肤
                     case "Def":
@@ -258,7 +258,7 @@ namespace app
             {
                 // Only the frame-colour item copies the frame colour (picked with OK) into settings;
                 // every other item (the skins) just saves current settings.
-                if (Convert.ToString(e.Item.Caption).Equals("边框颜色", StringComparison.CurrentCultureIgnoreCase))
+                if (e.Item.Caption.Equals("边框颜色", StringComparison.CurrentCultureIgnoreCase))
                 {
                     ConstDef.m_Settings.m_FrameColor = this.m_FrameColor;
                     SettingsHelper.Instance.SaveSetting();
@@ -289,7 +289,7 @@ namespace app
             try
             {
                 // The panel is created on first use, by the switch as by show-export.
-                VisibleGen(m_sxxProcessDlg == null || !m_sxxProcessDlg.Visible, true);
+                ShowProgressPanel(m_sxxProcessDlg == null || !m_sxxProcessDlg.Visible, true);
             }
             catch( Exception ee )
             {
@@ -343,7 +343,7 @@ namespace app
         private AssistProcessWorkForm m_sxxProcessDlg;
 
         // 边框颜色（选色对话框，从配置中的颜色开始）
-        private ColorDialog m_DefColor = new ColorDialog { Color = ConstDef.m_Settings.m_FrameColor };
+        private ColorDialog m_FrameColorDialog = new ColorDialog { Color = ConstDef.m_Settings.m_FrameColor };
 
         // 皮肤设置随程序配置保存
         private AppConfigModel m_SkinsMghr = ConstDef.m_Settings;
@@ -351,13 +351,13 @@ namespace app
         /// <summary>
         /// 显示或隐藏进度面板；bySwitch 为 true 时来自开关
         /// </summary>
-        private void VisibleGen(bool visible, bool bySwitch = false)
+        private void ShowProgressPanel(bool visible, bool bySwitch = false)
         {
             if (m_sxxProcessDlg == null)
             {
                 m_sxxProcessDlg = new AssistProcessWorkForm();
                 //  面板显示或隐藏（含自己关闭）时开关跟着变
-                m_sxxProcessDlg.VisibleChanged += (s, e) => ToggleGen();
+                m_sxxProcessDlg.VisibleChanged += (s, e) => SyncProgressSwitch();
             }
             if (visible)
             {
@@ -372,7 +372,7 @@ namespace app
         /// <summary>
         /// 同步进度面板的开关状态
         /// </summary>
-        private Task ToggleGen()
+        private Task SyncProgressSwitch()
         {
             this.barToggleSwitchItem1.Checked = m_sxxProcessDlg != null && m_sxxProcessDlg.Visible;
             return Task.CompletedTask;
@@ -410,8 +410,8 @@ namespace app
         {
             //  确定时才换颜色（Mono 的选色对话框点了色块就改 Color，取消也不还原）；
             //  之后 SkinColorChange 保存画着的颜色
-            if (m_DefColor.ShowDialog(this) == DialogResult.OK)
-                this.ApplyFrameColor(m_DefColor.Color);
+            if (m_FrameColorDialog.ShowDialog(this) == DialogResult.OK)
+                this.ApplyFrameColor(m_FrameColorDialog.Color);
         }
 
         /// <summary>
