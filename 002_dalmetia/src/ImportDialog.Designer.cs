@@ -37,7 +37,7 @@ namespace dalmetia
             this.btnBrowse.Size = new System.Drawing.Size(75, 26);
             this.btnBrowse.TabIndex = 1;
             this.btnBrowse.Text = "浏览...";
-            this.btnBrowse.Click += new System.EventHandler(this.CountInstance);
+            this.btnBrowse.Click += new System.EventHandler(this.btnBrowse_Click);
             // 
             // btnImport
             // 
@@ -69,7 +69,7 @@ namespace dalmetia
             this.Name = "ImportDialog";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "导入";
-            this.Load += new System.EventHandler(this.LogoutInstance);
+            this.Load += new System.EventHandler(this.ImportDialog_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

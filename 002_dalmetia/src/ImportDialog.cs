@@ -45,23 +45,23 @@ namespace dalmetia
             InitWindow();
         }
 
-        void CountInstance(object spec, EventArgs second)
+        void btnBrowse_Click(object sender, EventArgs e)
         {
-            EnableInstance();
+            SelectFile();
         }
 
         protected void InitWindow()
         {
-            this.btnImport.Click += NewInstance;
-            this.btnClose.Click += AwakeInstance;
-            this.txtName.KeyPress += RateInstance;
+            this.btnImport.Click += btnImport_Click;
+            this.btnClose.Click += btnClose_Click;
+            this.txtName.KeyPress += txtName_KeyPress;
         }
 
-        void NewInstance(object last, EventArgs ivk)
+        void btnImport_Click(object sender, EventArgs e)
         {
-            InsertInstance();
+            ImportFile();
 
-            // The tab is hidden here even when the add was refused, because InsertInstance returns
+            // The tab is hidden here even when the add was refused, because ImportFile returns
             // without saying whether it succeeded.
             if (Parent != null && Parent is XtraTabPage)
             {
@@ -69,11 +69,11 @@ namespace dalmetia
             }
         }
 
-        void AwakeInstance(object def, EventArgs caller)
+        void btnClose_Click(object sender, EventArgs e)
         {
             // Closing also refreshes the caller, without adding anything.
             if (CrossPageData.RefreshPageAction != null) CrossPageData.RefreshPageAction(null);
-            DestroyInstance();
+            CloseDialog();
             if (Parent != null && Parent is XtraTabPage)
             {
                 ((XtraTabPage)Parent).PageVisible = false;
@@ -91,24 +91,24 @@ namespace dalmetia
         }
 
 
-        void RateInstance(object config, KeyPressEventArgs connection)
+        void txtName_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Enter on an empty box opens the file picker instead of trying to add; with text it
             // runs the same add as the Import button. Either way the box gets no newline.
-            if (connection.KeyChar == KeyUtil.Enter)
+            if (e.KeyChar == KeyUtil.Enter)
             {
-                connection.Handled = true;
+                e.Handled = true;
                 if(txtName.Text.Length == 0)
                 {
-                    EnableInstance();
+                    SelectFile();
                 } else
                 {
-                    InsertInstance();
+                    ImportFile();
                 }
             }
         }
 
-        void LogoutInstance(object spec, EventArgs map)
+        void ImportDialog_Load(object sender, EventArgs e)
         {
             // 打开时显示调用方给的标题、提示和内容
             if (CrossPageData == null) return;
@@ -120,17 +120,17 @@ namespace dalmetia
         /// <summary>
         /// 关闭对话框
         /// </summary>
-        void DestroyInstance()
+        void CloseDialog()
         {
             Close();
         }
 
-        protected override void Dispose(bool injectident)
+        protected override void Dispose(bool disposing)
         {
-            base.Dispose(injectident);
+            base.Dispose(disposing);
         }
 
-        void InsertInstance()
+        void ImportFile()
         {
             // Path.Combine with a single argument hands the text back unchanged, so the path is
             // checked and stored exactly as typed.
@@ -164,7 +164,7 @@ namespace dalmetia
             }
         }
 
-        void EnableInstance()
+        void SelectFile()
         {
             var path = ixnotia.FileDialog.OpenDialog();
             // A cancelled picker gives no path, and the typed text is then left as it was.
@@ -182,7 +182,7 @@ namespace dalmetia
 
         void StartInstance()
         {
-            InsertInstance();
+            ImportFile();
         }
     }
 }
