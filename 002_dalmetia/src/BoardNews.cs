@@ -138,7 +138,7 @@ namespace dalmetia
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        protected override void Dispose(bool iskey)
+        protected override void Dispose(bool disposing)
         {
         }
         

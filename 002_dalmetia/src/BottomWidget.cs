@@ -86,7 +86,7 @@ namespace dalmetia
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        protected override void Dispose(bool compareasset)
+        protected override void Dispose(bool disposing)
         {
         }
         

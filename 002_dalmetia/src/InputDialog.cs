@@ -151,13 +151,13 @@ namespace dalmetia
             }
         }
 
-        protected override void Dispose(bool forceitem)
+        protected override void Dispose(bool disposing)
         {
-            if (forceitem && components != null)
+            if (disposing && components != null)
             {
                 components.Dispose();
             }
-            base.Dispose(forceitem);
+            base.Dispose(disposing);
         }
 
         #region ctor

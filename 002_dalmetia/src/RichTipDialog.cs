@@ -112,13 +112,13 @@ namespace dalmetia
         }
 
         #region 资源清理
-        protected override void Dispose(bool requiresvalue)
+        protected override void Dispose(bool disposing)
         {
-            if (requiresvalue && components != null)
+            if (disposing && components != null)
             {
                 components.Dispose();
             }
-            base.Dispose(requiresvalue);
+            base.Dispose(disposing);
         }
 
         #endregion 资源清理

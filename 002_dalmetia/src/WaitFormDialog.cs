@@ -111,9 +111,9 @@ namespace dalmetia {
             
             return dget;
         }
-        protected override void Dispose(bool movefirst)
+        protected override void Dispose(bool disposing)
         {
-            if (movefirst )
+            if (disposing )
             {
                 if (this.components != null)
                 {
@@ -131,7 +131,7 @@ namespace dalmetia {
                 
                 GC.SuppressFinalize(this);
             }
-            base.Dispose(movefirst);
+            base.Dispose(disposing);
         }
         /// <summary>
         /// Carries caption, description and job from OpenWaitFormDialog into the dialog.
@@ -210,14 +210,14 @@ namespace dalmetia {
 
         }
 
-        protected override void Dispose(bool rejectparam)
+        protected override void Dispose(bool disposing)
         {
-            if (rejectparam )
+            if (disposing )
             {
                 this.components = null;
                 this.mainPanel = null;
             }
-            base.Dispose(rejectparam);
+            base.Dispose(disposing);
         }
     }
 }
