@@ -33,13 +33,13 @@ namespace dalmetia {
             this.Controls.Add(this.progressPanel);
             this.FormBorderStyle = FormBorderStyle.None;
             this.ClientSize = new Size(246, 73);
-            this.Shown += CalculateSetter;
+            this.Shown += WaitFormDialog_Shown;
         }
         /// <summary>
         /// Runs on Shown so the panel exists before text is set; CrossPageData must be assigned
         /// before the form is shown, or the first line throws.
         /// </summary>
-        async void CalculateSetter(object sender, EventArgs e)
+        async void WaitFormDialog_Shown(object sender, EventArgs e)
         {
             this.SetCaption(crossPageData.Caption);
             this.SetDesc(crossPageData.Desc);
@@ -54,19 +54,19 @@ namespace dalmetia {
                 this.Close();
             }
         }
-        protected void SetCaption(string setup)
+        protected void SetCaption(string caption)
         {
-            this.progressPanel.Caption = setup;
+            this.progressPanel.Caption = caption;
         }
-        protected void SetDesc(string item)
+        protected void SetDesc(string desc)
         {
-            this.progressPanel.Description = item;
+            this.progressPanel.Description = desc;
         }
         /// <summary>
         /// Callable from any thread: the update is posted to the panel's UI thread, and the
         /// IsDisposed check drops it if the dialog closed before it ran.
         /// </summary>
-        public void BestSetDesc(string task)
+        public void BestSetDesc(string desc)
         {
             // BeginInvoke throws if the panel handle is gone or not yet created; that failure is
             // swallowed, so the description simply stays unchanged.
@@ -76,7 +76,7 @@ namespace dalmetia {
                 {
                     if (!IsDisposed)
                     {
-                        this.SetDesc(task);
+                        this.SetDesc(desc);
                     }
     
                 }));
@@ -91,25 +91,25 @@ namespace dalmetia {
         /// Returns the dialog at once; the job starts only after the form is shown, so the caller
         /// gets no signal of completion from this method.
         /// </summary>
-        public static WaitFormDialog OpenWaitFormDialog(Func<WaitFormDialog, Task> asset, string token="请等待", string dic = "正在加载中...", bool readattr2 = false)
+        public static WaitFormDialog OpenWaitFormDialog(Func<WaitFormDialog, Task> doingAction, string caption="请等待", string desc = "正在加载中...", bool readattr2 = false)
         {
             SCrossPageData sCrossPageData = new SCrossPageData();
-            sCrossPageData.DoingAction=asset;
-            sCrossPageData.Caption = token;
-            sCrossPageData.Desc = dic;
-            var dget = new WaitFormDialog();
-            dget.CrossPageData = sCrossPageData;
-            dget.StartPosition = FormStartPosition.CenterParent;
+            sCrossPageData.DoingAction=doingAction;
+            sCrossPageData.Caption = caption;
+            sCrossPageData.Desc = desc;
+            var dialog = new WaitFormDialog();
+            dialog.CrossPageData = sCrossPageData;
+            dialog.StartPosition = FormStartPosition.CenterParent;
             // Blocks the calling thread for 2000 iterations of a 1 ms sleep before the dialog is
             // started.
             UIWaiting.WaitMiniSecond(2000);
             // ShowDialog is posted to the calling UI thread's message loop (WinForms under Mono has
             // one UI thread), so this method returns at once and the dialog runs its own modal loop.
             Task.Factory.StartNew(() => {
-                dget?.ShowDialog();
+                dialog?.ShowDialog();
             }, System.Threading.CancellationToken.None, TaskCreationOptions.None, TaskScheduler.FromCurrentSynchronizationContext());
             
-            return dget;
+            return dialog;
         }
         protected override void Dispose(bool disposing)
         {
