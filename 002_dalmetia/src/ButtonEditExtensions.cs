@@ -68,7 +68,7 @@ namespace dalmetia
                 action();
         }
 
-        public static void BeUsedAsDecimal(this ButtonEdit asset, int minpred = 3)
+        public static void BeUsedAsDecimal(this ButtonEdit edit, int decimals = 3)
         {
         }
 

@@ -83,13 +83,13 @@ namespace dalmetia
         /// The argument sets the number of decimal places in a numeric mask, so the default of 3
         /// gives "f3". Input is also capped at 11 characters.
         /// </summary>
-        public void BeUsedAsDecimal(int indexOf_init = 3)
+        public void BeUsedAsDecimal(int decimals = 3)
         {
             (TextEditControl.Properties as RepositoryItemTextEdit).Mask.BeepOnError = true;
             (TextEditControl.Properties as RepositoryItemTextEdit).Mask.AutoComplete = DevExpress.XtraEditors.Mask.AutoCompleteType.Optimistic;
             (TextEditControl.Properties as RepositoryItemTextEdit).Mask.ShowPlaceHolders = false;
             (TextEditControl.Properties as RepositoryItemTextEdit).Mask.UseMaskAsDisplayFormat = true;
-            (TextEditControl.Properties as RepositoryItemTextEdit).Mask.EditMask = "f" + indexOf_init;
+            (TextEditControl.Properties as RepositoryItemTextEdit).Mask.EditMask = "f" + decimals;
             (TextEditControl.Properties as RepositoryItemTextEdit).MaxLength = 11;
             (TextEditControl.Properties as RepositoryItemTextEdit).Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
         }
@@ -99,9 +99,9 @@ namespace dalmetia
         /// Draws only a one-pixel bottom line on the last client row; the inner editor fills the
         /// control, so this line shows only where the editor leaves that row uncovered.
         /// </summary>
-        protected override void OnPaint(PaintEventArgs param)
+        protected override void OnPaint(PaintEventArgs e)
         {
-            base.OnPaint(param);
+            base.OnPaint(e);
 
             if (ide_textEdit != null)
             {
@@ -119,19 +119,19 @@ namespace dalmetia
                     {
                         // A factor of 0.25 scales every channel, alpha included, to a quarter; for
                         // example a channel of 128 becomes 32.
-                        Color grayColor = DisableProperty(SystemColors.GrayText, 0.25F);
-                        using (Pen pen = new Pen(grayColor)) param.Graphics.DrawLine(pen, 0, bounds.Height - 1, bounds.Width - offset, bounds.Height - 1);
+                        Color grayColor = ScaleColor(SystemColors.GrayText, 0.25F);
+                        using (Pen pen = new Pen(grayColor)) e.Graphics.DrawLine(pen, 0, bounds.Height - 1, bounds.Width - offset, bounds.Height - 1);
                     }
                     else
                     {
-                        using (Pen pen = new Pen(LineColor)) param.Graphics.DrawLine(pen, 0, bounds.Height - 1, bounds.Width - offset, bounds.Height - 1);
+                        using (Pen pen = new Pen(LineColor)) e.Graphics.DrawLine(pen, 0, bounds.Height - 1, bounds.Width - offset, bounds.Height - 1);
                     }
                 }
                 else
                 {
                     // Focus always draws this fixed red, whatever LineColor or the mouse effect is
                     // set to.
-                    using (Pen pen = new Pen(Color.FromArgb(245, 108, 108))) param.Graphics.DrawLine(pen, 0, bounds.Height - 1, bounds.Width - offset, bounds.Height - 1);
+                    using (Pen pen = new Pen(Color.FromArgb(245, 108, 108))) e.Graphics.DrawLine(pen, 0, bounds.Height - 1, bounds.Width - offset, bounds.Height - 1);
                 }
             }
         }
@@ -308,18 +308,18 @@ namespace dalmetia
         /// it becomes the value of every channel (3.7 gives 3, 300 gives 255). Values above 255 are
         /// clamped to 255, but negative results are not clamped, and Color.FromArgb throws on them.
         /// </summary>
-        internal static Color DisableProperty(Color config, float cust)
+        internal static Color ScaleColor(Color color, float factor)
         {
             // An empty color stays empty instead of turning into transparent black.
-            if (config.IsEmpty)
+            if (color.IsEmpty)
             {
                 return Color.Empty;
             }
 
-            int alpha = cust > 1 ? (int)cust : (int)(config.A * cust);
-            int red = cust > 1 ? (int)cust : (int)(config.R * cust);
-            int green = cust > 1 ? (int)cust : (int)(config.G * cust);
-            int blue = cust > 1 ? (int)cust : (int)(config.B * cust);
+            int alpha = factor > 1 ? (int)factor : (int)(color.A * factor);
+            int red = factor > 1 ? (int)factor : (int)(color.R * factor);
+            int green = factor > 1 ? (int)factor : (int)(color.G * factor);
+            int blue = factor > 1 ? (int)factor : (int)(color.B * factor);
             return Color.FromArgb(
                 alpha > 255 ? 255 : alpha,
                 red > 255 ? 255 : red,
