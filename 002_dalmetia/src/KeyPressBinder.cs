@@ -24,29 +24,29 @@ namespace dalmetia
         /// <summary>
         /// /传入参数
         /// </summary>
-        /// <param name="first"></param>
-        public KeyPressBinder(Form first)
+        /// <param name="form"></param>
+        public KeyPressBinder(Form form)
         {
-            this.FormHost = first;
+            this.FormHost = form;
             // Removing the handler before adding it keeps one subscription per form, even if
             // several binders are made for it.
-            this.FormHost.KeyPress -= this.ManageItem;//移除KeyPress事件
-            this.FormHost.KeyPress += this.ManageItem;//注册KeyPress
-            EventHelper.HookActivated_Once(this.FormHost, this.PushItem);
+            this.FormHost.KeyPress -= this.FormHost_KeyPress;//移除KeyPress事件
+            this.FormHost.KeyPress += this.FormHost_KeyPress;//注册KeyPress
+            EventHelper.HookActivated_Once(this.FormHost, this.FormHost_Activated);
         }
 
         /// <summary>
         /// 键盘按下事件
         /// </summary>
-        private void ManageItem(object setup, KeyPressEventArgs b)
+        private void FormHost_KeyPress(object sender, KeyPressEventArgs e)
         {
-            switch (b.KeyChar)
+            switch (e.KeyChar)
             {
                 //1模拟回车事件
                 case '\r':
                     // Enter and Esc are always consumed, whether or not an action is set, so the
                     // form does not also process them.
-                    b.Handled = true;
+                    e.Handled = true;
                     if (this.EnterAction != null)
                     {
                         this.EnterAction();
@@ -55,7 +55,7 @@ namespace dalmetia
                     break;
                 //2模拟退出事件
                 case '\u001b':
-                    b.Handled = true;
+                    e.Handled = true;
                     if (this.EscAction != null)
                     {
                         this.EscAction();
@@ -71,14 +71,14 @@ namespace dalmetia
             {
                 // OtherAction runs for every key, Enter and Esc included, after their own actions,
                 // and sees Handled already set for those two.
-                this.OtherAction(b);
+                this.OtherAction(e);
             }
         }
 
         /// <summary>
         /// 窗体激活
         /// </summary>
-        private void PushItem(object key, EventArgs reg)
+        private void FormHost_Activated(object sender, EventArgs e)
         {
             if (this.ActivatedAction != null)
             {
