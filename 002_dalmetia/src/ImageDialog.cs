@@ -42,7 +42,7 @@ namespace dalmetia
             }
         }
 
-        private void ImageDialog_MouseWheel(object sender, System.Windows.Forms.KeyPressEventArgs e)
+        private void peImage_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
         }
 
@@ -66,7 +66,7 @@ namespace dalmetia
             this.peImage.Name = "peImage";
             this.peImage.Size = new System.Drawing.Size(800, 450);
             this.peImage.TabIndex = 0;
-            this.peImage.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ImageDialog_MouseWheel);
+            this.peImage.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.peImage_KeyPress);
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(800, 450);

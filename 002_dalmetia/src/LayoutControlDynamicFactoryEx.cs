@@ -12,7 +12,7 @@ namespace dalmetia
     /// </summary>
     public class LayoutControlDynamicFactoryEx
     {
-        private LayoutControl m_refAction = null;
+        private LayoutControl m_LayoutControl_Body = null;
         /// <summary>
         /// 双列效果
         /// </summary>
@@ -311,8 +311,8 @@ namespace dalmetia
         {
             // The same field the constructor sets, so a later assignment replaces the
             // constructor's layout. It may be null.
-            get { return m_refAction; }
-            set { m_refAction = value; }
+            get { return m_LayoutControl_Body; }
+            set { m_LayoutControl_Body = value; }
         }
 
         /// <summary>
@@ -322,7 +322,7 @@ namespace dalmetia
         public LayoutControlDynamicFactoryEx(LayoutControl layoutControl)
         {
             // The layout is stored as a reference, not copied. Null is accepted.
-            m_refAction = layoutControl;
+            m_LayoutControl_Body = layoutControl;
         }
         /// <summary>
         /// 创建后是否包含 设置

@@ -10,7 +10,7 @@ namespace dalmetia
     {
         private Image m_DefaultImage;
         private Image m_HoveredImage;
-        private EventHandler SetClickEvent;
+        private EventHandler BtnClickEvent;
 
         private static NavImageControl DeleteIdentifier;
 
@@ -31,12 +31,12 @@ namespace dalmetia
         {
             add
             {
-                SetClickEvent += value;
+                BtnClickEvent += value;
             }
 
             remove
             {
-                SetClickEvent -= value;
+                BtnClickEvent -= value;
             }
         }
 
@@ -63,14 +63,14 @@ namespace dalmetia
         private void ide_pictureEdit_Click(object sender, EventArgs e)
         {
             // Events are raised with this control as sender, not the inner PictureEdit.
-            SetClickEvent?.Invoke(this, new EventArgs());
+            BtnClickEvent?.Invoke(this, new EventArgs());
         }
 
         protected override void Dispose(bool disposing)
         {
             // Subscribers are dropped on every Dispose call, including finalizer calls where
             // disposing is false.
-            SetClickEvent = null;
+            BtnClickEvent = null;
             if (disposing && (components != null))
             {
                 components.Dispose();

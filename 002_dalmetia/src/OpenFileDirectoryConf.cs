@@ -11,7 +11,7 @@ namespace dalmetia
     public class OpenFileDirectoryConf
     {
         private static OpenFileDirectoryConf m_Singleton = null;
-        private static object Singleton = new object();
+        private static object m_SingletonLock = new object();
         private string m_strLastDir = string.Empty;
 
         protected OpenFileDirectoryConf()
@@ -21,7 +21,7 @@ namespace dalmetia
 
         public static OpenFileDirectoryConf GetRef()
         {
-            lock (Singleton)
+            lock (m_SingletonLock)
             {
                 if (m_Singleton == null) m_Singleton = new OpenFileDirectoryConf();
             }
@@ -37,7 +37,7 @@ namespace dalmetia
         {
         }
 
-        public bool SaveDir(string ident)
+        public bool SaveDir(string dir)
         {
             return true;
         }

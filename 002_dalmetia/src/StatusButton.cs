@@ -178,16 +178,16 @@ namespace dalmetia
                 if (value == true)
                 {
                     // Only stored here; nothing in this class reads the value.
-                    this.LisenterSession = 1;
+                    this.m_ButtonStatus = 1;
                 }
                 else
                 {
-                    this.LisenterSession = 0;
+                    this.m_ButtonStatus = 0;
                 }
             }
         }
 
-        int LisenterSession = 0;
+        int m_ButtonStatus = 0;
         /// <summary>
         /// 按钮点击事件
         /// </summary>
