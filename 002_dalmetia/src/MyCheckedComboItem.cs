@@ -4,9 +4,9 @@ namespace dalmetia
 {
     public class MyCheckedComboItem
     {
-        private string _MerchantInstance;
-        private object m_ConfigInstance;
-        private bool m_ParamsInstance;
+        private string m_sText;
+        private object m_Value;
+        private bool m_bChecked;
 
         internal static MyCheckedComboItem CloneTests;
 
@@ -27,12 +27,12 @@ namespace dalmetia
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return _MerchantInstance;
+                return m_sText;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                _MerchantInstance = value;
+                m_sText = value;
             }
         }
 
@@ -41,12 +41,12 @@ namespace dalmetia
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return m_ConfigInstance;
+                return m_Value;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                m_ConfigInstance = value;
+                m_Value = value;
             }
         }
         public bool bChecked
@@ -54,12 +54,12 @@ namespace dalmetia
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return m_ParamsInstance;
+                return m_bChecked;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                m_ParamsInstance = value;
+                m_bChecked = value;
             }
         }
 
@@ -69,17 +69,17 @@ namespace dalmetia
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public MyCheckedComboItem(string spec, object counter, bool removeres)
+        public MyCheckedComboItem(string sText, object value, bool bChecked)
         {
-            _MerchantInstance = spec;
-            m_ConfigInstance = counter;
-            m_ParamsInstance = removeres;
+            m_sText = sText;
+            m_Value = value;
+            m_bChecked = bChecked;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override string ToString()
         {
-            return _MerchantInstance;
+            return m_sText;
         }
 
 

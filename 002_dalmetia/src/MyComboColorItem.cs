@@ -5,9 +5,9 @@ namespace dalmetia
 {
     public class MyComboColorItem
     {
-        private string _ContextInstance;
-        private object iteratorInstance;
-        private Color _TaskInstance;
+        private string m_Text;
+        private object m_Value;
+        private Color m_ColorObj;
 
         internal static MyComboColorItem MapTests;
 
@@ -27,12 +27,12 @@ namespace dalmetia
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return _ContextInstance;
+                return m_Text;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                _ContextInstance = value;
+                m_Text = value;
             }
         }
 
@@ -41,12 +41,12 @@ namespace dalmetia
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return iteratorInstance;
+                return m_Value;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                iteratorInstance = value;
+                m_Value = value;
             }
         }
 
@@ -55,12 +55,12 @@ namespace dalmetia
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return _TaskInstance;
+                return m_ColorObj;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                _TaskInstance = value;
+                m_ColorObj = value;
             }
         }
 
@@ -73,17 +73,17 @@ namespace dalmetia
         /// The color parameter defaults to Color.Empty.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public MyComboColorItem(string task, object cont, Color control = default(Color))
+        public MyComboColorItem(string text, object value, Color color = default(Color))
         {
-            _ContextInstance = task;
-            iteratorInstance = cont;
-            _TaskInstance = control;
+            m_Text = text;
+            m_Value = value;
+            m_ColorObj = color;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override string ToString()
         {
-            return _ContextInstance;
+            return m_Text;
         }
 
 

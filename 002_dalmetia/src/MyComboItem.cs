@@ -17,10 +17,10 @@ namespace dalmetia
         { }
 
         //初始化并赋值
-        public MyComboItem(string task, object col)
+        public MyComboItem(string text, object value)
         {
-            this.Text = task;
-            this.Value = col;
+            this.Text = text;
+            this.Value = value;
         }
 
         /// <summary>
