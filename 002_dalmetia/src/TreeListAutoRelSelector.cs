@@ -20,15 +20,15 @@ namespace dalmetia
         /// <summary>
         /// The tree this selector works on, fixed for the instance's lifetime by the constructor.
         /// </summary>
-        private readonly TreeList messageVal;
+        private readonly TreeList m_TreeList;
         /// <summary>
         /// Per-node callback that receives the node and a bool flag.
         /// </summary>
-        private readonly Action<TreeListNode, bool> m_ObserverVal;
+        private readonly Action<TreeListNode, bool> m_NodeAction;
         /// <summary>
         /// Batch callback that receives a list of ints and a bool flag.
         /// </summary>
-        private readonly Action<List<int>, bool> m_SpecificationVal;
+        private readonly Action<List<int>, bool> m_IdListAction;
         /// <summary>
         /// Public and mutable, so outside code can add or clear ids directly. A HashSet keeps each
         /// id once, so adding a duplicate leaves the set unchanged.
@@ -41,13 +41,13 @@ namespace dalmetia
         /// attribute appears on every member below.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public TreeListAutoRelSelector(TreeList setup, Action<TreeListNode, bool> ord, Action<List<int>, bool> tag)
+        public TreeListAutoRelSelector(TreeList treeList, Action<TreeListNode, bool> nodeAction, Action<List<int>, bool> idListAction)
         {
             // Arguments are stored as given with no null check, so a null tree or callback is only
             // noticed when it is used.
-            messageVal = setup;
-            m_ObserverVal = ord;
-            m_SpecificationVal = tag;
+            m_TreeList = treeList;
+            m_NodeAction = nodeAction;
+            m_IdListAction = idListAction;
             // Each instance starts with its own empty set, so selectors on different trees never
             // share ids.
             _IdSet = new HashSet<int>();

@@ -48,7 +48,7 @@ namespace dalmetia
 		/// called.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static void BindEvent_AutoSelectRelNodes(this TreeList spec, Action<TreeListNode, bool> cfg = null, Action<List<int>, bool> pool = null)
+		public static void BindEvent_AutoSelectRelNodes(this TreeList spec, Action<TreeListNode, bool> nodeAction = null, Action<List<int>, bool> idListAction = null)
 		{
 		}
 
