@@ -19,7 +19,7 @@ namespace dalmetia
         /// This is the splash manager for a single overlay instance. CloseSSM acts on the instance,
         /// not on static state.
         /// </summary>
-        private SplashScreenManager itemItem;
+        private SplashScreenManager m_SplashScreenManager;
         private static SSM OrderAccount;
 
         /// <summary>
@@ -34,25 +34,25 @@ namespace dalmetia
         /// <summary>
         /// 根据Form对象创建窗口屏蔽器
         /// </summary>
-        /// <param name="key">要屏蔽的窗体对象</param>
-        /// <param name="pol">输入等待窗体标题</param>
-        /// <param name="res">等待时显示的描述</param>
-        /// <param name="value2">窗体初始化完成后执行的方法</param>
+        /// <param name="form">要屏蔽的窗体对象</param>
+        /// <param name="caption">输入等待窗体标题</param>
+        /// <param name="desc">等待时显示的描述</param>
+        /// <param name="initAction">窗体初始化完成后执行的方法</param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void OpenSSM(Form key, string pol = "请等待", string res = "正在加载中...", Action<SSM> value2 = null)
+        public static void OpenSSM(Form form, string caption = "请等待", string desc = "正在加载中...", Action<SSM> initAction = null)
         {
         }
 
         /// <summary>
         /// 父窗口禁用，并且显示一个等待窗口，在执行后执行操作，并关闭等待窗口，同时解除父窗口禁用
         /// </summary>
-        /// <param name="last">父窗口</param>
-        /// <param name="token">等待窗口标题</param>
-        /// <param name="comp">等待窗口提示</param>
-        /// <param name="pol2">要执行的操作</param>
+        /// <param name="form">父窗口</param>
+        /// <param name="caption">等待窗口标题</param>
+        /// <param name="desc">等待窗口提示</param>
+        /// <param name="action">要执行的操作</param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static Task<bool> OpenSSM_Async(Form last, string token = "请等待", string comp = "正在加载中...", Func<SSM, Task> pol2 = null)
+        public static Task<bool> OpenSSM_Async(Form form, string caption = "请等待", string desc = "正在加载中...", Func<SSM, Task> action = null)
         {
             return null;
         }
@@ -60,32 +60,32 @@ namespace dalmetia
         /// <summary>
         /// 根据Form对象创建窗口屏蔽器
         /// </summary>
-        /// <param name="last">要屏蔽的窗体对象</param>
-        /// <param name="result">输入等待窗体标题</param>
-        /// <param name="field">等待时显示的描述</param>
+        /// <param name="form">要屏蔽的窗体对象</param>
+        /// <param name="caption">输入等待窗体标题</param>
+        /// <param name="desc">等待时显示的描述</param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static SSM OpenSSM2(Form last, string result = "请等待", string field = "正在加载中...")
+        public static SSM OpenSSM2(Form form, string caption = "请等待", string desc = "正在加载中...")
         {
             return null;
         }
 
         /// <summary>
         /// 显示带有遮罩的ProgressPanel
-        /// 注意：在setup函数中，代码会自动切换第二线程，所以请不要使用其他线程。
+        /// 注意：在doingAction函数中，代码会自动切换第二线程，所以请不要使用其他线程。
         /// 还有一点，需要使用其他线程，也请使用async,await异步进程。
         /// </summary>
-        /// <param name="setup"></param>
+        /// <param name="doingAction"></param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void OpenSSM_LockAsync(Func<WaitFormDialog, Task> setup, string visitor = "请等待", string dir = "正在加载中...", bool comparetoken2 = false)
+        public static void OpenSSM_LockAsync(Func<WaitFormDialog, Task> doingAction, string caption = "请等待", string desc = "正在加载中...", bool comparetoken2 = false)
         {
         }
 
         /// <summary>
         /// 修改等待窗体上显示的文字
         /// </summary>
-        /// <param name="asset"></param>
+        /// <param name="text"></param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void UpdateLog(string asset)
+        public void UpdateLog(string text)
         {
         }
         /// <summary>
