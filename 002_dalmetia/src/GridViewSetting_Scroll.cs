@@ -188,9 +188,9 @@ namespace dalmetia
         /// <summary>
         /// 构造
         /// </summary>
-        /// <param name="deleteconfig">是否水平拉动(左侧取消)</param>
-        /// <param name="caller_amount">拉动长度</param>
-        public PullEventArgs(bool deleteconfig, int caller_amount) { }
+        /// <param name="isToLeft">是否水平拉动(左侧取消)</param>
+        /// <param name="pullLength">拉动长度</param>
+        public PullEventArgs(bool isToLeft, int pullLength) { }
 
         /// <summary>
         /// Runs once, before first use of PullEventArgs, calling CallStatus, PostStatus,

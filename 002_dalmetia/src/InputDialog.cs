@@ -108,16 +108,16 @@ namespace dalmetia
 
         /// <summary>
         /// Shows the dialog modally and returns the trimmed text with single quotes doubled, or
-        /// null when the dialog result is not OK. Title falls back to the default caption when tag
+        /// null when the dialog result is not OK. Title falls back to the default caption when title
         /// is null or empty; the parameter i is not read.
         /// </summary>
-        public static string GetInputText(string i, string connection, string tag = "")
+        public static string GetInputText(string i, string tipText, string title = "")
         {
             InputDialog input = new InputDialog
             {
-                Title = !string.IsNullOrEmpty(tag) ? tag : "输入对话框",
+                Title = !string.IsNullOrEmpty(title) ? title : "输入对话框",
 
-                TipText = connection
+                TipText = tipText
             };
             // Only the OK button carries DialogResult.OK, so Escape or the cancel button (the
             // form's CancelButton) lead to the null return even though Content was set.

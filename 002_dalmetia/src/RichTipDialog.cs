@@ -48,7 +48,7 @@ namespace dalmetia
         /// <summary>
         /// Always returns true and ignores both arguments.
         /// </summary>
-        public bool Setting(string last, int col = 2)
+        public bool Setting(string message, int buttons = 2)
         {
             return true;
         }
