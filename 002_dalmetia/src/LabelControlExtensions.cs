@@ -15,35 +15,35 @@ namespace dalmetia
         /// <summary>
         /// Shows a success message in the label.
         /// </summary>
-        public static void WriteSuccInfo(this LabelControl param, string cont)
+        public static void WriteSuccInfo(this LabelControl label, string text)
         {
-            LabelEx.WriteSuccInfo(param, cont);
+            LabelEx.WriteSuccInfo(label, text);
         }
 
         /// <summary>
         /// Shows a failure message in the label.
         /// </summary>
-        public static void WriteFailedInfo(this LabelControl item, string second)
+        public static void WriteFailedInfo(this LabelControl label, string text)
         {
-            LabelEx.WriteFailedInfo(item, second);
+            LabelEx.WriteFailedInfo(label, text);
         }
 
-        public static void WriteTipInfo(this LabelControl value, string ord, string pool)
+        public static void WriteTipInfo(this LabelControl label, string text, string colorName)
         {
-            LabelEx.WriteTipInfo(value, ord, pool);
+            LabelEx.WriteTipInfo(label, text, colorName);
         }
 
         /// <summary>
         /// Removes any message the label is showing.
         /// </summary>
-        public static void ClearInfo(this LabelControl value)
+        public static void ClearInfo(this LabelControl label)
         {
-            LabelEx.ClearInfo(value);
+            LabelEx.ClearInfo(label);
         }
 
-        public static void SetCenterVerticalStyle(this LabelControl instance)
+        public static void SetCenterVerticalStyle(this LabelControl label)
         {
-            LabelEx.SetCenterVerticalStyle(instance);
+            LabelEx.SetCenterVerticalStyle(label);
         }
     }
 }
