@@ -13,21 +13,21 @@ namespace dalmetia
         /// <summary>
         /// 显示等待动画
         /// </summary>
-        /// <param name="i">主窗体</param>
-        /// <param name="caller">动画标题</param>
-        /// <param name="pool">动画文本内容</param>
+        /// <param name="form">主窗体</param>
+        /// <param name="caption">动画标题</param>
+        /// <param name="desc">动画文本内容</param>
         /// <returns></returns>
-        public static SplashScreenManager WaitLoading(Form i, string caller = "请等待", string pool = "加载中...")
+        public static SplashScreenManager WaitLoading(Form form, string caption = "请等待", string desc = "加载中...")
         {
-            SplashScreenManager result = new SplashScreenManager(i, typeof(WaitLoading));
+            SplashScreenManager result = new SplashScreenManager(form, typeof(WaitLoading));
             try
             {
                 // Any splash form still open is closed first, so at most one wait form shows at a
                 // time.
                 SplashScreenManager.CloseForm(false);
                 result.ShowWaitForm();
-                result.SetWaitFormDescription(pool);
-                result.SetWaitFormCaption(caller);
+                result.SetWaitFormDescription(desc);
+                result.SetWaitFormCaption(caption);
             }
             catch (Exception)
             { }
@@ -37,11 +37,11 @@ namespace dalmetia
         /// <summary>
         /// 移除动画
         /// </summary>
-        public static void CloseWaitForm(SplashScreenManager param)
+        public static void CloseWaitForm(SplashScreenManager manager)
         {
             try
             {
-                param.CloseWaitForm();
+                manager.CloseWaitForm();
                 // The static close also removes any splash shown by another manager; errors are
                 // ignored, so closing twice does nothing.
                 SplashScreenManager.CloseForm();

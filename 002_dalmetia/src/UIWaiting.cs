@@ -20,14 +20,14 @@ namespace dalmetia
         /// var task= UIWaiting.WaitSecondAsync(56); await task; 阻塞56秒
         /// 
         /// </summary>
-        public static async Task WaitSecondAsync(int row_config)
+        public static async Task WaitSecondAsync(int seconds)
         {
             // The loop runs on a thread-pool thread, so the caller's UI thread stays responsive
             // during the wait.
             await Task.Run(() => //异步调用，返回完成，但未完成异步调用
             {
                 // Sleeps in whole seconds; zero or a negative count returns at once.
-                for (int nSecond = 0; nSecond < row_config; nSecond++)
+                for (int nSecond = 0; nSecond < seconds; nSecond++)
                 {
                     Thread.Sleep(1 * 1000); 
                 }
@@ -35,13 +35,13 @@ namespace dalmetia
             });
         }
 
-        public static async Task WaitMiniSecondAsync(int flagsi)
+        public static async Task WaitMiniSecondAsync(int milliseconds)
         {
             await Task.Run(() =>
             {
                 // One iteration per requested millisecond; each sleep usually lasts longer than 1
                 // ms, so the total runs long.
-                for (int nMiniSecond = 0; nMiniSecond < flagsi; nMiniSecond++)
+                for (int nMiniSecond = 0; nMiniSecond < milliseconds; nMiniSecond++)
                 {
                     Thread.Sleep(1);
                 }
@@ -51,9 +51,9 @@ namespace dalmetia
         /// <summary>
         /// 等待若干秒，卡界面/UI线程，不可用
         /// </summary>
-        public static void WaitSecond(int version_item)
+        public static void WaitSecond(int seconds)
         {
-            for (int nSecond = 0; nSecond < version_item; nSecond++)
+            for (int nSecond = 0; nSecond < seconds; nSecond++)
             {
                 Thread.Sleep(1 * 1000);
             }
@@ -63,10 +63,10 @@ namespace dalmetia
         /// <summary>
         /// Blocks the calling thread; on the UI thread the interface freezes for the whole wait.
         /// </summary>
-        public static void WaitMiniSecond(int config_min)
+        public static void WaitMiniSecond(int milliseconds)
         {
 
-            for (int nMiniSecond = 0; nMiniSecond < config_min; nMiniSecond++)
+            for (int nMiniSecond = 0; nMiniSecond < milliseconds; nMiniSecond++)
             {
                 Thread.Sleep(1);///1.3毫秒以下，都体现不出误差/1毫秒 约为1.36ms
             }
@@ -76,27 +76,27 @@ namespace dalmetia
         #region FUCK ASYNC PRIVATE COMMON PROOF
 
         /// <summary>
-        /// Waits in 10 ms steps while counter returns true, stopping early once start_init
+        /// Waits in 10 ms steps while condition returns true, stopping early once timeoutMs
         /// milliseconds have passed.
         /// </summary>
         public static async Task WaitMiniSecondAsync(
-            int start_init,
-            Func<bool> counter,
-            Action<string> control
+            int timeoutMs,
+            Func<bool> condition,
+            Action<string> report
             )
         {
             DateTime dtStart = DateTime.Now;
-            while (counter())
+            while (condition())
             {
                 await Task.Run(() =>
                 {
                     Thread.Sleep(10);
                 });
                 double nPassed = (DateTime.Now - dtStart).TotalMilliseconds;
-                // Reports whole seconds remaining, e.g. start_init 5000 with 1200 ms passed gives
+                // Reports whole seconds remaining, e.g. timeoutMs 5000 with 1200 ms passed gives
                 // 3800 / 1000 = 3.
-                control?.Invoke(string.Format("倒计时：{0} 秒", (start_init - (int)nPassed) / 1000));
-                if (nPassed > start_init)
+                report?.Invoke(string.Format("倒计时：{0} 秒", (timeoutMs - (int)nPassed) / 1000));
+                if (nPassed > timeoutMs)
                 {
                     break;
                 }
