@@ -39,33 +39,32 @@ namespace dalmetia
         /// <summary>
         /// DataGridView 清空資料
         /// </summary>
-        /// <param name="setup"></param>
-        public static void Clear(DataGridView setup)
+        /// <param name="grid"></param>
+        public static void Clear(DataGridView grid)
         {
             // Null or disposed grids are skipped without error.
-            if (setup == null || setup.IsDisposed)
+            if (grid == null || grid.IsDisposed)
                 return;
 
-            var meta = setup;
-            meta.SuspendLayout();
+            grid.SuspendLayout();
 
             // The cast throws InvalidCastException when DataSource is set to anything other than a
             // DataTable, such as a list or a BindingSource, so this method only suits grids bound
             // directly to a DataTable or unbound.
-            var table = (DataTable)meta.DataSource;
+            var table = (DataTable)grid.DataSource;
 
             // An unbound grid owns its rows, so they are cleared on the grid itself; a bound grid
             // rejects Rows.Clear, so the table is emptied instead.
             if (table == null)
             {
-                meta.Rows.Clear();
-                meta.ResumeLayout();
+                grid.Rows.Clear();
+                grid.ResumeLayout();
                 return;
             }
             // Clearing the table's rows keeps its columns and schema, so the grid keeps its
             // columns and stays bound.
             table.Rows.Clear();
-            meta.ResumeLayout();
+            grid.ResumeLayout();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

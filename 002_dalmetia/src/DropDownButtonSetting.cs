@@ -13,31 +13,30 @@ namespace dalmetia
         /// <summary>
         /// DropDown标准配置
         /// </summary>
-        /// <param name="last"></param>
-        public static void Setting(DevExpress.XtraEditors.DropDownButton last)
+        /// <param name="button"></param>
+        public static void Setting(DevExpress.XtraEditors.DropDownButton button)
         {
-            if (last == null || last.IsDisposed)
+            if (button == null || button.IsDisposed)
                 return;
 
-            var mode = last;
             // White text is applied to the button's own Appearance and forced through
             // UseForeColor.
-            last.Appearance.ForeColor = System.Drawing.Color.White;
-            last.Appearance.Options.UseForeColor = true;
-            last.DropDownArrowStyle = DevExpress.XtraEditors.DropDownArrowStyle.Show;
+            button.Appearance.ForeColor = System.Drawing.Color.White;
+            button.Appearance.Options.UseForeColor = true;
+            button.DropDownArrowStyle = DevExpress.XtraEditors.DropDownArrowStyle.Show;
 
             // The popup opens in place, next to the button.
-            mode.PopupShowMode = PopupShowMode.Inplace;
-            mode.Properties.BeginUpdate();
+            button.PopupShowMode = PopupShowMode.Inplace;
+            button.Properties.BeginUpdate();
 
             // The font is created with the "微软雅黑" face at 9.75 points. If that face is not
             // installed, Windows substitutes another face.
-            mode.Font = new System.Drawing.Font("微软雅黑", 9.75f);
+            button.Font = new System.Drawing.Font("微软雅黑", 9.75f);
 
             // UseFont must be true, or the appearance ignores the font just set.
-            mode.Appearance.Options.UseFont = true;
-            mode.Appearance.Options.UseTextOptions = true;
-            mode.Properties.EndUpdate();
+            button.Appearance.Options.UseFont = true;
+            button.Appearance.Options.UseTextOptions = true;
+            button.Properties.EndUpdate();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -96,8 +96,7 @@ namespace dalmetia
         {
             // Only builds the path; the folder is not created here. ProductName comes from the
             // assembly's product attribute.
-            string folderPath = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), System.Windows.Forms.Application.ProductName);
-            return folderPath;
+            return System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), System.Windows.Forms.Application.ProductName);
         }
 
         /// <summary>
@@ -109,8 +108,7 @@ namespace dalmetia
         {
             // Hyphens replace colons, so the stamp is legal in a Windows file name. No separator
             // is added after name, so "report" becomes "report" followed directly by the stamp.
-            string fileName = name + DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss");
-            return fileName;
+            return name + DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss");
         }
 
         #region 组合文件过滤条件

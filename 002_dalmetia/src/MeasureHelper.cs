@@ -30,8 +30,7 @@ namespace dalmetia
             // must already have a handle.
             using (Graphics g = form.CreateGraphics())
             {
-                SizeF sizeF = g.MeasureString(str, font);
-                return sizeF;
+                return g.MeasureString(str, font);
             }
         }
 

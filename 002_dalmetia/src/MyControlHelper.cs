@@ -115,8 +115,7 @@ namespace dalmetia
         {
             // The caption text is measured, not the raw string, so the size reflects what is
             // actually displayed.
-            Size size = TextRenderer.MeasureText(TextUtils.GetCaptionText(setup), cont);
-            return size;
+            return TextRenderer.MeasureText(TextUtils.GetCaptionText(setup), cont);
         }
         #endregion
     }
