@@ -26,7 +26,7 @@ namespace dalmetia
         {
             // Each checked item's Value is cast to T, so T must match the stored value's runtime
             // type, or the cast throws InvalidCastException.
-            return ident.Properties.Items.Where((o => o.CheckState == CheckState.Checked)).Select(p => (T)p.Value).ToList() ?? null;
+            return ident.Properties.Items.Where((o => o.CheckState == CheckState.Checked)).Select(p => (T)p.Value).ToList();
         }
     }
 }

@@ -18,7 +18,7 @@ namespace dalmetia
         public static void UseBlueWhiteStyle(this GridView spec, Func<bool> pol)
         {
 
-            spec.AppearancePrint.EvenRow.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(232)))), ((int)(((byte)(255)))));
+            spec.AppearancePrint.EvenRow.BackColor = System.Drawing.Color.FromArgb(224, 232, 255);
 
             // Runs for every painted cell, so each branch only writes appearance values and never
             // keeps state between cells, apart from the read-only font made once.
@@ -79,7 +79,7 @@ namespace dalmetia
                 if (pol())
                 {
                     e.Appearance.ForeColor = System.Drawing.Color.FromArgb(
-                        (int)((byte)(255)), (int)((byte)(226)), (int)((byte)(191)));
+                        255, 226, 191);
                 }
                 // Applied last, so read-only styling overrides both the banding and the filter
                 // color; the "Descrition" column keeps its normal look.

@@ -97,7 +97,7 @@ namespace dalmetia
             get
             {
                 // Returns the inner editor's value directly; this control stores no copy of it.
-                return (object)this.spinEdit.EditValue;
+                return this.spinEdit.EditValue;
             }
         }
 
@@ -114,12 +114,12 @@ namespace dalmetia
                 // forwarded to the inner editor.
                 if (value != null)
                 {
-                    this.spinEdit.ForeColor = (Color)value;
+                    this.spinEdit.ForeColor = value;
                 }
             }
             get
             {
-                return (Color)this.spinEdit.ForeColor;
+                return this.spinEdit.ForeColor;
             }
         }
 
