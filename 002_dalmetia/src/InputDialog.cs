@@ -145,7 +145,7 @@ namespace dalmetia
             // Accepts printable ASCII from '!' to '~' plus Enter and Backspace; space and all
             // non-ASCII characters are swallowed, so typed text never contains spaces or Chinese
             // characters, though pasted text bypasses this check.
-            if (!((ch >= '!' && ch <= '~') || ch == '\r' || ch == '\b'))
+            if (!((ch >= '!' && ch <= '~') || ch == KeyUtil.Enter || ch == KeyUtil.Backspace))
             {
                 e.Handled = true;
             }

@@ -43,7 +43,7 @@ namespace dalmetia
             switch (e.KeyChar)
             {
                 //1模拟回车事件
-                case '\r':
+                case KeyUtil.Enter:
                     // Enter and Esc are always consumed, whether or not an action is set, so the
                     // form does not also process them.
                     e.Handled = true;
@@ -54,7 +54,7 @@ namespace dalmetia
                     }
                     break;
                 //2模拟退出事件
-                case '\u001b':
+                case KeyUtil.Escape:
                     e.Handled = true;
                     if (this.EscAction != null)
                     {

@@ -271,7 +271,7 @@ namespace dalmetia
 
         private void tsb_First_Click(object sender, EventArgs e)
         {
-            this.GoToPage(0);
+            this.GoToPage(NameSpaceEx.FirstPageId);
         }
 
         private void tsb_Pre_Click(object sender, EventArgs e)
@@ -369,7 +369,7 @@ namespace dalmetia
             // first page, as the page buttons do.
             this.PageSize = int.Parse(cmb_PageSize.Properties.Items[cmb_PageSize.SelectedIndex].ToString());
             this.InitPageInfo(this.RecordCount);
-            this.GoToPage(0);
+            this.GoToPage(NameSpaceEx.FirstPageId);
         }
 
         private void btnExportAll_Click(object sender, EventArgs e)
