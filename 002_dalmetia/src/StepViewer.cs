@@ -47,13 +47,13 @@ namespace dalmetia
             }
             set
             {
-                // Keeps the old value so FindInstance runs only when the step actually changes;
+                // Keeps the old value so LocateCurrentStep runs only when the step actually changes;
                 // setting the same step again does nothing.
                 int _tp = _currentstep;
                 _currentstep = value;
                 if (_tp != _currentstep)
                 {
-                    FindInstance();
+                    LocateCurrentStep();
                 }
             }
         }
@@ -61,7 +61,7 @@ namespace dalmetia
         /// Looks up the index of the entry whose StepOrder equals the current step, stopping at the
         /// first match; a step with no matching entry leaves the index at -1.
         /// </summary>
-        void FindInstance()
+        void LocateCurrentStep()
         {
             int j = -1;
             // Reads the ListDataSource property, so assigning null to it makes this loop throw
