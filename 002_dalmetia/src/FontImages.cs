@@ -103,15 +103,15 @@ namespace dalmetia
 		/// <summary>
 		/// Gets the elegant icon pattern in different sizes.
 		/// </summary>
-		/// <param name="ident"></param>
-		/// <param name="previous_cfg">Defines the size, the smaller the size the better its scaling quality will be.
+		/// <param name="icon"></param>
+		/// <param name="size">Defines the size, the smaller the size the better its scaling quality will be.
 		/// Min size is 2. Reasonable sizes are 8,16,32,64,128,256.
 		/// </param>
-		/// <param name="field">Foreground Color of the icon pattern. Transparent is the default.</param>
-		/// <param name="attr2">Background Color of the icon pattern. Transparent is the default.</param>
+		/// <param name="foreColor">Foreground Color of the icon pattern. Transparent is the default.</param>
+		/// <param name="backColor">Background Color of the icon pattern. Transparent is the default.</param>
 		/// <returns></returns>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static Icon GetIcon(FontIcons ident, int previous_cfg = 32, Color? @field = null, Color? attr2 = null)
+		public static Icon GetIcon(FontIcons icon, int size = 32, Color? foreColor = null, Color? backColor = null)
 		{
 			return null;
 		}
@@ -119,15 +119,15 @@ namespace dalmetia
 		/// <summary>
 		/// Gets the elegant icon pattern in different sizes.
 		/// </summary>
-		/// <param name="reference"></param>
-		/// <param name="row_pol">Defines the size, the smaller the size the better its scaling quality will be.
+		/// <param name="icon"></param>
+		/// <param name="size">Defines the size, the smaller the size the better its scaling quality will be.
 		/// Min size is 2. Reasonable sizes are 8,16,32,64,128,256.
 		/// </param>
-		/// <param name="serv">Foreground Color of the icon pattern. Transparent is the default.</param>
-		/// <param name="var12">Background Color of the icon pattern. Transparent is the default.</param>
+		/// <param name="foreColor">Foreground Color of the icon pattern. Transparent is the default.</param>
+		/// <param name="backColor">Background Color of the icon pattern. Transparent is the default.</param>
 		/// <returns></returns>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static Bitmap GetImage(FontIcons reference, int row_pol = 32, Color? serv = null, Color? var12 = null)
+		public static Bitmap GetImage(FontIcons icon, int size = 32, Color? foreColor = null, Color? backColor = null)
 		{
 			return null;
 		}

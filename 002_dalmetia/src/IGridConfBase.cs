@@ -22,7 +22,7 @@ namespace dalmetia
 
         Task<bool> SaveCustomConfAsync();
 
-        bool UpdateColumnWidthByUser(string res, int IDconnection);
+        bool UpdateColumnWidthByUser(string fieldName, int width);
         //获取要呈现的的字段名
         List<string> GetShownFieldList();
 

@@ -6,7 +6,7 @@ namespace dalmetia
         /// <summary>
         /// These members return nothing, so callers get no result back from them.
         /// </summary>
-        void DoShortKeyProc(KeyEventArgs asset);
+        void DoShortKeyProc(KeyEventArgs e);
         void DoStopAll();
         void DoActiveRefresh();
     }
