@@ -8,64 +8,64 @@ namespace dalmetia
 {
     public static class FormExtensions
     {
-        public static void SettingEnterAction(this Form item, Action selection)
+        public static void SettingEnterAction(this Form form, Action action)
         {
-            item.KeyDown += (sender, e) =>
+            form.KeyDown += (sender, e) =>
             {
                 // Enter triggers the action only when Alt is not held, so Alt+Enter never runs it;
                 // the form needs KeyPreview for child-control keys to reach this handler.
                 if (e.KeyCode == Keys.Enter && e.Alt == false)
                 {
-                    if (selection != null)
-                        selection();
+                    if (action != null)
+                        action();
                 }
 
             };
         }
 
-        public static void ActivatedAction(this Form asset, Action map)
+        public static void ActivatedAction(this Form form, Action action)
         {
-            asset.Activated += (sender, e) =>
+            form.Activated += (sender, e) =>
             {
-                map();
+                action();
             };
         }
 
         /// <summary>
         /// Each call adds another handler; Shown fires once per form instance.
         /// </summary>
-        public static void FirstShownAction(this Form v, Action caller)
+        public static void FirstShownAction(this Form form, Action action)
         {
-            v.Shown += (sender, e) => {
-                caller();
+            form.Shown += (sender, e) => {
+                action();
             };
         }
 
-        public static void SetFormSize(this Form def, int length_counter = 50, int num_comp = 50)
+        public static void SetFormSize(this Form form, int width = 50, int height = 50)
         {
-            def.Size = new Size(length_counter, num_comp);
+            form.Size = new Size(width, height);
         }
 
         /// <summary>
         /// A saved "form_size" in the token's JSON wins; otherwise the form takes fractions of the
         /// primary screen's working area.
         /// </summary>
-        public static void SetRecommendSize(this Form param, string token, double helper = 0.8, double visitor2 = 0.88)
+        public static void SetRecommendSize(this Form form, string token, double widthRatio = 0.8, double heightRatio = 0.88)
         {
             var dp = Configs.DefaultProp.GetProp($"{token}.json");
-            var policy = dp.GetValue("form_size");
-            if (policy != null)
+            var savedSize = dp.GetValue("form_size");
+            if (savedSize != null)
             {
-                param.SetFormSize(policy["width"]._Int(), policy["height"]._Int());
+                form.SetFormSize(savedSize["width"]._Int(), savedSize["height"]._Int());
             }
             else
             {
                 // With a 1920x1040 working area and the defaults, the form becomes 1536x915 (0.8
                 // and 0.88, converted by Int()).
                 var calc_size = Screen.PrimaryScreen.WorkingArea.Size;
-                param.SetFormSize(
-                    calc_size.Width.Mul(helper).Int(),
-                    calc_size.Height.Mul(visitor2).Int()
+                form.SetFormSize(
+                    calc_size.Width.Mul(widthRatio).Int(),
+                    calc_size.Height.Mul(heightRatio).Int()
                     );
             }
         }
@@ -74,11 +74,11 @@ namespace dalmetia
         /// Writes the form's current size under "form_size" so SetRecommendSize reads it back from
         /// the same file name.
         /// </summary>
-        public static void SaveRecommendSize(this Form asset, string pred)
+        public static void SaveRecommendSize(this Form form, string token)
         {
-            var dp = Configs.DefaultProp.GetProp(pred + ".json");
+            var dp = Configs.DefaultProp.GetProp(token + ".json");
             dp.SetParams(new Dictionary<string, object>() {
-                ["form_size"] =asset.GetRealSize()
+                ["form_size"] =form.GetRealSize()
             });
         }
 
