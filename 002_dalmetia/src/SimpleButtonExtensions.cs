@@ -14,13 +14,13 @@ namespace dalmetia
         /// <summary>
         /// 针对“结单提示”单独做处理
         /// </summary>
-        /// <param name="i"></param>
-        /// <param name="b"></param>
-        /// <param name="isrule"></param>
+        /// <param name="button"></param>
+        /// <param name="layout"></param>
+        /// <param name="visible"></param>
         /// <returns></returns>
-        public static bool SetLayoutItemVisible(this SimpleButton i, LayoutControl b, bool isrule)
+        public static bool SetLayoutItemVisible(this SimpleButton button, LayoutControl layout, bool visible)
         {
-            var itemJiedan = b.GetItemByControl(i);
+            var itemJiedan = layout.GetItemByControl(button);
             // Returns false only when the button is not placed in the layout. Every other path
             // returns true.
             if (itemJiedan == null)
@@ -33,11 +33,11 @@ namespace dalmetia
             // the current visibility untouched.
             BSTConstString.Instance.UserQxStr.IsContainsEx(S_SALEBILL.RBILLRIGHTID).IfTrue(() =>
             {
-                var strBILLSTATUS = b.DataBindings[S_SALEBILL.BILLSTAT].GetStringValue();
+                var strBILLSTATUS = layout.DataBindings[S_SALEBILL.BILLSTAT].GetStringValue();
                 switch (strBILLSTATUS)
                 {
                     case BSTConstString.RBILL_STATUS_YIJIEDAN:
-                        itemJiedan.Visibility = CtlTools.GetLayoutItemVisibleWhen(isrule);
+                        itemJiedan.Visibility = CtlTools.GetLayoutItemVisibleWhen(visible);
                         break;
                 }
             }, () =>
