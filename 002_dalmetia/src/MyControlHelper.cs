@@ -22,50 +22,50 @@ namespace dalmetia
         /// <summary>
         /// 设置 - System的ComboBox控件的DataSource属性
         /// </summary>
-        /// <param name="ident">设置对象</param>
-        /// <param name="selection">数据源</param>
-        public static void SetDataSource(ComboBox ident, IList<MyComboItem> selection)
+        /// <param name="comboBox">设置对象</param>
+        /// <param name="items">数据源</param>
+        public static void SetDataSource(ComboBox comboBox, IList<MyComboItem> items)
         {
             // A null or empty list returns early, so the control keeps its previous items instead
             // of being cleared.
-            if (selection == null || selection.Count == 0)
+            if (items == null || items.Count == 0)
                 return;
 
             // Clearing the DataSource first forces the ComboBox to rebind, even when the same list
             // instance is set again.
-            ident.DataSource = null;
-            ident.DataSource = selection;
-            ident.DisplayMember = "Text";
-            ident.ValueMember = "Value";
+            comboBox.DataSource = null;
+            comboBox.DataSource = items;
+            comboBox.DisplayMember = "Text";
+            comboBox.ValueMember = "Value";
         }
 
         /// <summary>
     /// 设置 - DevExpress的ComboBoxEdit控件的DataSource属性
     /// </summary>
-    /// <param name="item">设置对象</param>
-    /// <param name="second">数据源</param>
-        public static void SetDataSource(ComboBoxEdit item, IList<MyComboItem> second)
+    /// <param name="comboBoxEdit">设置对象</param>
+    /// <param name="items">数据源</param>
+        public static void SetDataSource(ComboBoxEdit comboBoxEdit, IList<MyComboItem> items)
         {
-            if (second == null || second.Count == 0)
+            if (items == null || items.Count == 0)
                 return;
 
-            item.Properties.Items.Clear();
+            comboBoxEdit.Properties.Items.Clear();
             // Items are copied in, so later changes to the list do not show in the control.
-            item.Properties.Items.AddRange(second.ToArray());
+            comboBoxEdit.Properties.Items.AddRange(items.ToArray());
         }
 
         /// <summary>
         /// 设置 - DevExpress的ListBoxControl控件的数据源
         /// </summary>
         /// <param name="box">设置对象</param>
-        /// <param name="token">数据源</param>
-        public static void SetDataSource(ListBoxControl box, IList<MyComboItem> token)
+        /// <param name="items">数据源</param>
+        public static void SetDataSource(ListBoxControl box, IList<MyComboItem> items)
         {
-            if (token == null || token.Count == 0)
+            if (items == null || items.Count == 0)
                 return;
 
             box.Items.Clear();
-            box.Items.AddRange(token.ToArray());
+            box.Items.AddRange(items.ToArray());
             box.DisplayMember = "Text";
             box.ValueMember = "Value";
         }
@@ -84,10 +84,10 @@ namespace dalmetia
         /// <summary>
         /// 等待指定时间,可在异步操作线程使用
         /// </summary>
-        /// <param name="min_task">异步线程要sleep的时间</param>
-        public static void Wait(int min_task)
+        /// <param name="milliseconds">异步线程要sleep的时间</param>
+        public static void Wait(int milliseconds)
         {            
-            if (min_task <= 0)
+            if (milliseconds <= 0)
                 return;
 
             // DateTime ticks are 100 ns, so 1 ms equals 10,000 ticks; Wait(50) loops until 500,000
@@ -101,21 +101,21 @@ namespace dalmetia
                 Thread.Sleep(0);
 
             }
-            while ((DateTime.Now.Ticks - now) < min_task * 10000L);
+            while ((DateTime.Now.Ticks - now) < milliseconds * 10000L);
         }
 
 
         /// <summary>
         /// 测算文本内容所占位置的大小
         /// </summary>
-        /// <param name="setup">文本内容</param>
-        /// <param name="cont">字体</param>
+        /// <param name="text">文本内容</param>
+        /// <param name="font">字体</param>
         /// <returns></returns>
-        public static Size MeasureText(string setup, Font cont)
+        public static Size MeasureText(string text, Font font)
         {
             // The caption text is measured, not the raw string, so the size reflects what is
             // actually displayed.
-            return TextRenderer.MeasureText(TextUtils.GetCaptionText(setup), cont);
+            return TextRenderer.MeasureText(TextUtils.GetCaptionText(text), font);
         }
         #endregion
     }
