@@ -14,11 +14,11 @@ namespace dalmetia
         /// <summary>
         /// 绑定事件 - 绘制行头事件
         /// </summary>
-        public static void BindEvent_CustomDrawRowIndicator(this GridView item, int attr = 50, string temp = null)
+        public static void BindEvent_CustomDrawRowIndicator(this GridView view, int attr = 50, string autoFilterRowText = null)
         {
             // Rows with an image in the indicator and non-indicator cells are left to default
             // drawing; only the text is changed, so the handler never sets e.Handled.
-            item.CustomDrawRowIndicator += (sender, e) =>
+            view.CustomDrawRowIndicator += (sender, e) =>
             {
                 if (e.Info.ImageIndex >= 0)
                     return;
@@ -27,9 +27,9 @@ namespace dalmetia
                     return;
 
                 // Negative handles are special rows such as the auto-filter row, which shows the
-                // temp text when visible; other negative handles keep the default text.
-                if (e.RowHandle < 0 && item.OptionsView.ShowAutoFilterRow)
-                    e.Info.DisplayText = temp;
+                // autoFilterRowText when visible; other negative handles keep the default text.
+                if (e.RowHandle < 0 && view.OptionsView.ShowAutoFilterRow)
+                    e.Info.DisplayText = autoFilterRowText;
                 else if (e.RowHandle >= 0)
                 {
                     // Row handles are zero-based, so handle 0 is shown as "1"; the attr parameter
@@ -44,10 +44,10 @@ namespace dalmetia
         /// <summary>
         /// 绑定事件 - 空记录时,绘制Grid控件样式
         /// </summary>
-        /// <param name="key"></param>
-        public static void BindEvent_CustomDrawEmptyForeground(this GridView key, string caller = "没有数据!")
+        /// <param name="view"></param>
+        public static void BindEvent_CustomDrawEmptyForeground(this GridView view, string text = "没有数据!")
         {
-            key.CustomDrawEmptyForeground += (sender, e) =>
+            view.CustomDrawEmptyForeground += (sender, e) =>
             {  
                 StringFormat strFormat = new StringFormat();
                 strFormat.Alignment = StringAlignment.Center;
@@ -57,7 +57,7 @@ namespace dalmetia
                 // The default empty background is drawn first so the hint text sits on top of it
                 // rather than being painted over.
                 e.DefaultDraw();
-                e.Graphics.DrawString(caller, 
+                e.Graphics.DrawString(text, 
                     new Font("微软雅黑", 14, FontStyle.Bold), new SolidBrush(Color.Silver), r, strFormat);
             };
         }
@@ -66,11 +66,11 @@ namespace dalmetia
         /// <summary>
         /// 绑定事件 - 自定义绘制尾脚栏
         /// </summary>
-        /// <param name="config"></param>
-        public static void BindEvent_CustomDrawFooterCell(this GridView config, EFooterAlignType cfg = EFooterAlignType.eFooterAignSameColumn, bool rejectserv = true)
+        /// <param name="view"></param>
+        public static void BindEvent_CustomDrawFooterCell(this GridView view, EFooterAlignType alignType = EFooterAlignType.eFooterAignSameColumn, bool customDrawText = true)
         {
             //为 Footer 着色
-            config.CustomDrawFooter +=
+            view.CustomDrawFooter +=
                 (sender, e) =>
                 {
                     // The fill is widened by 5 pixels, likely so no gap shows at the right edge;
@@ -83,7 +83,7 @@ namespace dalmetia
                 };
 
             //表格打印时--------> 尾脚统计栏的英文改成中文
-            config.CustomSummaryCalculate +=
+            view.CustomSummaryCalculate +=
                 (sender, e) =>
                 {
                     switch (e.SummaryProcess)
@@ -118,7 +118,7 @@ namespace dalmetia
 
             // 尾脚栏自动移动位置以对齐对应列头
             //------
-            config.CustomDrawFooterCell += (sender, e) =>
+            view.CustomDrawFooterCell += (sender, e) =>
             {
                 // Footer cells with no column have nothing to align to and are left to default
                 // drawing.
@@ -126,7 +126,7 @@ namespace dalmetia
                     return;
 
                 //设置 - 尾脚栏自动对齐列头
-                switch (cfg)
+                switch (alignType)
                 {
                     case EFooterAlignType.eFooterAignSameColumn:
                         e.Appearance.TextOptions.HAlignment = e.Column.AppearanceHeader.TextOptions.HAlignment;
@@ -136,9 +136,9 @@ namespace dalmetia
                         break;
                 }
 
-                // When rejectserv is false, the alignment set above still applies but DevExpress
+                // When customDrawText is false, the alignment set above still applies but DevExpress
                 // draws the text itself.
-                if (rejectserv)
+                if (customDrawText)
                 {
                     //自定义绘制,尾脚文本
                     e.Appearance.DrawString(e.Cache, e.Info.DisplayText, e.Info.Bounds);
@@ -147,7 +147,7 @@ namespace dalmetia
             };
 
             // The footer is switched on here, so callers need not set ShowFooter themselves.
-            config.OptionsView.ShowFooter = true;
+            view.OptionsView.ShowFooter = true;
         }
 
 
@@ -155,13 +155,13 @@ namespace dalmetia
         /// <summary>
         /// 绑定事件 - 复制单元格内容
         /// </summary>
-        public static void BindEvent_CopyCellContent(this GridView v)
+        public static void BindEvent_CopyCellContent(this GridView view)
         {
-            v.KeyDown += (sender, e) =>
+            view.KeyDown += (sender, e) =>
             {
                 if (e.Control && e.KeyCode == Keys.C)
                 {
-                    string text = v.GetFocusedDisplayText();
+                    string text = view.GetFocusedDisplayText();
                     if (!string.IsNullOrEmpty(text))
                         Clipboard.SetText(text);
                     // The key is marked handled even when the cell text is empty, so the grid's
