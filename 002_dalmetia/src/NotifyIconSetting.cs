@@ -76,29 +76,29 @@ namespace dalmetia
     public static class RepositoryItemCheckEditExtensions
     { 
         
-        public static void SetXPStyle( this DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit param) {
+        public static void SetXPStyle( this DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit edit) {
             // The bound cell holds the strings "1"/"0" rather than booleans.
-            param.ValueChecked = "1";
-            param.ValueUnchecked = "0";
+            edit.ValueChecked = "1";
+            edit.ValueUnchecked = "0";
         }
 
-        public static void SettingMultiSelect(this DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit config)
+        public static void SettingMultiSelect(this DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit edit)
         {
-            config.Appearance.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
-            config.CheckStateChanged += new System.EventHandler(ForgotItem);
-            config.ValueChecked = "1";
-            config.ValueUnchecked = "0";
+            edit.Appearance.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
+            edit.CheckStateChanged += new System.EventHandler(CheckEdit_CheckStateChanged);
+            edit.ValueChecked = "1";
+            edit.ValueUnchecked = "0";
             // AutoHeight is off so the wrapped caption does not let the editor resize the row.
-            config.AutoHeight = false;
+            edit.AutoHeight = false;
         }
-        private static void ForgotItem(object setup,object pol)
+        private static void CheckEdit_CheckStateChanged(object sender,object e)
         {
-            if (setup is DevExpress.XtraEditors.CheckEdit) {
+            if (sender is DevExpress.XtraEditors.CheckEdit) {
                 // The cell receives int 1/0 from CheckState, not the "1"/"0" strings set as
                 // ValueChecked/ValueUnchecked, so the stored value's type follows the grid
                 // column's type.
-                var rowHandle = (setup as DevExpress.XtraEditors.CheckEdit).CheckState==System.Windows.Forms.CheckState.Checked?1:0;
-                var parent = ((DevExpress.XtraEditors.CheckEdit)setup).Parent;
+                var checkedValue = (sender as DevExpress.XtraEditors.CheckEdit).CheckState==System.Windows.Forms.CheckState.Checked?1:0;
+                var parent = ((DevExpress.XtraEditors.CheckEdit)sender).Parent;
                 // An in-place grid editor sits inside an intermediate control whose parent is the
                 // GridControl; an editor hosted anywhere else is left alone.
                 if (parent != null && parent.Parent is DevExpress.XtraGrid.GridControl) {
@@ -110,7 +110,7 @@ namespace dalmetia
                         {
                             // The write goes to the focused row and column, so it assumes the
                             // toggled editor belongs to the focused cell.
-                            gridview.SetRowCellValue(gridview.FocusedRowHandle, gridview.FocusedColumn, rowHandle);
+                            gridview.SetRowCellValue(gridview.FocusedRowHandle, gridview.FocusedColumn, checkedValue);
                         }
                     }
                     if (gridcontrol != null && gridcontrol.MainView is DevExpress.XtraGrid.Views.Grid.GridView)
@@ -118,7 +118,7 @@ namespace dalmetia
                         var gridview = gridcontrol.MainView as DevExpress.XtraGrid.Views.Grid.GridView;
                         if (gridview != null)
                         {
-                            gridview.SetRowCellValue(gridview.FocusedRowHandle, gridview.FocusedColumn, rowHandle);
+                            gridview.SetRowCellValue(gridview.FocusedRowHandle, gridview.FocusedColumn, checkedValue);
                         }
                     }
                 }
