@@ -15,7 +15,7 @@ namespace dalmetia
         /// <summary>
         /// Shows the tip right away, with the beak on the given side. It always returns true.
         /// </summary>
-        public static bool SetPopTipText(this Control last, String ivk, BeakPanelBeakLocation tag)
+        public static bool SetPopTipText(this Control control, String text, BeakPanelBeakLocation beakLocation)
         {
             FlyoutPanel panel = new FlyoutPanel();
             FlyoutPanelControl c = new FlyoutPanelControl();
@@ -25,19 +25,19 @@ namespace dalmetia
             LabelControl l = new LabelControl();
             l.TextAlignment = DevExpress.Utils.HorzAlignment.Center;
             l.Dock = DockStyle.Fill;
-            l.Text = ivk;
+            l.Text = text;
             l.AutoSizeMode = LabelAutoSizeMode.Vertical;
             c.Controls.Add(l);
             // The owner is set before Show, so the panel is placed against this control.
-            panel.OwnerControl = last;
+            panel.OwnerControl = control;
             panel.Size = new System.Drawing.Size(150, 80);
             panel.CloseButtonClick += (ss, ee) => { panel.Visible = false; };
-            panel.OwnerControl = last;
-            panel.BeakLocation = tag;
+            panel.OwnerControl = control;
+            panel.BeakLocation = beakLocation;
             panel.AnimationType = PopupToolWindowAnimation.SlideFromBottom;
-            panel.Show(last);
+            panel.Show(control);
             // Leaving the control only hides the panel, so it can be shown again later.
-            last.MouseLeave += (ss, ee) => { panel.Visible = false; };
+            control.MouseLeave += (ss, ee) => { panel.Visible = false; };
             return true;
         }
 
@@ -45,7 +45,7 @@ namespace dalmetia
         /// Same as the overload above, but the beak is fixed at the bottom. The forcehelper flag is
         /// not read.
         /// </summary>
-        public static bool SetPopTipText(this Control instance, String second, bool forcehelper = true)
+        public static bool SetPopTipText(this Control control, String text, bool forcehelper = true)
         {
             FlyoutPanel panel = new FlyoutPanel();
             FlyoutPanelControl c = new FlyoutPanelControl();
@@ -55,17 +55,17 @@ namespace dalmetia
             LabelControl l = new LabelControl();
             l.TextAlignment = DevExpress.Utils.HorzAlignment.Center;
             l.Dock = DockStyle.Fill;
-            l.Text = second;
+            l.Text = text;
             l.AutoSizeMode = LabelAutoSizeMode.Vertical;
             c.Controls.Add(l);
-            panel.OwnerControl = instance;
+            panel.OwnerControl = control;
             panel.Size = new System.Drawing.Size(150, 80);
             panel.CloseButtonClick += (ss, ee) => { panel.Visible = false; };
-            panel.OwnerControl = instance;
+            panel.OwnerControl = control;
             panel.BeakLocation = BeakPanelBeakLocation.Bottom;
             panel.AnimationType = PopupToolWindowAnimation.SlideFromBottom;
-            panel.Show(instance);
-            instance.MouseLeave += (ss, ee) => { panel.Visible = false; };
+            panel.Show(control);
+            control.MouseLeave += (ss, ee) => { panel.Visible = false; };
             return true;
         }
     }
