@@ -13,47 +13,47 @@ namespace dalmetia
         /// <summary>
         /// 触发单击事件并 弹出 编辑框
         /// </summary>
-        public static void PerformClickEx(this ButtonEdit def)
+        public static void PerformClickEx(this ButtonEdit edit)
         {
 
             // Without a window handle the call does nothing, so it must run after the editor has
             // been shown.
-            if (!def.IsHandleCreated)
+            if (!edit.IsHandleCreated)
                 return;
 
-            def.PerformInvoke(() =>
+            edit.PerformInvoke(() =>
             {
 
                 // Always uses the first button; throws if the editor has no buttons.
-                var args = new ButtonPressedEventArgs(def.Properties.Buttons[0]);
+                var args = new ButtonPressedEventArgs(edit.Properties.Buttons[0]);
 
-                def.RaisePopupControl();
-                def.Refresh();
-                def.RaiseButtonPressed(args);
+                edit.RaisePopupControl();
+                edit.Refresh();
+                edit.RaiseButtonPressed(args);
 
             });
         }
         /// <summary>
         /// 根据按钮的枚举类型，查找按钮 ，并按按钮 弹出 编辑框
         /// </summary>
-        public static void PerformClickEx(this ButtonEdit ident, ButtonPredefines cust = ButtonPredefines.Glyph)
+        public static void PerformClickEx(this ButtonEdit edit, ButtonPredefines kind = ButtonPredefines.Glyph)
         {
 
-            if (!ident.IsHandleCreated)
+            if (!edit.IsHandleCreated)
                 return;
 
-            ident.PerformInvoke(() =>
+            edit.PerformInvoke(() =>
             {
                 // Glyph means "use the first button"; for another kind the first button with that
                 // kind is taken.
-                EditorButton btn = ident.Properties.Buttons[0];
-                if (cust != ButtonPredefines.Glyph)
-                    btn = ident.Properties.Buttons.ToList().Find(f => { return f.Kind == cust; });
+                EditorButton btn = edit.Properties.Buttons[0];
+                if (kind != ButtonPredefines.Glyph)
+                    btn = edit.Properties.Buttons.ToList().Find(f => { return f.Kind == kind; });
                 var args = new ButtonPressedEventArgs(btn);
 
-                ident.RaisePopupControl();
-                ident.Refresh();
-                ident.RaiseButtonPressed(args);
+                edit.RaisePopupControl();
+                edit.Refresh();
+                edit.RaiseButtonPressed(args);
             });
         }
 
@@ -76,18 +76,18 @@ namespace dalmetia
         /// <summary>
         /// 为单击打开按钮 添加一处理方法而不是重写之前添加的方法
         /// </summary>
-        public static void BindOpenAction(this ButtonEdit ident, Action cfg, Action comp)
+        public static void BindOpenAction(this ButtonEdit edit, Action cfg, Action openAction)
         {
 
             // F2 triggers the first button; calling this again adds another handler, so the action
             // runs once per call.
-            ident.Properties.Buttons[0].Shortcut = new DevExpress.Utils.KeyShortcut(Keys.F2);
-            ident.ButtonPressed += (sender, e) =>
+            edit.Properties.Buttons[0].Shortcut = new DevExpress.Utils.KeyShortcut(Keys.F2);
+            edit.ButtonPressed += (sender, e) =>
             {
-                // Only the first button runs comp; cfg is never called.
-                if (Equals(e.Button, ident.Properties.Buttons[0]))
+                // Only the first button runs openAction; cfg is never called.
+                if (Equals(e.Button, edit.Properties.Buttons[0]))
                 {
-                    comp();
+                    openAction();
 
                 }
             };
@@ -95,27 +95,27 @@ namespace dalmetia
         /// <summary>
         /// 设码表查询的 按钮类型
         /// </summary>
-        public static void SetSearchKindEx(this ButtonEdit first)
+        public static void SetSearchKindEx(this ButtonEdit edit)
         {
 
             // Only a Close kind is changed to Combo; other kinds stay as they are.
-            if (first.Properties.Buttons[0].Kind == ButtonPredefines.Close) first.Properties.Buttons[0].Kind = ButtonPredefines.Combo;
+            if (edit.Properties.Buttons[0].Kind == ButtonPredefines.Close) edit.Properties.Buttons[0].Kind = ButtonPredefines.Combo;
         }
 
 
-        public static void SetReadOnlyEx(this ButtonEdit item, bool isresult)
+        public static void SetReadOnlyEx(this ButtonEdit edit, bool readOnly)
         {
 
-            if (isresult)
+            if (readOnly)
             {
-                item.Properties.ReadOnly = true;
+                edit.Properties.ReadOnly = true;
                 // Read-only editors are marked light yellow and editable ones reset to white.
-                item.Properties.Appearance.BackColor = System.Drawing.Color.LightYellow;
+                edit.Properties.Appearance.BackColor = System.Drawing.Color.LightYellow;
             }
             else
             {
-                item.Properties.ReadOnly = false;
-                item.Properties.Appearance.BackColor = System.Drawing.Color.White;
+                edit.Properties.ReadOnly = false;
+                edit.Properties.Appearance.BackColor = System.Drawing.Color.White;
             }
 
         }
