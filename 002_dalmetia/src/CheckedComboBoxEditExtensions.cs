@@ -11,22 +11,22 @@ namespace dalmetia
     /// </summary>
     public static class CheckedComboBoxEditExtensions
     {
-        public static void SetDataSourceEx(this CheckedComboBoxEdit task, IList<MyCheckedComboItem> caller)
+        public static void SetDataSourceEx(this CheckedComboBoxEdit edit, IList<MyCheckedComboItem> items)
         {
-            task.Properties.Items.Clear();
+            edit.Properties.Items.Clear();
             // The display and value members apply only to a bound data source; each item added below
             // takes the ID as its value and ChineseChar as its text.
-            task.Properties.DisplayMember = "ChineseChar";
-            task.Properties.ValueMember = "ID";
-            caller.Select(o => new { ChineseChar = o.sText, ID = o.Value }).ToList().ForEach(existing =>
-                task.Properties.Items.Add(existing.ID, existing.ChineseChar));
+            edit.Properties.DisplayMember = "ChineseChar";
+            edit.Properties.ValueMember = "ID";
+            items.Select(o => new { ChineseChar = o.sText, ID = o.Value }).ToList().ForEach(existing =>
+                edit.Properties.Items.Add(existing.ID, existing.ChineseChar));
         }
 
-        public static List<T> GetUserDataList<T>(this CheckedComboBoxEdit ident)
+        public static List<T> GetUserDataList<T>(this CheckedComboBoxEdit edit)
         {
             // Each checked item's Value is cast to T, so T must match the stored value's runtime
             // type, or the cast throws InvalidCastException.
-            return ident.Properties.Items.Where((o => o.CheckState == CheckState.Checked)).Select(p => (T)p.Value).ToList();
+            return edit.Properties.Items.Where((o => o.CheckState == CheckState.Checked)).Select(p => (T)p.Value).ToList();
         }
     }
 }

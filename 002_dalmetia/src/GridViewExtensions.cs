@@ -7,46 +7,46 @@ namespace dalmetia
 {
     public static class GridViewExtensions
     {
-        public static void UnselectAll(this GridView asset)
+        public static void UnselectAll(this GridView view)
         {
-            int[] Index_Rows = asset.GetSelectedRows();
+            int[] Index_Rows = view.GetSelectedRows();
             // Returns with no change when nothing is selected, leaving the focused row as it was.
             if (Index_Rows != null && Index_Rows.Length > 0)
             {
                 // BeginUpdate and EndUpdate wrap the loop so the grid redraws once, not once per
                 // row.
-                asset.BeginUpdate();
+                view.BeginUpdate();
                 foreach (int index_row in Index_Rows)
                 {
-                    asset.UnselectRow(index_row);
+                    view.UnselectRow(index_row);
                 }
-                asset.EndUpdate();
+                view.EndUpdate();
                 // Clears the focused row so no row stays highlighted after the selection is
                 // removed.
-                asset.FocusedRowHandle = -1;
+                view.FocusedRowHandle = -1;
             }
         }
 
-        public static void AutoAddStatColumn(this GridView v)
+        public static void AutoAddStatColumn(this GridView view)
         {
-            var check = v.Columns.ColumnByFieldName("数量合计");
+            var check = view.Columns.ColumnByFieldName("数量合计");
             if (check == null)
             {
-                v.Columns.NetInsert2ByType(colname: "数量合计", insertIndex: 0);
-                v.SaveRecommendSize();
+                view.Columns.NetInsert2ByType(colname: "数量合计", insertIndex: 0);
+                view.SaveRecommendSize();
             }
         }
 
-        public static void BestRefreshDataSource(this GridView view, object cfg, int indexOf_state = -1)
+        public static void BestRefreshDataSource(this GridView view, object dataSource, int focusedRowHandle = -1)
         {
-            dynamic list_bak = cfg;
+            dynamic list_bak = dataSource;
             // Setting null first makes the grid rebind even when the same list instance is passed
             // back.
             view.GridControl.DataSource = null;
             view.GridControl.DataSource = list_bak;
             // An index at or past the last row is pulled to the last row, Count - 1; with 5 rows,
             // index 5 becomes 4.
-            view.FocusedRowHandle = indexOf_state >= list_bak.Count - 1 ? list_bak.Count - 1 : indexOf_state;
+            view.FocusedRowHandle = focusedRowHandle >= list_bak.Count - 1 ? list_bak.Count - 1 : focusedRowHandle;
         }
 
         /// <summary>

@@ -11,18 +11,18 @@ namespace dalmetia
         /// <summary>
         /// 为GridView指定列设置自定义编辑器
         /// </summary>
-        /// <param name="setup"></param>
-        /// <param name="attr"></param>
-        /// <param name="state"></param>
+        /// <param name="view"></param>
+        /// <param name="fieldName"></param>
+        /// <param name="columnEdit"></param>
         /// <returns></returns>
-        public static bool BindColumnEditEx(this GridView setup, string attr, RepositoryItem state)
+        public static bool BindColumnEditEx(this GridView view, string fieldName, RepositoryItem columnEdit)
         {
-            var backup = setup.Columns[attr];
+            var column = view.Columns[fieldName];
             // Returns false when the grid has no column with this field name, and no editor is
             // bound.
-            if (backup == null)
+            if (column == null)
                 return false;
-            backup.ColumnEdit = state;
+            column.ColumnEdit = columnEdit;
             return true;
         }
     }

@@ -15,9 +15,9 @@ namespace dalmetia
         /// Returns a list of data source row indexes for the grid's selected rows;
         /// GetSelectedModelList enumerates its result directly.
         /// </summary>
-        public static List<int> GetSelectedDataSourceRowIndexList(this GridView value)
+        public static List<int> GetSelectedDataSourceRowIndexList(this GridView view)
         {
-            return value.GetSelectedRows().Select(value.GetDataSourceRowIndex).Where(i => i >= 0).ToList();
+            return view.GetSelectedRows().Select(view.GetDataSourceRowIndex).Where(i => i >= 0).ToList();
         }
 
 
@@ -25,11 +25,11 @@ namespace dalmetia
         /// Each index is passed to GetRow and cast to T; rows that are not a T come back null and
         /// are dropped, so the result can be shorter than the selection.
         /// </summary>
-        public static List<T> GetSelectedModelList<T>(this GridView v) where T : class
+        public static List<T> GetSelectedModelList<T>(this GridView view) where T : class
         {
-            List<int> rowIndexList = v.GetSelectedDataSourceRowIndexList();
+            List<int> rowIndexList = view.GetSelectedDataSourceRowIndexList();
 
-            return rowIndexList.Select(index => v.GetRow(index) as T).Where(o => (o != null)).ToList();
+            return rowIndexList.Select(index => view.GetRow(index) as T).Where(o => (o != null)).ToList();
         }
 
         internal static void PushConnection()

@@ -11,13 +11,13 @@ namespace dalmetia
         /// <summary>
         /// 显示提示框
         /// </summary>
-        /// <param name="config"></param>
-        /// <param name="cfg"></param>
-        /// <param name="serv"></param>
-        public static void ShowHintEx(this ToolTipController config, string cfg, string serv = "温馨提示")
+        /// <param name="controller"></param>
+        /// <param name="text"></param>
+        /// <param name="title"></param>
+        public static void ShowHintEx(this ToolTipController controller, string text, string title = "温馨提示")
         {
             // When no title is passed, the default title string is shown.
-            config.ShowHint(cfg, serv);
+            controller.ShowHint(text, title);
         }
     }
 }
