@@ -15,8 +15,8 @@ namespace dalmetia
         /// 设置多选下拉框的外观
         /// </summary>
         /// <param name="config"></param>
-        /// <param name="injectattr"></param>
-        public static void Setting(CheckedComboBoxEdit  config, bool injectattr = true)
+        /// <param name="allowDropDownWhenReadOnly"></param>
+        public static void Setting(CheckedComboBoxEdit  config, bool allowDropDownWhenReadOnly = true)
         {
             // The skin name is read from the application settings when this is called, so a later
             // theme change does not reach editors that are already set up.
@@ -26,9 +26,9 @@ namespace dalmetia
             config.Properties.Appearance.FontSizeDelta = 3;
             config.Properties.Appearance.ForeColor = System.Drawing.Color.MediumSlateBlue;
             config.Properties.PopupBorderStyle = PopupBorderStyles.Default;
-            // With injectattr false, the dropdown cannot open while the editor is read-only. With
+            // With allowDropDownWhenReadOnly false, the dropdown cannot open while the editor is read-only. With
             // true, the default behaviour applies.
-            config.Properties.AllowDropDownWhenReadOnly = injectattr ? DefaultBoolean.Default : DefaultBoolean.False;
+            config.Properties.AllowDropDownWhenReadOnly = allowDropDownWhenReadOnly ? DefaultBoolean.Default : DefaultBoolean.False;
             config.Properties.AppearanceFocused.Options.UseForeColor = true;
             config.Properties.AppearanceFocused.ForeColor = System.Drawing.Color.FromArgb(64, 0, 64);
 

@@ -15,8 +15,8 @@ namespace dalmetia
         /// 设置最近使用项输入框的外观
         /// </summary>
         /// <param name="task"></param>
-        /// <param name="forceb"></param>
-        public static void Setting(MRUEdit  task, bool forceb = true)
+        /// <param name="editable"></param>
+        public static void Setting(MRUEdit  task, bool editable = true)
         {
             task.Properties.LookAndFeel.SkinName = Optimize.Default.SystemTheme;
             task.Properties.Appearance.Options.UseFont = true;
@@ -28,9 +28,9 @@ namespace dalmetia
             task.Properties.MaxItemCount = 800;
             task.Properties.NullText = "Please enter...";
             task.Properties.DropDownRows = 30;
-            // forceb is inverted here, so the default true keeps the editor editable and false
+            // editable is inverted here, so the default true keeps the editor editable and false
             // makes it read-only.
-            task.Properties.ReadOnly = !forceb;
+            task.Properties.ReadOnly = !editable;
         }
     }
 }
