@@ -41,41 +41,41 @@ namespace dalmetia
         /// <summary>
         /// 指定只读列名
         /// </summary>
-        /// <param name="config"></param>
-        /// <param name="counter"></param>
-        public static void SetReadColumnListProperty(this TreeList config, List<string> counter)
+        /// <param name="treeList"></param>
+        /// <param name="columns"></param>
+        public static void SetReadColumnListProperty(this TreeList treeList, List<string> columns)
         {
-            GetProperties(config)["S_READ_COLS"] = counter;
+            GetProperties(treeList)["S_READ_COLS"] = columns;
         }
 
         /// <summary>
         /// 指定编辑列名
         /// </summary>
-        /// <param name="param"></param>
-        /// <param name="visitor"></param>
-        public static void SetEditColumnListProperty(this TreeList param, List<string> visitor)
+        /// <param name="treeList"></param>
+        /// <param name="columns"></param>
+        public static void SetEditColumnListProperty(this TreeList treeList, List<string> columns)
         {
-            GetProperties(param)["S_EDIT_COLS"] = visitor;
+            GetProperties(treeList)["S_EDIT_COLS"] = columns;
         }
 
         /// <summary>
         /// 获取属性“只读列名”
         /// </summary>
-        /// <param name="spec"></param>
+        /// <param name="treeList"></param>
         /// <returns></returns>
-        public static List<string> GetReadColumnListProperty(this TreeList spec)
+        public static List<string> GetReadColumnListProperty(this TreeList treeList)
         {
-            return GetPropertyValue(spec, "S_READ_COLS") as List<string>;
+            return GetPropertyValue(treeList, "S_READ_COLS") as List<string>;
         }
 
         /// <summary>
         /// 设置控件运行方式
         /// </summary>
-        /// <param name="ident"></param>
-        /// <param name="ivk"></param>
-        public static void SetRunAsProperty(this TreeList ident, EGridViewRunAs ivk)
+        /// <param name="treeList"></param>
+        /// <param name="runAs"></param>
+        public static void SetRunAsProperty(this TreeList treeList, EGridViewRunAs runAs)
         {
-            GetProperties(ident)["RUNAS_PROP"] = ivk;
+            GetProperties(treeList)["RUNAS_PROP"] = runAs;
         }
         /// <summary>
         /// 获取控件运行方式
@@ -93,25 +93,25 @@ namespace dalmetia
         /// <summary>
         /// 设置控件运行模式
         /// </summary>
-        /// <param name="item"></param>
-        /// <param name="counter"></param>
-        /// <param name="isfield"></param>
-        public static void SetRunAs(this TreeList item, EGridViewRunAs counter, bool isfield = true)
+        /// <param name="treeList"></param>
+        /// <param name="runAs"></param>
+        /// <param name="setColumns"></param>
+        public static void SetRunAs(this TreeList treeList, EGridViewRunAs runAs, bool setColumns = true)
         {
-            item.SetRunAsProperty(counter);
+            treeList.SetRunAsProperty(runAs);
             // Passing false records the mode only and leaves any previously stored column lists as
             // they are.
-            if (isfield)
+            if (setColumns)
             {
                 // Only the two Psi modes set column lists. Each call replaces just its own list,
                 // so switching from PsiReader to PsiEditor leaves the read list in place.
-                switch (counter)
+                switch (runAs)
                 {
                     case EGridViewRunAs.PsiReader:
-                        item.SetReadColumnListProperty(new List<string>() { "ID", "Y", "ZX", "SORT", "UNUSED" });
+                        treeList.SetReadColumnListProperty(new List<string>() { "ID", "Y", "ZX", "SORT", "UNUSED" });
                         break;
                     case EGridViewRunAs.PsiEditor:
-                        item.SetEditColumnListProperty(new List<string>() { "Y", "YALIAS", "ZX", "ZXALIAS", "SORT", "MEMO" });
+                        treeList.SetEditColumnListProperty(new List<string>() { "Y", "YALIAS", "ZX", "ZXALIAS", "SORT", "MEMO" });
                         break;
                 }
             }
@@ -119,51 +119,51 @@ namespace dalmetia
         /// <summary>
         /// 设置RunAs为“专用浏览”
         /// </summary>
-        /// <param name="first"></param>
-        public static void RunAsReader(this TreeList first)
+        /// <param name="treeList"></param>
+        public static void RunAsReader(this TreeList treeList)
         {
-            first.SetRunAs(EGridViewRunAs.RunAsReader);
+            treeList.SetRunAs(EGridViewRunAs.RunAsReader);
         }
         /// <summary>
         /// 设置RunAs为“专用编辑”
         /// </summary>
-        /// <param name="setup"></param>
-        public static void RunAsEditor(this TreeList setup, Func<bool> counter = null)
+        /// <param name="treeList"></param>
+        public static void RunAsEditor(this TreeList treeList, Func<bool> callback = null)
         {
-            setup.SetRunAs(EGridViewRunAs.RunAsEditor);
+            treeList.SetRunAs(EGridViewRunAs.RunAsEditor);
             // The callback runs after the mode is stored, so it can read the Editor mode through
             // GetRunAsProperty. Its return value is ignored.
-            if (counter != null)
-                counter();
+            if (callback != null)
+                callback();
         }
         /// <summary>
         /// 设置RunAs为“专用浏览”（私有）
         /// </summary>
-        /// <param name="spec"></param>
-        public static void RunAsPsiReader(this TreeList spec)
+        /// <param name="treeList"></param>
+        public static void RunAsPsiReader(this TreeList treeList)
         {
-            spec.SetRunAs(EGridViewRunAs.PsiReader);
+            treeList.SetRunAs(EGridViewRunAs.PsiReader);
         }
         /// <summary>
         /// 设置RunAs为“专用编辑”（私有）
         /// </summary>
-        /// <param name="spec"></param>
-        public static void RunAsPsiEditor(this TreeList spec)
+        /// <param name="treeList"></param>
+        public static void RunAsPsiEditor(this TreeList treeList)
         {
-            spec.SetRunAs(EGridViewRunAs.PsiEditor);
+            treeList.SetRunAs(EGridViewRunAs.PsiEditor);
         }
 
         /// <summary>
         /// 授权编辑
         /// </summary>
-        /// <param name="instance"></param>
+        /// <param name="treeList"></param>
         /// <param name="connection"></param>
-        public static void SetCanEdit(this TreeList instance, string connection)
+        public static void SetCanEdit(this TreeList treeList, string connection)
         {
             // Both alias columns must exist. FirstOrDefault returns null when a column is missing,
             // and the assignment below then throws. The connection argument is not used.
-            var yalias = instance.Columns.FirstOrDefault(p => p.FieldName.Equals("YALIAS"));
-            var zxalias = instance.Columns.FirstOrDefault(p => p.FieldName.Equals("ZXALIAS"));
+            var yalias = treeList.Columns.FirstOrDefault(p => p.FieldName.Equals("YALIAS"));
+            var zxalias = treeList.Columns.FirstOrDefault(p => p.FieldName.Equals("ZXALIAS"));
             yalias.ColumnEdit = null;
             zxalias.ColumnEdit = null;
         }
