@@ -48,7 +48,7 @@ namespace dalmetia
         /// <summary>
         /// Always returns true and ignores both arguments.
         /// </summary>
-        public bool Setting(string last, int col = 2)
+        public bool Setting(string message, int buttons = 2)
         {
             return true;
         }
@@ -112,13 +112,13 @@ namespace dalmetia
         }
 
         #region 资源清理
-        protected override void Dispose(bool requiresvalue)
+        protected override void Dispose(bool disposing)
         {
-            if (requiresvalue && components != null)
+            if (disposing && components != null)
             {
                 components.Dispose();
             }
-            base.Dispose(requiresvalue);
+            base.Dispose(disposing);
         }
 
         #endregion 资源清理
