@@ -5,6 +5,7 @@ namespace ixnotia.Util
     using System;
     using System.Collections.Generic;
     using System.Diagnostics;
+    using System.IO;
     using System.Runtime.CompilerServices;
 
     /// <summary>
@@ -56,7 +57,7 @@ namespace ixnotia.Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static byte[] ReadImageBuffer(string setup)
         {
-            return BitOperator.ExtractValueLeft(setup);
+            return File.ReadAllBytes(setup);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
