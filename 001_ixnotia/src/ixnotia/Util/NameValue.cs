@@ -6,15 +6,15 @@ namespace ixnotia.Util
     public class NameValue
     {
         // 键
-        public string m_TagEvent { get; set; }
+        public string Name { get; set; }
 
         // 值
-        public string m_StateEvent { get; set; }
+        public string Value { get; set; }
 
         public NameValue(string name, string value)
         {
-            m_TagEvent = name;
-            m_StateEvent = value;
+            Name = name;
+            Value = value;
         }
     }
 }

@@ -59,7 +59,7 @@ namespace ixnotia.Util
         {
             foreach (NameValue o in m_Lst)
             {
-                if (o.m_TagEvent.Equals(key))
+                if (o.Name.Equals(key))
                 {
                     return true;
                 }
@@ -74,9 +74,9 @@ namespace ixnotia.Util
         {
             foreach (NameValue o in m_Lst)
             {
-                if (o.m_TagEvent == key)
+                if (o.Name == key)
                 {
-                    return o.m_StateEvent;
+                    return o.Value;
                 }
             }
 
@@ -84,13 +84,13 @@ namespace ixnotia.Util
         }
 
         /// <summary>
-        /// 根据索引删除
+        /// 根据键删除
         /// </summary>
-        /// <param name="index"></param>
+        /// <param name="key"></param>
         /// <returns></returns>
-        public bool Remove(string index)
+        public bool Remove(string key)
         {
-            NameValue val = m_Lst.SingleOrDefault(U => U.m_TagEvent.Equals(index));
+            NameValue val = m_Lst.SingleOrDefault(U => U.Name.Equals(key));
 
             if (val == null)
             {
@@ -123,7 +123,7 @@ namespace ixnotia.Util
         {
             foreach (NameValue o in m_Lst)
             {
-                Console.WriteLine("name=\"{0}\", value=\"{1}\"", o.m_TagEvent, o.m_StateEvent);
+                Console.WriteLine("name=\"{0}\", value=\"{1}\"", o.Name, o.Value);
             }
         }
     }
