@@ -112,9 +112,7 @@ namespace ixnotia.Util
             };
             ICryptoTransform cTransform = rm.CreateDecryptor();
             Byte[] resultArray = cTransform.TransformFinalBlock(toEncryptArray, 0, toEncryptArray.Length);
-            var ret = UTF8Encoding.UTF8.GetString(resultArray);
-
-            return ret;
+            return UTF8Encoding.UTF8.GetString(resultArray);
         }
     }
 }

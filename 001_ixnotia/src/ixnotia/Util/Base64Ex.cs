@@ -24,8 +24,7 @@ namespace ixnotia.Util
             {
                 var encoding = Encoding.GetEncoding("ISO-8859-1");
                 byte[] bytes = encoding.GetBytes(v);
-                string result = Convert.ToBase64String(bytes);
-                return result;
+                return Convert.ToBase64String(bytes);
             }
 
             // 编码 base64
@@ -45,8 +44,7 @@ namespace ixnotia.Util
             {
                 var encoding = Encoding.GetEncoding("ISO-8859-1");
                 byte[] buffer = Convert.FromBase64String(v);
-                string result = encoding.GetString(buffer);
-                return result;
+                return encoding.GetString(buffer);
             }
 
             // 解码 base64
@@ -85,8 +83,7 @@ namespace ixnotia.Util
             }
      
             byte[] bytes = Convert.FromBase64String(str);
-            var result = Encoding.UTF8.GetString(bytes);
-            return result;
+            return Encoding.UTF8.GetString(bytes);
         }
     }
 }

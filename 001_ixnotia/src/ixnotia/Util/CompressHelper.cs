@@ -69,9 +69,8 @@ namespace ixnotia.Util
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static byte[] CompressBytes(object param)
+        private static byte[] CompressBytes(byte[] data)
         {
-            byte[] data = (byte[]) param;
             using (MemoryStream output = new MemoryStream())
             {
                 // The gzip stream writes its final block and trailer only when disposed, so it
@@ -85,9 +84,8 @@ namespace ixnotia.Util
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static byte[] DecompressBytes(object instance)
+        private static byte[] DecompressBytes(byte[] data)
         {
-            byte[] data = (byte[]) instance;
             using (MemoryStream input = new MemoryStream(data))
             using (GZipStream gzip = new GZipStream(input, CompressionMode.Decompress))
             using (MemoryStream output = new MemoryStream())

@@ -221,8 +221,7 @@ namespace ixnotia.Util
             DateTime e = DateTime.Parse(end);
             // Positive when start is later than end. The cast truncates toward zero, so 36 hours
             // gives 1 and minus 36 hours gives -1.
-            int cha = (int)s.Subtract(e).TotalDays;
-            return cha;
+            return (int)s.Subtract(e).TotalDays;
         }
 
         /// <summary>

@@ -26,8 +26,7 @@ namespace ixnotia.Util
         static string GetDocDir()
         {
             // The trailing backslash lets callers append a file name directly.
-            string res = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments) + "\\";
-            return res;
+            return Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments) + "\\";
         }
     }
 }

@@ -18,17 +18,15 @@ namespace ixnotia.Util
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static string Enc_HexEscapeSeq(string value)
         {
-            string input = value;
             // Each match is replaced by a decimal character entity built from the first character
             // of group 1, so '<' becomes &#60;.
-            string res = RegexZQ.Replace(input, new MatchEvaluator(match =>
+            return RegexZQ.Replace(value, new MatchEvaluator(match =>
             {
                 string val = match.Groups[1].Value;
                 // Only the first UTF-16 code unit is used, so any further characters in the group
                 // are dropped.
                 return "&#" + ((int)val[0]) + ";";
             }));
-            return res;
         }
 
         /// <summary>

@@ -37,8 +37,7 @@ namespace ixnotia.Util
         static char ToHexChar(byte b)
         {
             // Expects 0 to 15, where 10 to 15 map to 'A' to 'F'.
-            char res = (char)(b > 9 ? b - 10 + 'A' : b + '0');
-            return res;
+            return (char)(b > 9 ? b - 10 + 'A' : b + '0');
         }
     }
 }

@@ -117,7 +117,7 @@ namespace ixnotia.Util
                 else if (item.Value is JValue)
                 {
                     // Leaf values are passed to Add as they are.
-                    o.Add(item.Key, (JValue)item.Value);
+                    o.Add(item.Key, item.Value);
                 }
                 else
                 {
@@ -149,7 +149,7 @@ namespace ixnotia.Util
                 }
                 else if (token is JValue)
                 {
-                    o.Add((JValue)token);
+                    o.Add(token);
                 }
                 else
                 {
