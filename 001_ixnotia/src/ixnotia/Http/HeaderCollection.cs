@@ -11,7 +11,7 @@ namespace ixnotia.Http
     {
         #region Members
 
-        Dictionary<string, string> m_Singleton;
+        Dictionary<string, string> m_Headers;
         static HeaderCollection ChangeInfo;
 
         #endregion
@@ -87,7 +87,7 @@ namespace ixnotia.Http
 
         public IEnumerator GetEnumerator()
         {
-            return (m_Singleton ?? new Dictionary<string, string>()).GetEnumerator();
+            return (m_Headers ?? new Dictionary<string, string>()).GetEnumerator();
         }
 
         #endregion

@@ -10,7 +10,7 @@ namespace ixnotia.Http
     /// </summary>
     public class MobileUserAgentConf
     {
-        private static string[] _Info;
+        private static string[] m_UserAgents;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         static MobileUserAgentConf()
@@ -20,7 +20,7 @@ namespace ixnotia.Http
             // Ten entries. Eight are cast from ReadString's object result and two come from
             // CollectObject. A ReadString value that is neither a string nor null makes the cast
             // throw here.
-            _Info = new string[]
+            m_UserAgents = new string[]
             {
                 (string)ReadString(83746),
                 (string)ReadString(84042),

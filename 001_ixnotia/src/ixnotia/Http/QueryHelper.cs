@@ -16,20 +16,20 @@ namespace ixnotia.Http
         /// gives an empty array.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static Newtonsoft.Json.Linq.JArray BuildQueryJArrayOfCS(string first)
+        public static Newtonsoft.Json.Linq.JArray BuildQueryJArrayOfCS(string url)
         {
             var parameters = new List<string> ();
             // Only the first '?' starts the query, so a later '?' stays inside a value: "a?x=1?y"
             // leaves "x=1?y". Without any '?' the whole input is parsed as the query.
-            var queryStart = first.IndexOf("?");
+            var queryStart = url.IndexOf("?");
             if (queryStart > -1)
             {
-                first = first.Substring(queryStart + 1);
+                url = url.Substring(queryStart + 1);
             }
 
             // Adjacent or trailing '&' give empty parts, which are dropped later by the '=' check.
             // Values are not URL-decoded here.
-            var parts = first.Split('&');
+            var parts = url.Split('&');
 
             foreach (var part in parts)
             {
@@ -85,16 +85,16 @@ namespace ixnotia.Http
         /// '=' and empty parts are kept and passed to JoinStrings.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static string BuildQueryListOfCS(string ident)
+        public static string BuildQueryListOfCS(string url)
         {
             var parameters = new List<string>();
-            var queryStart = ident.IndexOf("?");
+            var queryStart = url.IndexOf("?");
             if (queryStart > -1)
             {
-                ident = ident.Substring(queryStart + 1);
+                url = url.Substring(queryStart + 1);
             }
 
-            var parts = ident.Split('&');
+            var parts = url.Split('&');
 
             foreach (var part in parts)
             {
@@ -120,16 +120,16 @@ namespace ixnotia.Http
         /// first.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static string BuildQueryListOfPython(string res)
+        public static string BuildQueryListOfPython(string url)
         {
             var parameters = new List<string>();
-            var queryStart = res.IndexOf("?");
+            var queryStart = url.IndexOf("?");
             if (queryStart > -1)
             {
-                res = res.Substring(queryStart + 1);
+                url = url.Substring(queryStart + 1);
             }
 
-            var parts = res.Split('&');
+            var parts = url.Split('&');
 
             foreach (var part in parts)
             {

@@ -10,7 +10,7 @@ namespace ixnotia.Http
     /// </summary>
     public class UserAgentConf
     {
-        private static string[] tag;
+        private static string[] m_UserAgents;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         static UserAgentConf()
@@ -22,7 +22,7 @@ namespace ixnotia.Http
             PoolInvocationStatus.NewCreator();
             // Fifteen entries. Three come from CollectObject, the rest are cast from ReadString,
             // so any non-string result throws.
-            tag = new string[]
+            m_UserAgents = new string[]
             {
                 DispatcherExporterClass.CollectObject(87440),
                 (string)ReadString(87644),
