@@ -16,48 +16,48 @@ namespace ixnotia.Util
     public class ColListHelper
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string GetSelectCols<T>(string instance = "")
+        public static string GetSelectCols<T>(string notEditCols = "")
         {
             // COL_LIST is read as an array of three name arrays; index 0 is the select list. Names
             // found on T are removed, e.g. ["A","B","C"] minus ["B"] gives "A,C". If nothing is
             // left, Aggregate throws.
-            List<string> allCols = LogoutParameter<T>(false, instance);
+            List<string> allCols = GetColNames<T>(false, notEditCols);
             return JsonHelper.JArrayToList(JsonHelper.StrToJArray(Constant.COL_LIST)[0] as JArray).Except(allCols).Aggregate((prev, curr) => prev + "," + curr);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string GetInsertCols<T>(string item = "")
+        public static string GetInsertCols<T>(string notEditCols = "")
         {
-            List<string> allCols = LogoutParameter<T>(false, item);
+            List<string> allCols = GetColNames<T>(false, notEditCols);
             // Index 1 of COL_LIST is the insert list; an empty result throws, as for select.
-            return JsonHelper.JArrayToList(JsonHelper.StrToJArray(Constant.COL_LIST)[1] as JArray).Except(allCols).Aggregate((analysis, concern) => analysis + "," + concern);
+            return JsonHelper.JArrayToList(JsonHelper.StrToJArray(Constant.COL_LIST)[1] as JArray).Except(allCols).Aggregate((prev, curr) => prev + "," + curr);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string GetUpdateCols<T>(string res = "")
+        public static string GetUpdateCols<T>(string notEditCols = "")
         {
-            JArray foo = JsonHelper.StrToJArray(Constant.COL_LIST);
-            List<string> allCols = LogoutParameter<T>(false, res);
+            JArray colLists = JsonHelper.StrToJArray(Constant.COL_LIST);
+            List<string> allCols = GetColNames<T>(false, notEditCols);
             // Index 2 of COL_LIST is the update list; an empty result throws, as for select.
-            return JsonHelper.JArrayToList(foo[2] as JArray).Except(allCols).Aggregate((optimizer, distance) => optimizer + "," + distance);
+            return JsonHelper.JArrayToList(colLists[2] as JArray).Except(allCols).Aggregate((prev, curr) => prev + "," + curr);
         }
 
         /// <summary>
         /// 获取列名
         /// 是否包含系统列
-        /// createres：true包含系统列，false不包含系统列
+        /// withSysCols：true包含系统列，false不包含系统列
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static List<string> LogoutParameter<T>(bool createres, string cont = "")
+        private static List<string> GetColNames<T>(bool withSysCols, string notEditCols = "")
         {
             Type t = typeof(T);
             PropertyInfo[] propertyInfos = t.GetProperties();
 
-            List<string> spy = new List<string>();
+            List<string> cols = new List<string>();
 
             foreach (var item in propertyInfos)
             {
-                if (createres)
+                if (withSysCols)
                 {
                     if (item.Name.Equals("HASH"))
                     {
@@ -81,11 +81,11 @@ namespace ixnotia.Util
                     continue;
                 }
 
-                spy.Add(item.Name.ToUpper());
+                cols.Add(item.Name.ToUpper());
             }
-            // An empty cont falls back to NOT_EDIT_COL_LIST; otherwise cont must be a JSON array
+            // An empty notEditCols falls back to NOT_EDIT_COL_LIST; otherwise it must be a JSON array
             // of names and replaces that list entirely. Except also drops duplicate names.
-            return spy.Except(JsonHelper.JArrayToList(cont.Length == 0 ? JsonHelper.StrToJArray(Constant.NOT_EDIT_COL_LIST) : JsonHelper.StrToJArray(cont))).ToList();
+            return cols.Except(JsonHelper.JArrayToList(notEditCols.Length == 0 ? JsonHelper.StrToJArray(Constant.NOT_EDIT_COL_LIST) : JsonHelper.StrToJArray(notEditCols))).ToList();
 
         }
 
