@@ -29,22 +29,22 @@ namespace ixnotia.Util
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void Add(string spec, JToken b)
+        public void Add(string key, JToken value)
         {
             // JObject.Add throws if the key already exists; the indexer setter overwrites instead.
-            this._jsonData.Add(spec, b);
+            this._jsonData.Add(key, value);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public bool Remove(string ident)
+        public bool Remove(string key)
         {
-            return this._jsonData.Remove(ident);
+            return this._jsonData.Remove(key);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public bool Exist(string info)
+        public bool Exist(string key)
         {
-            return this._jsonData.ContainsKey(info);
+            return this._jsonData.ContainsKey(key);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -74,71 +74,71 @@ namespace ixnotia.Util
             }
         }
 
-        public JToken this[string asset]
+        public JToken this[string key]
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 // A missing key yields null here rather than throwing.
-                return this._jsonData[asset];
+                return this._jsonData[key];
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                this._jsonData[asset] = value;
+                this._jsonData[key] = value;
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public string GetStringValue(string first, string caller = "")
+        public string GetStringValue(string key, string defaultValue = "")
         {
-            if (this.Exist(first))
+            if (this.Exist(key))
             {
                 // A string value comes back without quotes, while an object or array comes back as
                 // indented JSON text.
-                return this.JsonData[first].ToString();
+                return this.JsonData[key].ToString();
             }
-            return caller;
+            return defaultValue;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public int GetInt32Value(string first, int vis_size = 0)
+        public int GetInt32Value(string key, int defaultValue = 0)
         {
-            if (this.Exist(first))
+            if (this.Exist(key))
             {
                 // A key that is present but not convertible, such as "abc", throws rather than
                 // falling back to the default.
-                return (int) this.JsonData[first];
+                return (int) this.JsonData[key];
             }
-            return vis_size;
+            return defaultValue;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public long GetInt64Value(string last, long visitor_Low = 0L)
+        public long GetInt64Value(string key, long defaultValue = 0L)
         {
-            if (this.Exist(last))
+            if (this.Exist(key))
             {
-                return Convert.ToInt64(this.JsonData[last]);
+                return Convert.ToInt64(this.JsonData[key]);
             }
-            return visitor_Low;
+            return defaultValue;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public bool GetBoolValue(string i, bool docaller = false)
+        public bool GetBoolValue(string key, bool defaultValue = false)
         {
-            if (this.Exist(i))
+            if (this.Exist(key))
             {
-                return (bool) this.JsonData[i];
+                return (bool) this.JsonData[key];
             }
-            return docaller;
+            return defaultValue;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public JToken GetValue(string item)
+        public JToken GetValue(string key)
         {
-            if (this.Exist(item))
+            if (this.Exist(key))
             {
-                return this.JsonData[item];
+                return this.JsonData[key];
             }
             return null;
         }
@@ -168,21 +168,21 @@ namespace ixnotia.Util
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void Update(JObject asset)
+        public void Update(JObject json)
         {
             // Nested objects merge key by key, but arrays are replaced whole: {"a":[1,2]} updated
             // with {"a":[3]} gives {"a":[3]}. Under the default null handling, an incoming null
             // leaves the existing value in place.
-            this._jsonData.Merge(asset, new JsonMergeSettings
+            this._jsonData.Merge(json, new JsonMergeSettings
             {
                 MergeArrayHandling = MergeArrayHandling.Replace
             });
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void Update(BigParam task)
+        public void Update(BigParam param)
         {
-            this._jsonData.Merge(task.JsonData, new JsonMergeSettings
+            this._jsonData.Merge(param.JsonData, new JsonMergeSettings
             {
                 MergeArrayHandling = MergeArrayHandling.Replace
             });
@@ -197,11 +197,11 @@ namespace ixnotia.Util
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void Print(string titile = "")
+        public void Print(string title = "")
         {
-            if (!string.IsNullOrEmpty(titile))
+            if (!string.IsNullOrEmpty(title))
             {
-                Console.WriteLine(titile);
+                Console.WriteLine(title);
             }
             Console.WriteLine(this.JsonData.ToString());
         }
