@@ -22,7 +22,7 @@ namespace ixnotia.Util
 		/// NoInlining keeps each marked member as its own frame in stack traces.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public MyRetryExcept(uint meani = 0u, string ord = "") { RetryCount = meani; ErrorMsg = ord; }
+		public MyRetryExcept(uint retryCount = 0u, string errorMsg = "") { RetryCount = retryCount; ErrorMsg = errorMsg; }
 	}
 
 	public class MyAbortExcept : Exception
@@ -30,7 +30,7 @@ namespace ixnotia.Util
 		public string ErrorMsg { get; set; }
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public MyAbortExcept(string def = "") { ErrorMsg = def; }
+		public MyAbortExcept(string errorMsg = "") { ErrorMsg = errorMsg; }
 	}
 
 	public class ThrowFieldObject : Exception
@@ -42,20 +42,20 @@ namespace ixnotia.Util
 		/// This overload leaves ErrorId at zero, so zero also covers throws that carried only text.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public ThrowFieldObject(string asset = "") { ErrorMsg = asset; }
+		public ThrowFieldObject(string errorMsg = "") { ErrorMsg = errorMsg; }
 
-		/// <param name="first_Position"></param>
+		/// <param name="errorId"></param>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public ThrowFieldObject(int first_Position, string selection = "") { ErrorId = first_Position; ErrorMsg = selection; }
+		public ThrowFieldObject(int errorId, string errorMsg = "") { ErrorId = errorId; ErrorMsg = errorMsg; }
 	}
 
 	public class ThrowGatewayExcept : Exception
 	{
 		public string ErrorMsg { get; set; }
 
-		/// <param name="i"></param>
+		/// <param name="errorMsg"></param>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public ThrowGatewayExcept(string i = "") { ErrorMsg = i; }
+		public ThrowGatewayExcept(string errorMsg = "") { ErrorMsg = errorMsg; }
 	}
 
 	/// <summary>
@@ -66,36 +66,36 @@ namespace ixnotia.Util
 	{
 		public string msg;
 
-		/// <param name="def"></param>
+		/// <param name="message"></param>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public GotoFinally(string def = "") { msg = def; }
+		public GotoFinally(string message = "") { msg = message; }
 	}
 
 	public class TaskStopReq : Exception
 	{
 		public string msg;
 
-		/// <param name="i"></param>
+		/// <param name="message"></param>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public TaskStopReq(string i = "") { msg = i; }
+		public TaskStopReq(string message = "") { msg = message; }
 	}
 
 	public class OneTaskFinallyReq : Exception
 	{
 		public string msg;
 
-		/// <param name="config"></param>
+		/// <param name="message"></param>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public OneTaskFinallyReq(string config = "") { msg = config; }
+		public OneTaskFinallyReq(string message = "") { msg = message; }
 	}
 
 	public class AllTaskFinallyReq : Exception
 	{
 		public string msg;
 
-		/// <param name="param"></param>
+		/// <param name="message"></param>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public AllTaskFinallyReq(string param = "") { msg = param; }
+		public AllTaskFinallyReq(string message = "") { msg = message; }
 	}
 
 	public class FasterTool
