@@ -116,58 +116,58 @@ namespace ixnotia.Util
             File.SetAttributes(FileName, FileAttributes.Hidden);
         }
 
-        public static string GetOnlyBase(string nickname)
+        public static string GetOnlyBase(string url)
         {
-            if (nickname.IndexOf("?") != -1)
+            if (url.IndexOf("?") != -1)
             {
-                nickname = nickname.Substring(0, nickname.IndexOf("?"));
+                url = url.Substring(0, url.IndexOf("?"));
             }
 
-            return nickname.Substring(nickname.LastIndexOf('/') + 1);
+            return url.Substring(url.LastIndexOf('/') + 1);
         }
 
-        public static string GetOnlyPath(string nickname)
+        public static string GetOnlyPath(string url)
         {
-            return nickname.Substring(nickname.IndexOf("/", 8) + 1, nickname.LastIndexOf('/') - (nickname.IndexOf("/", 8) + 1));
+            return url.Substring(url.IndexOf("/", 8) + 1, url.LastIndexOf('/') - (url.IndexOf("/", 8) + 1));
         }
 
         /// <summary>
         /// 取最后一个 \ 或 / 之后的文件名
         /// </summary>
-        public static string GetOnlyFileName(string nickname)
+        public static string GetOnlyFileName(string path)
         {
-            return nickname.Substring(nickname.LastIndexOfAny(new[] { '\\', '/' }) + 1);
+            return path.Substring(path.LastIndexOfAny(new[] { '\\', '/' }) + 1);
         }
 
         /// <summary>
         /// Example: "dir/file.tar.gz?v=2" gives "gz". With no dot, LastIndexOf is -1, so the whole
         /// string is returned.
         /// </summary>
-        public static string GetOnlyExt(string nickname)
+        public static string GetOnlyExt(string url)
         {
-            if (nickname.IndexOf("?") != -1)
+            if (url.IndexOf("?") != -1)
             {
-                nickname = nickname.Substring(0, nickname.IndexOf("?"));
+                url = url.Substring(0, url.IndexOf("?"));
             }
 
-            return nickname.Substring(nickname.LastIndexOf('.') + 1);
+            return url.Substring(url.LastIndexOf('.') + 1);
         }
 
         /// <summary>
         /// Slashes are normalised before the name is taken. Example: "dir/abc_2.txt" gives "abc".
         /// With no underscore, the full name including its extension is returned.
         /// </summary>
-        public static string GetStdIOName(string nickname)
+        public static string GetStdIOName(string path)
         {
-            return GetOnlyFileName(nickname.Replace("/", "\\")).Split('_')[0];
+            return GetOnlyFileName(path.Replace("/", "\\")).Split('_')[0];
         }
 
         /// <summary>
         /// Example: ("dir/abc_2.txt", "5") gives "abc_5". The extension is dropped.
         /// </summary>
-        public static string GetOrderedFileName(string nickname, string indexer)
+        public static string GetOrderedFileName(string path, string index)
         {
-            return GetOnlyFileName(nickname.Replace("/", "\\")).Split('_')[0] + "_" + indexer;
+            return GetOnlyFileName(path.Replace("/", "\\")).Split('_')[0] + "_" + index;
         }
 
         public static void WriteFile(string fname, string content)
@@ -185,21 +185,21 @@ namespace ixnotia.Util
 
             // StreamWriter defaults to UTF-8 without a BOM. Closing the writer also closes the
             // underlying FileStream.
-            using (var objStreamReader = new StreamWriter(fs))
+            using (var writer = new StreamWriter(fs))
             {
-                objStreamReader.Write(content);
+                writer.Write(content);
 
-                objStreamReader.Close();
+                writer.Close();
             }
         }
 
         /// <param name="fname"></param> 
         /// <param name="content"></param>
-        /// <param name="checkthird">为true且文件存在时追加内容</param>
-        public static void AppendToFile(string fname, string content, bool checkthird = false)
+        /// <param name="append">为true且文件存在时追加内容</param>
+        public static void AppendToFile(string fname, string content, bool append = false)
         {
             FileStream fs = null;
-            if (checkthird && File.Exists(fname))
+            if (append && File.Exists(fname))
             {
                 fs = new FileStream(fname, FileMode.Append, FileAccess.Write);//追加
             }
@@ -209,11 +209,11 @@ namespace ixnotia.Util
                 fs = new FileStream(fname, FileMode.Create, FileAccess.Write);
             }
 
-            using (var objStreamReader = new StreamWriter(fs))
+            using (var writer = new StreamWriter(fs))
             {
-                objStreamReader.Write(content);
+                writer.Write(content);
 
-                objStreamReader.Close();
+                writer.Close();
             }
         }
 
@@ -241,13 +241,13 @@ namespace ixnotia.Util
         /// Searches dir and all its subfolders. A missing directory or no matches gives an empty
         /// list.
         /// </summary>
-        public static List<string> GetFileList(string dir, string sreach, FileSortBy whichIsSort = FileSortBy.SortByName)
+        public static List<string> GetFileList(string dir, string search, FileSortBy whichIsSort = FileSortBy.SortByName)
         {
             List<string> fileNames = new List<string>();
             if (Directory.Exists(dir))
             {
                 //获取文件夹中指定的文件类型  
-                string[] files = Directory.GetFiles(dir, sreach, SearchOption.AllDirectories);
+                string[] files = Directory.GetFiles(dir, search, SearchOption.AllDirectories);
                 if (files.Length > 0)
                 {
                     //按指定方式排序  
@@ -314,7 +314,7 @@ namespace ixnotia.Util
         {
             //创建对象 
             DirectoryInfo info = new DirectoryInfo(path);
-            var _Info = new List<string>();
+            var list = new List<string>();
             //如果指定的路径不是文件路径，则继续
             if (info != null)
             {
@@ -328,18 +328,18 @@ namespace ixnotia.Util
                     {
                         //如果是名称匹配 search 正则的文件夹，则添加到列表
                         if (Regex.IsMatch(fileIdxBase.Name, search))
-                            _Info.Add(fileIdxBase.FullName);
+                            list.Add(fileIdxBase.FullName);
                         //然后对该文件夹内的文件和文件夹进行添加
-                        _Info.AddRange(GetFileTreeList(fileIdxBase.FullName, search));
+                        list.AddRange(GetFileTreeList(fileIdxBase.FullName, search));
                     }
                     else if (Regex.IsMatch(fileIdxBase.Name, search))
                     {
-                        _Info.Add(fileIdxBase.FullName);
+                        list.Add(fileIdxBase.FullName);
                     }
                 }
             }
 
-            return _Info;
+            return list;
         }
 
         /// <summary>
@@ -352,7 +352,7 @@ namespace ixnotia.Util
         {
             //创建对象
             DirectoryInfo info = new DirectoryInfo(path);
-            var _Info = new List<string>();
+            var list = new List<string>();
             //如果指定的路径不是文件路径，则继续
             if (info != null)
             {
@@ -367,13 +367,13 @@ namespace ixnotia.Util
                         if (fileIdxBase is DirectoryInfo)
                         {
                             //如果是文件夹，则添加到列表
-                            _Info.Add(fileIdxBase.FullName);
+                            list.Add(fileIdxBase.FullName);
                             //然后对该文件夹内的文件和文件夹进行添加
-                            _Info.AddRange(GetFileTreeListNotMatched(fileIdxBase.FullName, match_ruls));
+                            list.AddRange(GetFileTreeListNotMatched(fileIdxBase.FullName, match_ruls));
                         }
                         else
                         {
-                            _Info.Add(fileIdxBase.FullName);
+                            list.Add(fileIdxBase.FullName);
                         }
                     }
                     else
@@ -383,7 +383,7 @@ namespace ixnotia.Util
                 }
             }
 
-            return _Info;
+            return list;
         }
     }
 }
