@@ -14,33 +14,33 @@ namespace ixnotia.Util
     public class BuffHelper
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static List<byte> BufferReplace(List<byte> init, List<byte> visitor, List<byte> temp)
+        public static List<byte> BufferReplace(List<byte> buffer, List<byte> search, List<byte> replacement)
         {
             // Only the first match is replaced. With no match the same list instance is returned;
-            // otherwise a new list is built and init is left unchanged. Example: [1,2,3,4] with
+            // otherwise a new list is built and buffer is left unchanged. Example: [1,2,3,4] with
             // [2,3] replaced by [9] gives [1,9,4].
-            int num = BufferFind(init, visitor);
+            int num = BufferFind(buffer, search);
             if (num < 0)
             {
-                return init;
+                return buffer;
             }
-            List<byte> result = init.GetRange(0, num);
-            result.AddRange(temp);
-            result.AddRange(init.GetRange(num + visitor.Count, init.Count - (num + visitor.Count)));
+            List<byte> result = buffer.GetRange(0, num);
+            result.AddRange(replacement);
+            result.AddRange(buffer.GetRange(num + search.Count, buffer.Count - (num + search.Count)));
             return result;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static int BufferFind(List<byte> reference, List<byte> ivk)
+        public static int BufferFind(List<byte> buffer, List<byte> pattern)
         {
             // The upper bound makes a pattern longer than the buffer return -1 at once; an empty
             // pattern matches at 0.
-            for (int i = 0; i <= reference.Count - ivk.Count; i++)
+            for (int i = 0; i <= buffer.Count - pattern.Count; i++)
             {
                 bool found = true;
-                for (int j = 0; j < ivk.Count; j++)
+                for (int j = 0; j < pattern.Count; j++)
                 {
-                    if (reference[i + j] != ivk[j])
+                    if (buffer[i + j] != pattern[j])
                     {
                         found = false;
                         break;
@@ -55,9 +55,9 @@ namespace ixnotia.Util
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static byte[] ReadImageBuffer(string setup)
+        public static byte[] ReadImageBuffer(string path)
         {
-            return File.ReadAllBytes(setup);
+            return File.ReadAllBytes(path);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -81,15 +81,15 @@ namespace ixnotia.Util
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void PrintSimple(byte[] first)
+        public static void PrintSimple(byte[] buffer)
         {
-            if ((first == null) || (first.Length == 0))
+            if ((buffer == null) || (buffer.Length == 0))
             {
                 ColorConsole.WriteLine("[0]", ConsoleColor.Yellow);
             }
             else
             {
-                ColorConsole.WriteLine(string.Format("[{0}] {1}", first.Length, BitConverter.ToString(first)), ConsoleColor.Yellow);
+                ColorConsole.WriteLine(string.Format("[{0}] {1}", buffer.Length, BitConverter.ToString(buffer)), ConsoleColor.Yellow);
             }
         }
 
@@ -98,11 +98,11 @@ namespace ixnotia.Util
         /// Print may loop but output nothing.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining), Conditional("DEBUG"), Conditional("TRACE")]
-        public static void WriteWithColor(object key, ConsoleColor vis = ConsoleColor.White)
+        public static void WriteWithColor(object text, ConsoleColor color = ConsoleColor.White)
         {
             ConsoleColor previous = Console.ForegroundColor;
-            Console.ForegroundColor = vis;
-            Console.WriteLine(key);
+            Console.ForegroundColor = color;
+            Console.WriteLine(text);
             Console.ForegroundColor = previous;
         }
 

@@ -14,43 +14,43 @@ namespace ixnotia.Util
     public class CompressHelper
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string EncodeString(string last)
+        public static string EncodeString(string text)
         {
             // Order is UTF-8, then gzip, then Base64; DecodeString undoes these steps in reverse.
-            return Convert.ToBase64String(CompressBytes(Encoding.UTF8.GetBytes(last)));
+            return Convert.ToBase64String(CompressBytes(Encoding.UTF8.GetBytes(text)));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string DecodeString(string reference)
+        public static string DecodeString(string text)
         {
             // Input that is not Base64, or not gzip once decoded, throws instead of returning a
             // value.
-            return Encoding.UTF8.GetString(DecompressBytes(Convert.FromBase64String(reference)));
+            return Encoding.UTF8.GetString(DecompressBytes(Convert.FromBase64String(text)));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool EncodeFile(string task, string vis)
+        public static bool EncodeFile(string srcFile, string dstFile)
         {
             // The whole file is held in memory and the destination is overwritten. The result is
             // always true, and failures surface only as exceptions.
-            File.WriteAllBytes(vis, CompressBytes(File.ReadAllBytes(task)));
+            File.WriteAllBytes(dstFile, CompressBytes(File.ReadAllBytes(srcFile)));
             return true;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool DecodeFile(string item, string reg)
+        public static bool DecodeFile(string srcFile, string dstFile)
         {
-            File.WriteAllBytes(reg, DecompressBytes(File.ReadAllBytes(item)));
+            File.WriteAllBytes(dstFile, DecompressBytes(File.ReadAllBytes(srcFile)));
             return true;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void CompressFile(string instance, string second)
+        public static void CompressFile(string srcFile, string dstFile)
         {
             // Streams instead of buffering. It writes the same gzip format as EncodeFile, so
             // either decoder reads the other's output.
-            using (FileStream input = File.OpenRead(instance))
-            using (FileStream output = File.Create(second))
+            using (FileStream input = File.OpenRead(srcFile))
+            using (FileStream output = File.Create(dstFile))
             using (GZipStream gzip = new GZipStream(output, CompressionMode.Compress))
             {
                 input.CopyTo(gzip);
@@ -58,11 +58,11 @@ namespace ixnotia.Util
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void DeCompressFile(string task, string cfg)
+        public static void DeCompressFile(string srcFile, string dstFile)
         {
-            using (FileStream input = File.OpenRead(task))
+            using (FileStream input = File.OpenRead(srcFile))
             using (GZipStream gzip = new GZipStream(input, CompressionMode.Decompress))
-            using (FileStream output = File.Create(cfg))
+            using (FileStream output = File.Create(dstFile))
             {
                 gzip.CopyTo(output);
             }
