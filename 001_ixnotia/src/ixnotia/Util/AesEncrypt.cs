@@ -80,28 +80,28 @@ namespace ixnotia.Util
         /// <summary>
         /// 对称加密 by AES 256
         /// </summary>
-        /// <param name="spec"></param>
+        /// <param name="text"></param>
         /// <returns></returns>
-        public static string Encrypt(string spec)
+        public static string Encrypt(string text)
         {
-            if (spec == null)
+            if (text == null)
                 return "";
 
-            return EncryptBytes(Encoding.UTF8.GetBytes(spec));
+            return EncryptBytes(Encoding.UTF8.GetBytes(text));
         }
 
 
         /// <summary>
         /// 对称解密 by AES 256
         /// </summary>
-        /// <param name="def"></param>
+        /// <param name="text"></param>
         /// <returns></returns>
-        public static string Decrypt(string def)
+        public static string Decrypt(string text)
         {
-            if (def == null || def.Length == 0)
+            if (text == null || text.Length == 0)
                 return "";
 
-            Byte[] toEncryptArray = Convert.FromBase64String(def);
+            Byte[] toEncryptArray = Convert.FromBase64String(text);
 
             RijndaelManaged rm = new RijndaelManaged
             {

@@ -35,58 +35,58 @@ namespace ixnotia.Util
         public static Color Gray;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static Color GetColorFromInt(int infoHigh)
+        public static Color GetColorFromInt(int argb)
         {
             // The int is packed 0xAARRGGBB, so a value without the alpha byte, such as 0x00FF0000,
             // is fully transparent.
-            return Color.FromArgb(infoHigh);
+            return Color.FromArgb(argb);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static Color GetColorFromName(string reference)
+        public static Color GetColorFromName(string name)
         {
             // Null throws. Matching is by substring in the order below, and the first hit wins:
             // "DarkRed" gives Red, and "RedBlue" also gives Red.
-            reference = reference.ToUpper();
+            name = name.ToUpper();
             // A name matching none of the words falls back to Black.
-            Color item = Black;
-            if (reference.IndexOf(RedStr) != -1)
+            Color color = Black;
+            if (name.IndexOf(RedStr) != -1)
             {
-                item = Red;
+                color = Red;
             }
-            else if (reference.IndexOf(BlueStr) != -1)
+            else if (name.IndexOf(BlueStr) != -1)
             {
-                item = Blue;
+                color = Blue;
             }
-            else if (reference.IndexOf(GreenStr) != -1)
+            else if (name.IndexOf(GreenStr) != -1)
             {
-                item = Green;
+                color = Green;
             }
-            else if (reference.IndexOf(BlackStr) != -1)
+            else if (name.IndexOf(BlackStr) != -1)
             {
-                item = Black;
+                color = Black;
             }
-            else if (reference.IndexOf(WhiteStr) != -1)
+            else if (name.IndexOf(WhiteStr) != -1)
             {
-                item = White;
+                color = White;
             }
-            else if (reference.IndexOf(YellowStr) != -1)
+            else if (name.IndexOf(YellowStr) != -1)
             {
-                item = Yellow;
+                color = Yellow;
             }
-            else if (reference.IndexOf(BrownStr) != -1)
+            else if (name.IndexOf(BrownStr) != -1)
             {
-                item = Brown;
+                color = Brown;
             }
-            else if (reference.IndexOf(CyanStr) != -1)
+            else if (name.IndexOf(CyanStr) != -1)
             {
-                item = Cyan;
+                color = Cyan;
             }
-            else if (reference.IndexOf(GrayStr) != -1)
+            else if (name.IndexOf(GrayStr) != -1)
             {
-                item = Gray;
+                color = Gray;
             }
-            return item;
+            return color;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

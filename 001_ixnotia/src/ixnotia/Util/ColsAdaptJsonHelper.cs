@@ -7,14 +7,14 @@ namespace ixnotia.Util
     public class ColsAdaptJsonHelper
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static JObject GetAdapterJson(List<string> v, string col)
+        public static JObject GetAdapterJson(List<string> names, string col)
         {
             // Maps each name to its position, e.g. ["A","B"] gives {"A":0,"B":1}; a repeated name
             // keeps its last index.
             JObject adapter = new JObject();
-            for (int i = 0; i < v.Count; i++)
+            for (int i = 0; i < names.Count; i++)
             {
-                adapter[v[i]] = i;
+                adapter[names[i]] = i;
             }
             return adapter;
         }

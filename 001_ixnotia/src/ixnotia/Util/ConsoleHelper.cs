@@ -39,11 +39,11 @@ namespace ixnotia.Util
         /// <summary>
         /// 开启和禁用控制台的QuickEdit功能
         /// </summary>
-        /// <param name="task">启用/禁用</param>
+        /// <param name="state">启用/禁用</param>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void Setting(string task)
+        public static void Setting(string state)
         {
-            bool enable = task == "Enable";
+            bool enable = state == "Enable";
             // -10 is the standard input handle, and the quick edit flag is an input-buffer mode.
             IntPtr conHandle = GetStdHandle(-10);
             uint mode;

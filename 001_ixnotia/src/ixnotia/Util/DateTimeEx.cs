@@ -111,16 +111,16 @@ namespace ixnotia.Util
         /// <summary>
         /// 获取在当前日期基础上之前或之后的几天
         /// </summary>
-        /// <param name="year">日期：yyyy-MM-dd</param>
+        /// <param name="date">日期：yyyy-MM-dd</param>
         /// <param name="leftDay">之前或之后的天数：绝对值
         /// <para>之前为负数，之后为正数</para>
         /// </param>
         /// <returns></returns>
-        public static string GetDeletaDate(string year, int leftDay)
+        public static string GetDeletaDate(string date, int leftDay)
         {
             // DateTime.Parse throws FormatException on text it cannot read. Any time part is
             // dropped by the output format.
-            DateTime dt = DateTime.Parse(year);
+            DateTime dt = DateTime.Parse(date);
             // A negative leftDay moves backwards, and zero returns the same day.
             dt = dt.AddDays(leftDay);
             return dt.ToString("yyyy-MM-dd");
@@ -306,14 +306,14 @@ namespace ixnotia.Util
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static string GetMoonDate(string dt)
         {
-            System.DateTime Hijri_Local = Convert.ToDateTime(dt);
+            System.DateTime date = Convert.ToDateTime(dt);
 
             System.Globalization.ChineseLunisolarCalendar cCalendar;
             cCalendar = new System.Globalization.ChineseLunisolarCalendar();
             string curDate = "";
             // The calendar throws ArgumentOutOfRangeException outside its supported range, so the
             // range is checked first.
-            if ((Hijri_Local < cCalendar.MinSupportedDateTime) || (Hijri_Local > cCalendar.MaxSupportedDateTime))
+            if ((date < cCalendar.MinSupportedDateTime) || (date > cCalendar.MaxSupportedDateTime))
             {
                 curDate = "超出了农历可显示范围";
             }
@@ -321,7 +321,7 @@ namespace ixnotia.Util
             {
                 // GetMonth counts a leap month as its own month, so a leap year has months 1 to 13
                 // and every month after the leap one is shifted by one.
-                curDate = string.Format($"{cCalendar.GetYear(Hijri_Local):0000}年{cCalendar.GetMonth(Hijri_Local):00}月{cCalendar.GetDayOfMonth(Hijri_Local):00}日");
+                curDate = string.Format($"{cCalendar.GetYear(date):0000}年{cCalendar.GetMonth(date):00}月{cCalendar.GetDayOfMonth(date):00}日");
             }
 
             return curDate;

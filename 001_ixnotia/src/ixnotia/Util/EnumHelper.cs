@@ -7,31 +7,31 @@ namespace ixnotia.Util
     public class EnumHelper
     {
 
-        public static List<string> GetNameList(Type info)
+        public static List<string> GetNameList(Type enumType)
         {
-            return  Enum.GetNames(info).ToList();
+            return  Enum.GetNames(enumType).ToList();
         }
-        public static List<int> GetValueList(Type key)
+        public static List<int> GetValueList(Type enumType)
         {
-            return Enum.GetValues(key).Cast<int>().ToList();
+            return Enum.GetValues(enumType).Cast<int>().ToList();
 
         }
-        public static bool ExistQueryType(Type res,string cont)
+        public static bool ExistQueryType(Type enumType,string text)
         {
-            // True when any enum name occurs inside cont, so "RedX" matches a name "Red"; the
+            // True when any enum name occurs inside text, so "RedX" matches a name "Red"; the
             // match is case-sensitive.
-            IEnumerable<string> list = from t in GetNameList(res)
-                                       where cont.Contains(t)
+            IEnumerable<string> list = from t in GetNameList(enumType)
+                                       where text.Contains(t)
                                        select t;
             return list.Count() > 0;
         }
         /// <summary>
-        /// First throws InvalidOperationException when token equals no enum name exactly.
+        /// First throws InvalidOperationException when name matches no enum member exactly.
         /// </summary>
-        public static int GetEnumValue(Type i,string token)
+        public static int GetEnumValue(Type enumType,string name)
         {
-            IEnumerable<int> oquery2 = from t in GetValueList(i)
-                                        where token.Equals(Enum.ToObject(i, t).ToString())
+            IEnumerable<int> oquery2 = from t in GetValueList(enumType)
+                                        where name.Equals(Enum.ToObject(enumType, t).ToString())
                                         select t;
             return oquery2.First();
 

@@ -32,15 +32,15 @@ namespace ixnotia.Util
         /// <summary>
         /// 转义字符的解密
         /// </summary>
-        /// <param name="res">待解密的字符串</param>
+        /// <param name="value">待解密的字符串</param>
         /// <returns></returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static string Dec_HexEscapeSeq(string res)
+        public static string Dec_HexEscapeSeq(string value)
         {
             // Regex.Unescape expands backslash escapes and throws ArgumentException on a malformed
             // one. The decimal character entities written by Enc_HexEscapeSeq are then turned back
             // into their characters.
-            return Regex.Replace(Regex.Unescape(res), "&#(\\d+);", match => ((char)int.Parse(match.Groups[1].Value)).ToString());
+            return Regex.Replace(Regex.Unescape(value), "&#(\\d+);", match => ((char)int.Parse(match.Groups[1].Value)).ToString());
         }
         #endregion
     }

@@ -7,9 +7,9 @@ namespace ixnotia.Util
     /// </summary>
     public class KeyCaptureScript
     {
-        public static void DoKeyCapture(Func<ConsoleKeyInfo,bool> instance)
+        public static void DoKeyCapture(Func<ConsoleKeyInfo,bool> handler)
         {
-            if (instance == null) return;
+            if (handler == null) return;
             // Cancelling keeps Ctrl+C from ending the process; each call adds one more handler.
             Console.CancelKeyPress += (sender, e) =>
             {
@@ -20,7 +20,7 @@ namespace ixnotia.Util
             do
             {
                 consoleKeyInfo = Console.ReadKey(true);
-            } while (!instance(consoleKeyInfo));
+            } while (!handler(consoleKeyInfo));
         }
     }
 }

@@ -12,13 +12,13 @@ namespace ixnotia.Util
         /// Returns the zero-based position of the first match, or -1 when nothing matches or the
         /// list is empty.
         /// </summary>
-        public static int GetIndex<T>(this List<T> value, Func<T, bool> counter)
+        public static int GetIndex<T>(this List<T> list, Func<T, bool> predicate)
         {
             int icount = -1;
-            foreach (T model in value)
+            foreach (T model in list)
             {
                 icount++;
-                if (counter(model))
+                if (predicate(model))
                 {
                     return icount;
                 }
@@ -28,12 +28,12 @@ namespace ixnotia.Util
          
 
         /// <summary>
-        /// 属性 reg 的值等于 tag 的第一个元素的位置，没有则为 -1
+        /// 属性 propName 的值等于 value 的第一个元素的位置，没有则为 -1
         /// </summary>
-        public static int GetIndex<T>(this List<T> v, string reg, Object tag)
+        public static int GetIndex<T>(this List<T> list, string propName, Object value)
         {
-            var property = typeof(T).GetProperty(reg);
-            return v.GetIndex(x => Equals(property.GetValue(x), tag));
+            var property = typeof(T).GetProperty(propName);
+            return list.GetIndex(x => Equals(property.GetValue(x), value));
 
         }
 
