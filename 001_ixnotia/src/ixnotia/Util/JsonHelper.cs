@@ -13,17 +13,17 @@ namespace ixnotia.Util
     public class JsonHelper
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public JObject DeepCopy(JObject config)
+        public JObject DeepCopy(JObject jsnObj)
         {
-            string configStr = config.ToString();
-            return JObject.Parse(configStr);
+            string jsnStr = jsnObj.ToString();
+            return JObject.Parse(jsnStr);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public JArray DeepCopy(JArray task)
+        public JArray DeepCopy(JArray jsnArr)
         {
-            string taskStr = task.ToString();
-            return JArray.Parse(taskStr);
+            string jsnStr = jsnArr.ToString();
+            return JArray.Parse(jsnStr);
         }
 
         /// <summary>
@@ -42,23 +42,23 @@ namespace ixnotia.Util
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string FormatJsonCustomIndent(JToken reference)
+        public static string FormatJsonCustomIndent(JToken jToken)
         {
             // Passing an empty converter array gives the same indented output as the plain
             // ToString overloads.
-            return reference.ToString(Formatting.Indented, new JsonConverter[] { });
+            return jToken.ToString(Formatting.Indented, new JsonConverter[] { });
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string FormatOrderedJson(JObject first)
+        public static string FormatOrderedJson(JObject jsnObj)
         {
-            return first.ToString();
+            return jsnObj.ToString();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string Dumps(JToken task)
+        public static string Dumps(JToken jToken)
         {
-            return task.ToString();
+            return jToken.ToString();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -78,10 +78,10 @@ namespace ixnotia.Util
         /// JObject or JArray values, not as nested dictionaries.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static Dictionary<string, object> StrToDict(string spec)
+        public static Dictionary<string, object> StrToDict(string strJson)
         {
             // parse json
-            JObject jsn = JObject.Parse(spec);
+            JObject jsn = JObject.Parse(strJson);
 
             // serialize it to dict
             return jsn.ToObject<Dictionary<string, object>>();
@@ -89,76 +89,76 @@ namespace ixnotia.Util
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string DictToStr(Dictionary<string, object> def)
+        public static string DictToStr(Dictionary<string, object> dct)
         {
-            JObject jsonObj = JObject.FromObject(def);
+            JObject jsonObj = JObject.FromObject(dct);
             return jsonObj.ToString();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static JObject DictToJObject(Dictionary<string, object> instance)
+        public static JObject DictToJObject(Dictionary<string, object> dct)
         {
-            return JObject.FromObject(instance);
+            return JObject.FromObject(dct);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static Dictionary<string, object> JObjectToDict(JObject info)
+        public static Dictionary<string, object> JObjectToDict(JObject jsnObj)
         {
-            return info.ToObject<Dictionary<string, object>>();
+            return jsnObj.ToObject<Dictionary<string, object>>();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static JObject StrToJObject(string instance)
+        public static JObject StrToJObject(string strJson)
         {
-            return JObject.Parse(instance);
+            return JObject.Parse(strJson);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static JArray StrToJArray(string instance)
+        public static JArray StrToJArray(string strJson)
         {
-            return JArray.Parse(instance);
+            return JArray.Parse(strJson);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string JObjectToStr(JObject last)
+        public static string JObjectToStr(JObject jsnObj)
         {
-            return last.ToString();
+            return jsnObj.ToString();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string JArraytoStr(JArray item)
+        public static string JArraytoStr(JArray jsnArr)
         {
-            return item.ToString();
+            return jsnArr.ToString();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static JArray ListToJArray(List<string> key)
+        public static JArray ListToJArray(List<string> lst)
         {
-            return JArray.FromObject(key);
+            return JArray.FromObject(lst);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static JArray ListToJArray(List<int> asset)
+        public static JArray ListToJArray(List<int> lst)
         {
-            return JArray.FromObject(asset);
+            return JArray.FromObject(lst);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static JArray ListToJArray(List<long> item)
+        public static JArray ListToJArray(List<long> lst)
         {
-            return JArray.FromObject(item);
+            return JArray.FromObject(lst);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static JArray ListToJArray(List<JObject> instance)
+        public static JArray ListToJArray(List<JObject> lst)
         {
-            return JArray.FromObject(instance);
+            return JArray.FromObject(lst);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static List<string> JArrayToList(JArray instance)
+        public static List<string> JArrayToList(JArray jsnArr)
         {
-            return instance.ToObject<List<string>>();
+            return jsnArr.ToObject<List<string>>();
         }
 
         /// <summary>
@@ -166,15 +166,15 @@ namespace ixnotia.Util
         /// or values out of range throw.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static List<int> JArrayToInt32List(JArray v)
+        public static List<int> JArrayToInt32List(JArray jsnArr)
         {
-            return v.ToObject<List<int>>();
+            return jsnArr.ToObject<List<int>>();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static List<long> JArrayToInt64List(JArray value)
+        public static List<long> JArrayToInt64List(JArray jsnArr)
         {
-            return value.ToObject<List<long>>();
+            return jsnArr.ToObject<List<long>>();
         }
 
         /// <summary>
