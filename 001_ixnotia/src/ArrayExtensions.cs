@@ -18,12 +18,12 @@ public static class ArrayExtensions
     /// <summary>
     /// Listからランダムにメンバーを取得する
     /// </summary>
-    public static T RandMember<T>(this List<T> item) => item.ToArray().RandMember();
+    public static T RandMember<T>(this List<T> list) => list.ToArray().RandMember();
 
     /// <summary>
     /// Returns true when the list has no items.
     /// </summary>
-    public static bool IsEmpty<T>(this List<T> init) => init.Any() != true;
+    public static bool IsEmpty<T>(this List<T> list) => list.Any() != true;
 
     internal static void CallProperty()
     {

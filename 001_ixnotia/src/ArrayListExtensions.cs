@@ -15,7 +15,7 @@ public static class ArrayListExtensions
     /// ArrayListを配列に変換する。
     /// </summary>
     /// <returns></returns>
-    public static string[] ToStringArrayEx(this System.Collections.ArrayList param) => param.ToArrayEx<string>();
+    public static string[] ToStringArrayEx(this System.Collections.ArrayList list) => list.ToArrayEx<string>();
 
     internal static bool SortProperty()
     {

@@ -10,18 +10,18 @@ public static class DataRow_Extensions
     /// <summary>
     /// List<string>にて返す
     /// </summary>
-    /// <param name="first"></param>
-    public static List<string> GetFieldList(this DataRow first)
+    /// <param name="row"></param>
+    public static List<string> GetFieldList(this DataRow row)
     {
         // Values come back in column order, and DBNull cells become an empty string through
         // ToString.
-        return first.Table.Columns.Cast<DataColumn>().Select(x => first[x.ColumnName].ToString()).ToList();
+        return row.Table.Columns.Cast<DataColumn>().Select(x => row[x.ColumnName].ToString()).ToList();
     }
-    public static void AddListData(this DataRow instance, List<object> second)
+    public static void AddListData(this DataRow row, List<object> values)
     {
         // ItemArray is assigned by position, and each value is converted to its column's DataType.
         // A list longer than the column count throws.
-        instance.ItemArray = second.ToArray();
+        row.ItemArray = values.ToArray();
     }
 
     internal static void StartProperty()

@@ -11,8 +11,8 @@ public class DataTableCreateHelper
     /// <summary>
     /// DataTableを作成する(型リスト)
     /// </summary>
-    /// <param name="key">TColumnModel</param>
-    public static DataTable CreateDataTable(List<TColumnModel> key)
+    /// <param name="columns">TColumnModel</param>
+    public static DataTable CreateDataTable(List<TColumnModel> columns)
     {
         // Builds one column per TColumnModel in list order, named by sFieldName and captioned by
         // sCaption. An empty list yields a table with no columns, and a repeated field name makes
@@ -25,7 +25,7 @@ public class DataTableCreateHelper
 
         //１列目にフォーマットを設ける。
         DataColumn dcInit = new DataColumn();
-        foreach (TColumnModel item in key)
+        foreach (TColumnModel item in columns)
         {
             //最初の１行目の場合　テーブルの１列目にデータカラム生成
             if (col_Index == 0)
@@ -35,7 +35,7 @@ public class DataTableCreateHelper
                 dcInit = new DataColumn(item.sFieldName);
                 dcInit.Caption = item.sCaption;
                 ///最後列の場合のみ、文字列列幅を制限しない
-                if (col_Index == key.Count - 1)
+                if (col_Index == columns.Count - 1)
                 {
                     // A MaxLength of -1 means no limit. Only the last column gets it, and every
                     // other column is capped at 255 characters. With a single column, index 0 is
@@ -60,7 +60,7 @@ public class DataTableCreateHelper
                 //項目キャプション
                 dcInit.Caption = item.sCaption;
                 ///最後列の場合のみ、文字列列幅を制限しない
-                if (col_Index == key.Count - 1)
+                if (col_Index == columns.Count - 1)
                 {
                     dcInit.MaxLength = -1;
                 }
@@ -81,10 +81,10 @@ public class DataTableCreateHelper
     /// <summary>
     /// DataTableを作成する(型リスト)
     /// </summary>
-    /// <param name="previous_first">列数</param>
-    public static DataTable CreateDataTable(int previous_first, int secondY, Func<int, string> res)
+    /// <param name="colCount">列数</param>
+    public static DataTable CreateDataTable(int colCount, int secondY, Func<int, string> res)
     {
-        // Creates previous_first columns named Column_0, Column_1, … and captioned 項目_0, 項目_1, ….
+        // Creates colCount columns named Column_0, Column_1, … and captioned 項目_0, 項目_1, ….
         // For 3 columns, Column_0 and Column_1 are capped at 255 and Column_2 is unlimited. A
         // count of zero or less yields no columns.
         int col_Index = 0;
@@ -95,7 +95,7 @@ public class DataTableCreateHelper
 
         //１列目にフォーマットを設ける。
         DataColumn dcInit = new DataColumn();
-        for (int i = 0; i < previous_first; i++)
+        for (int i = 0; i < colCount; i++)
         {
             //最初の１行目の場合　テーブルの１列目にデータカラム生成
             if (col_Index == 0)
@@ -103,7 +103,7 @@ public class DataTableCreateHelper
                 dcInit = new DataColumn($"Column_{i}");
                 dcInit.Caption = $"項目_{i}";
                 ///最後列の場合のみ、文字列列幅を制限しない
-                if (col_Index == previous_first - 1)
+                if (col_Index == colCount - 1)
                 {
                     dcInit.MaxLength = -1;
                 }
@@ -123,7 +123,7 @@ public class DataTableCreateHelper
                 //項目キャプション
                 dcInit.Caption = $"項目_{i}";
                 ///最後列の場合のみ、文字列列幅を制限しない
-                if (col_Index == previous_first - 1)
+                if (col_Index == colCount - 1)
                 {
                     dcInit.MaxLength = -1;
                 }
@@ -145,13 +145,13 @@ public class DataTableCreateHelper
     /// <summary>
     /// DataTableを作成する(列数)
     /// </summary>
-    /// <param name="startres">列数</param>
-    /// <param name="vis">Fieldアロー関数</param>
-    public static DataTable CreateDataTable(int startres, Func<int, string> vis = null)
+    /// <param name="colCount">列数</param>
+    /// <param name="getFieldName">Fieldアロー関数</param>
+    public static DataTable CreateDataTable(int colCount, Func<int, string> getFieldName = null)
     {
-        // vis maps the zero-based index to a column name, and without it the name is Column_{i}.
-        // Captions are always 項目_{i}, whatever vis returns. Names from vis must be distinct, or
-        // Columns.Add throws DuplicateNameException.
+        // getFieldName maps the zero-based index to a column name, and without it the name is
+        // Column_{i}. Captions are always 項目_{i}, whatever getFieldName returns. Names from
+        // getFieldName must be distinct, or Columns.Add throws DuplicateNameException.
         int col_Index = 0;
         DataTable dtResult = null;
 
@@ -160,15 +160,15 @@ public class DataTableCreateHelper
 
         //１列目にフォーマットを設ける。
         DataColumn dcInit = new DataColumn();
-        for (int i = 0; i < startres; i++)
+        for (int i = 0; i < colCount; i++)
         {
             //最初の１行目の場合　テーブルの１列目にデータカラム生成
             if (col_Index == 0)
             {
-                dcInit = new DataColumn(vis != null ? vis(i) : $"Column_{i}");
+                dcInit = new DataColumn(getFieldName != null ? getFieldName(i) : $"Column_{i}");
                 dcInit.Caption = $"項目_{i}";
                 ///最後列の場合のみ、文字列列幅を制限しない
-                if (col_Index == startres - 1)
+                if (col_Index == colCount - 1)
                 {
                     dcInit.MaxLength = -1;
                 }
@@ -184,11 +184,11 @@ public class DataTableCreateHelper
                 //新しいデータカラムを生成
                 dcInit = new DataColumn();
                 //項目名
-                dcInit.ColumnName = vis != null ? vis(i) : $"Column_{i}";
+                dcInit.ColumnName = getFieldName != null ? getFieldName(i) : $"Column_{i}";
                 //項目キャプション
                 dcInit.Caption = $"項目_{i}";
                 ///最後列の場合のみ、文字列列幅を制限しない
-                if (col_Index == startres - 1)
+                if (col_Index == colCount - 1)
                 {
                     dcInit.MaxLength = -1;
                 }
@@ -210,11 +210,11 @@ public class DataTableCreateHelper
     /// <summary>
     /// DataTableを作成する(型リスト)
     /// </summary>
-    /// <param name="i">列指示文字列List</param>
-    public static DataTable CreateDataTable(List<string> i)
+    /// <param name="fieldNames">列指示文字列List</param>
+    public static DataTable CreateDataTable(List<string> fieldNames)
     {
         // 各文字列を列名とする
-        return CreateDataTable(i.Count, x => i[x]);
+        return CreateDataTable(fieldNames.Count, x => fieldNames[x]);
     }
 
     public DataTableCreateHelper()

@@ -10,25 +10,25 @@ public static class DataTable_Extensions_AddColumnEx
     /// <summary>
     /// DataTableにカラムを追加する
     /// </summary>
-    /// <param name="res">DataTable</param>
-    /// <param name="counter">カラム名</param>
-    /// <param name="util">キャプション</param>
-    /// <param name="reference2">型</param>
-    /// <param name="pred3">既定値</param>
-    public static DataColumn AddColumnEx(this DataTable res, string counter, string util, Type reference2 = null, string pred3 = "")
+    /// <param name="table">DataTable</param>
+    /// <param name="name">カラム名</param>
+    /// <param name="caption">キャプション</param>
+    /// <param name="type">型</param>
+    /// <param name="defaultValue">既定値</param>
+    public static DataColumn AddColumnEx(this DataTable table, string name, string caption, Type type = null, string defaultValue = "")
     {
         //カラム追加する
-        var column = new DataColumn(counter, null != reference2 ? reference2 : typeof(string)) { Caption = util };
+        var column = new DataColumn(name, null != type ? type : typeof(string)) { Caption = caption };
         //既定値が空の場合、文字列以外の列はDBNullのまま（""は数値に変換できない）
-        if (pred3 != "" || column.DataType == typeof(string))
+        if (defaultValue != "" || column.DataType == typeof(string))
         {
-            column.DefaultValue = pred3;
+            column.DefaultValue = defaultValue;
         }
         // If the name already exists, the table is left as is, and the returned column is the new
         // unattached one, not the existing column.
-        if (res.Columns.Contains(column.ColumnName) == false)
+        if (table.Columns.Contains(column.ColumnName) == false)
         {
-            res.Columns.Add(column);
+            table.Columns.Add(column);
         }
         return column;
     }

@@ -10,61 +10,61 @@ public static class DataTable_Extensions_AddRowEx
     /// <summary>
     /// DataTableにDataRowを追加する
     /// </summary>
-    /// <param name="res">DataTable</param>
-    /// <param name="pol">List<object></param>
-    public static void AddRowEx(this DataTable res, List<object> pol)
+    /// <param name="table">DataTable</param>
+    /// <param name="values">List<object></param>
+    public static void AddRowEx(this DataTable table, List<object> values)
     {
-        // Fills one new row from pol by position and appends it. pol needs at least as many items
-        // as the table has columns, or pol[i] throws ArgumentOutOfRangeException.
+        // Fills one new row from values by position and appends it. values needs at least as many
+        // items as the table has columns, or values[i] throws ArgumentOutOfRangeException.
         DataColumn pColumn = null;
-        DataRow run = res.NewRow();
-        for (int i = 0; i < res.Columns.Count; i++)
+        DataRow row = table.NewRow();
+        for (int i = 0; i < table.Columns.Count; i++)
         {
-            pColumn = res.Columns[i];
+            pColumn = table.Columns[i];
             //最後列の場合　Null or 空文字列の可能性がある場合特殊処理
-            if (i == res.Columns.Count - 1)
+            if (i == table.Columns.Count - 1)
             {
                 //int型フィールドで文字列が入っている場合は整数値に変換
                 if (pColumn.DataType.Name.ToLower().IndexOf("int") >= 0)
                 {
-                    if (pol[i] is string && (string)pol[i] == "")
+                    if (values[i] is string && (string)values[i] == "")
                     {
-                        run[i] = DBNull.Value;
+                        row[i] = DBNull.Value;
                     }
                     else
                     {
                         // Parsing uses the current culture, and non-numeric text throws
                         // FormatException.
-                        run[i] = int.Parse(pol[i].ToString());
+                        row[i] = int.Parse(values[i].ToString());
                     }
                 }
                 //Double型フィールドで文字列が入っている場合は倍精度数値に変換
                 else if (pColumn.DataType.Name.ToLower().IndexOf("double") >= 0)
                 {
-                    if (pol[i] is string && (string)pol[i] == "")
+                    if (values[i] is string && (string)values[i] == "")
                     {
-                        run[i] = DBNull.Value;
+                        row[i] = DBNull.Value;
                     }
                     else
                     {
                         // The decimal separator follows the current culture, so "1.5" and "1,5"
                         // can parse differently.
-                        run[i] = double.Parse(pol[i].ToString());
+                        row[i] = double.Parse(values[i].ToString());
                     }
                 }
                 else
                 {
                     //上記のどちらでもないときは、入力データをそのまま出力
-                    run[i] = pol[i];
+                    row[i] = values[i];
                 }
             }
             else
             {
                 //最後列以外のときはそのまま入力
-                run[i] = pol[i];
+                row[i] = values[i];
             }
         }
-        res.Rows.Add(run);
+        table.Rows.Add(row);
     }
 
     internal static void ResetProperty()

@@ -12,9 +12,9 @@ public static class DataTable_Extensions_Column
     /// <summary>
     /// DataTableのカラム情報を(List<DataColumn>型にて返すExtensionsメソッド)
     /// </summary>
-    public static List<DataColumn> GetColumnList(this DataTable key)
+    public static List<DataColumn> GetColumnList(this DataTable table)
     {
-        return key.Columns.Cast<DataColumn>().ToList();
+        return table.Columns.Cast<DataColumn>().ToList();
     }
 
     //--------------------------</DataColumn>--------------------------//
@@ -23,18 +23,18 @@ public static class DataTable_Extensions_Column
     /// <summary>
     /// DataTableのカラム情報を(List<string>型にて返すExtensionsメソッド)
     /// </summary>
-    public static List<string> GetColumnFieldList(this DataTable key)
+    public static List<string> GetColumnFieldList(this DataTable table)
     {
-        return key.Columns.Cast<DataColumn>().Select(x => x.ColumnName).ToList();
+        return table.Columns.Cast<DataColumn>().Select(x => x.ColumnName).ToList();
     }
 
     /// <summary>
     /// Caption場合(List<string>型にて返すExtensionsメソッド)
     /// </summary>
-    public static List<string> GetColumnCaptionList(this DataTable instance)
+    public static List<string> GetColumnCaptionList(this DataTable table)
     {
         // An unset Caption falls back to ColumnName, so this list has one entry per column.
-        return instance.Columns.Cast<DataColumn>().Select(x => x.Caption).ToList();
+        return table.Columns.Cast<DataColumn>().Select(x => x.Caption).ToList();
     }
     //--------------------------</string>--------------------------//
 

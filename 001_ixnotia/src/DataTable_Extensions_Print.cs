@@ -10,9 +10,9 @@ public static class DataTable_Extensions_Print
     /// <summary>
     /// DataTableの列一覧を表示するExtensionsメソッド
     /// </summary>
-    public static void PrintTableStruct(this DataTable task)
+    public static void PrintTableStruct(this DataTable table)
     {
-        task.Columns.Cast<DataColumn>().ToList().ForEach(x =>
+        table.Columns.Cast<DataColumn>().ToList().ForEach(x =>
         {
             // The caption is shown in parentheses only when it differs from the name, for example
             // "列：Column_0(項目_0)".
@@ -22,19 +22,19 @@ public static class DataTable_Extensions_Print
     /// <summary>
     /// DataTableを表示するExtensionsメソッド
     /// </summary>
-    public static void PrintTableData(this DataTable first, string reg = ", ")
+    public static void PrintTableData(this DataTable table, string separator = ", ")
     {
         // Each row goes on its own line. Here the separator defaults to ", ", while PrintDataRow
         // on its own defaults to " | ".
-        first.AsEnumerable().ToList().ForEach(x => x.PrintDataRow(reg));
+        table.AsEnumerable().ToList().ForEach(x => x.PrintDataRow(separator));
     }
     /// <summary>
     /// DataRowを表示するExtensionsメソッド
     /// </summary>
-    public static void PrintDataRow(this DataRow item, string connection = " | ")
+    public static void PrintDataRow(this DataRow row, string separator = " | ")
     {
         // string.Join calls ToString on each item, so DBNull cells print as empty text.
-        System.Console.WriteLine(string.Join(connection, item.ItemArray));
+        System.Console.WriteLine(string.Join(separator, row.ItemArray));
     }
 
     internal static void NewProperty()

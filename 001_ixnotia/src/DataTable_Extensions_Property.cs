@@ -11,52 +11,52 @@ public static class DataTable_Extensions_Property
     /// <summary>
     /// カスタムプロパティの存在チェック
     /// </summary>
-    /// <param name="value">DataTable</param>
-    /// <param name="ivk">プロパティ名</param>
+    /// <param name="table">DataTable</param>
+    /// <param name="name">プロパティ名</param>
     /// <returns>カラムは存在する場合：true、存在しない場合：false</returns>
-    public static bool ExistProperty(this DataTable value, string ivk)
+    public static bool ExistProperty(this DataTable table, string name)
     {
         // For a DataTable, a property is a column: it exists when a column with that exact name
         // exists.
-        return value.GetProperty(ivk) != null;
+        return table.GetProperty(name) != null;
     }
     /// <summary>
     /// 情報設定
     /// </summary>
-    /// <param name="res">DataTable</param>
-    /// <param name="counter">プロパティ名</param>
-    /// <param name="pool">プロパティ値</param>
-    public static void SetProperty(this DataTable res, string counter, object pool)
+    /// <param name="table">DataTable</param>
+    /// <param name="name">プロパティ名</param>
+    /// <param name="value">プロパティ値</param>
+    public static void SetProperty(this DataTable table, string name, object value)
     {
         // An existing column of that name is dropped first, with all its values. The new column's
         // type then follows the new value.
-        if (res.ExistProperty(counter))
+        if (table.ExistProperty(name))
         {
-            res.Columns.Remove(counter);
+            table.Columns.Remove(name);
         }
-        // pool must not be null, because its runtime type sets the column's DataType.
-        DataColumn test = new DataColumn(counter, pool.GetType());
-        res.Columns.Add(test);
+        // value must not be null, because its runtime type sets the column's DataType.
+        DataColumn column = new DataColumn(name, value.GetType());
+        table.Columns.Add(column);
         // Every existing row gets the same value. Rows added later get the column's default, which
         // is DBNull here.
-        res.Rows.Cast<DataRow>().ToList().ForEach(x =>
+        table.Rows.Cast<DataRow>().ToList().ForEach(x =>
         {
-            x.SetField(test, pool);
+            x.SetField(column, value);
         });
     }
 
     /// <summary>
     /// 情報取得
     /// </summary>
-    /// <param name="config">DataTable</param>
-    /// <param name="ivk">プロパティ名</param>
-    public static object GetProperty(this DataTable config, string ivk)
+    /// <param name="table">DataTable</param>
+    /// <param name="name">プロパティ名</param>
+    public static object GetProperty(this DataTable table, string name)
     {
         try
         {
             // The name match is exact and case-sensitive. The DataColumn itself is returned, not a
             // cell value.
-            DataColumn dataColumn = config.Columns.Cast<DataColumn>().FirstOrDefault(x => x.ColumnName == ivk);
+            DataColumn dataColumn = table.Columns.Cast<DataColumn>().FirstOrDefault(x => x.ColumnName == name);
             if (dataColumn == null)
             {
                 return null;

@@ -7,11 +7,11 @@ public static class DataTable_Extensions_ToList
     /// <summary>
     /// DataTableをList<DataRow>にて戻す
     /// </summary>
-    public static List<DataRow> ToDataRowList(this DataTable ident)
+    public static List<DataRow> ToDataRowList(this DataTable table)
     {
         // Rows come in table order. The list is a new container, but the DataRow objects are
         // shared, so edits to them change the table.
-        return ident.AsEnumerable().ToList();
+        return table.AsEnumerable().ToList();
     }
 
     internal static void ExcludeProperty()

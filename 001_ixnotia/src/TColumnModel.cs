@@ -21,15 +21,15 @@ public class TColumnModel
     /// <summary>
     /// コンストラクタ
     /// </summary>
-    /// <param name="def">フィールド名</param>
-    /// <param name="selection">キャプション</param>
-    public TColumnModel(string def, string selection)
+    /// <param name="fieldName">フィールド名</param>
+    /// <param name="caption">キャプション</param>
+    public TColumnModel(string fieldName, string caption)
     {
-        // def becomes the column name and selection the caption when CreateDataTable builds the
-        // table.
-        sFieldName = def;
-        // Interpolation turns a null selection into an empty string rather than null.
-        sCaption = $"{selection}";
+        // fieldName becomes the column name and caption the column caption when CreateDataTable
+        // builds the table.
+        sFieldName = fieldName;
+        // Interpolation turns a null caption into an empty string rather than null.
+        sCaption = $"{caption}";
     }
 
     internal static bool LogoutProperty()
