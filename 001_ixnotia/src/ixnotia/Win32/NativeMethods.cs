@@ -69,20 +69,20 @@ namespace ixnotia.Win32
         /// the struct is left unfilled.
         /// </summary>
         [DllImport("user32.dll")]
-        public static extern bool GetComboBoxInfo(IntPtr var1, ref NativeMethods.ComboBoxInfo attr);
+        public static extern bool GetComboBoxInfo(IntPtr hWnd, ref NativeMethods.ComboBoxInfo pcbi);
 
         [DllImport("user32.dll")]
-        public static extern int GetWindowRect(IntPtr value, ref NativeMethods.RECT cfg);
+        public static extern int GetWindowRect(IntPtr hWnd, ref NativeMethods.RECT lpRect);
 
         /// <summary>
         /// Pair every BeginPaint with an EndPaint on the same window, passing the same PAINTSTRUCT.
         /// Both are meant for handling WM_PAINT.
         /// </summary>
         [DllImport("user32.dll")]
-        public static extern IntPtr BeginPaint(IntPtr first, ref NativeMethods.PAINTSTRUCT selection);
+        public static extern IntPtr BeginPaint(IntPtr hWnd, ref NativeMethods.PAINTSTRUCT lpPaint);
 
         [DllImport("user32.dll")]
-        public static extern bool EndPaint(IntPtr def, ref NativeMethods.PAINTSTRUCT cont);
+        public static extern bool EndPaint(IntPtr hWnd, ref NativeMethods.PAINTSTRUCT lpPaint);
 
         /// <summary>
         /// With SetLastError = true, read the error code through Marshal.GetLastWin32Error right
@@ -90,16 +90,16 @@ namespace ixnotia.Win32
         /// two ints.
         /// </summary>
         [DllImport("user32.dll", ExactSpelling = true, SetLastError = true)]
-        public static extern int UpdateLayeredWindow(IntPtr task, IntPtr selection, ref Point filter, ref Size def2, IntPtr ord3, ref Point visitor4, int def5, ref BLENDFUNCTION pred6, int mean_selection7);
+        public static extern int UpdateLayeredWindow(IntPtr hWnd, IntPtr hdcDst, ref Point pptDst, ref Size psize, IntPtr hdcSrc, ref Point pptSrc, int crKey, ref BLENDFUNCTION pblend, int dwFlags);
 
         [DllImport("kernel32.dll")]
-        public static extern int WinExec(string init, int max_pol = 0);
+        public static extern int WinExec(string lpCmdLine, int uCmdShow = 0);
 
         [DllImport("shell32.dll")]
-        public static extern IntPtr ShellExecute(IntPtr instance, string ord, string control, string reg2, string task3, NativeMethods.ShowCommands result4);
+        public static extern IntPtr ShellExecute(IntPtr hWnd, string lpOperation, string lpFile, string lpParameters, string lpDirectory, NativeMethods.ShowCommands nShowCmd);
 
         [DllImport("kernel32.dll")]
-        public static extern bool CloseHandle(int num_setup);
+        public static extern bool CloseHandle(int hObject);
 
         [DllImport("kernel32.dll")]
         public static extern int GetLastError();
@@ -108,103 +108,103 @@ namespace ixnotia.Win32
         public static extern int GetCurrentThreadId();
 
         [DllImport("kernel32.dll")]
-        public static extern IntPtr GetModuleHandle(string config);
+        public static extern IntPtr GetModuleHandle(string lpModuleName);
 
         [DllImport("kernel32.dll")]
-        public static extern IntPtr OpenProcess(int index_last, bool writeattr, int min_res);
+        public static extern IntPtr OpenProcess(int dwDesiredAccess, bool bInheritHandle, int dwProcessId);
 
         /// <summary>
         /// [Out] copies the filled bytes back into the managed array after the call. The requested
         /// size must not exceed the array length.
         /// </summary>
         [DllImport("kernel32.dll")]
-        public static extern int ReadProcessMemory(IntPtr spec, IntPtr attr, [Out] byte[] filter, uint indexOfreference2, uint position_item3);
+        public static extern int ReadProcessMemory(IntPtr hProcess, IntPtr lpBaseAddress, [Out] byte[] lpBuffer, uint nSize, uint lpNumberOfBytesRead);
 
         [DllImport("kernel32.dll")]
-        public static extern int WriteProcessMemory(IntPtr spec, IntPtr result, ref int third, int insert_CONT2At, ref int value3);
+        public static extern int WriteProcessMemory(IntPtr hProcess, IntPtr lpBaseAddress, ref int lpBuffer, int nSize, ref int lpNumberOfBytesWritten);
 
         /// <summary>
         /// The StringBuilder needs a capacity of at least the length passed in, because the system
         /// writes up to that many characters into it.
         /// </summary>
         [DllImport("kernel32.dll")]
-        public static extern long GetWindowsDirectory(StringBuilder first, int selection_start);
+        public static extern long GetWindowsDirectory(StringBuilder lpBuffer, int uSize);
 
         [DllImport("kernel32.dll")]
-        public static extern long GetSystemDirectory(StringBuilder i, int column_visitor);
+        public static extern long GetSystemDirectory(StringBuilder lpBuffer, int uSize);
 
         [DllImport("kernel32.dll")]
-        public static extern void GetSystemInfo(ref CPU_INFO param);
+        public static extern void GetSystemInfo(ref CPU_INFO lpSystemInfo);
 
         [DllImport("kernel32.dll", EntryPoint = "GlobalMemoryStatus")]
-        public static extern void GlobalMemory(ref MEMORY_INFO task);
+        public static extern void GlobalMemory(ref MEMORY_INFO lpBuffer);
 
         [DllImport("kernel32.dll", EntryPoint = "GetSystemTime")]
-        public static extern void GetSystem(ref SYSTEMTIME_INFO setup);
+        public static extern void GetSystem(ref SYSTEMTIME_INFO lpSystemTime);
 
         [DllImport("shell32.dll")]
-        public static extern IntPtr SHGetFileInfo(string init, uint colmin, ref SHFILEINFO helper, int info2_offset, uint token3_Ptr);
+        public static extern IntPtr SHGetFileInfo(string pszPath, uint dwFileAttributes, ref SHFILEINFO psfi, int cbFileInfo, uint uFlags);
 
         /// <summary>
         /// A DC from GetWindowDC or GetDC must be released with ReleaseDC, using the same window
         /// handle.
         /// </summary>
         [DllImport("user32.dll")]
-        public static extern IntPtr GetWindowDC(IntPtr config);
+        public static extern IntPtr GetWindowDC(IntPtr hWnd);
 
         /// <summary>
         /// Returns a region handle. Once SetWindowRgn accepts it, the system owns the region and
         /// the caller must not delete it.
         /// </summary>
         [DllImport("gdi32.dll")]
-        public static extern int CreateRoundRectRgn(int config, int flags_col, int remove_RESAt, int map2_offset, int size_value3, int num_v4);
+        public static extern int CreateRoundRectRgn(int x1, int y1, int x2, int y2, int w, int h);
 
         [DllImport("user32.dll")]
-        public static extern IntPtr FindWindow(string i, string token);
+        public static extern IntPtr FindWindow(string lpClassName, string lpWindowName);
 
         [DllImport("user32.dll")]
-        public static extern IntPtr FindWindowEx(IntPtr spec, IntPtr cust, string consumer, string asset2);
+        public static extern IntPtr FindWindowEx(IntPtr hwndParent, IntPtr hwndChildAfter, string lpszClass, string lpszWindow);
 
         [DllImport("user32.dll")]
-        public static extern bool GetClientRect(int defmax, ref NativeMethods.RECT col);
+        public static extern bool GetClientRect(int hWnd, ref NativeMethods.RECT lpRect);
 
         [DllImport("user32.dll")]
-        public static extern bool GetCursorPos(ref POINT spec);
+        public static extern bool GetCursorPos(ref POINT lpPoint);
 
         [DllImport("user32.dll", ExactSpelling = true, SetLastError = true)]
-        public static extern IntPtr GetDC(IntPtr ident);
+        public static extern IntPtr GetDC(IntPtr hWnd);
 
         [DllImport("user32.dll")]
         public static extern int GetDoubleClickTime();
 
         [DllImport("user32.dll")]
-        public static extern bool GetWindowRect(int var1_end, ref NativeMethods.RECT selection);
+        public static extern bool GetWindowRect(int hWnd, ref NativeMethods.RECT lpRect);
 
         [DllImport("user32.dll")]
-        public static extern int GetWindowThreadProcessId(IntPtr reference, out int connection);
+        public static extern int GetWindowThreadProcessId(IntPtr hWnd, out int lpdwProcessId);
 
         [DllImport("user32.dll")]
-        public static extern void keybd_event(byte identLow, byte flagssecond, int indexOf_state, int row_counter2);
+        public static extern void keybd_event(byte bVk, byte bScan, int dwFlags, int dwExtraInfo);
 
         [DllImport("user32.dll")]
-        public static extern void mouse_event(int instancemin, int counter_Ptr, int consumer_counter, int param2_max, int flags_asset3);
+        public static extern void mouse_event(int dwFlags, int dx, int dy, int dwData, int dwExtraInfo);
 
         /// <summary>
         /// Queues the message and returns at once without waiting for it to be handled. Use
         /// SendMessage when a result is needed.
         /// </summary>
         [DllImport("user32.dll", SetLastError = true)]
-        public static extern bool PostMessage(int configcount, int cfg_Low, int start_dir, int pred2ID);
+        public static extern bool PostMessage(int hWnd, int Msg, int wParam, int lParam);
 
         [DllImport("user32.dll", ExactSpelling = true, SetLastError = true)]
-        public static extern int ReleaseDC(IntPtr def, IntPtr connection);
+        public static extern int ReleaseDC(IntPtr hWnd, IntPtr hDC);
 
         /// <summary>
         /// Registration fails if another registration already holds the key combination. The id
         /// given here is the one UnregisterHotKey must receive.
         /// </summary>
         [DllImport("user32.dll", SetLastError = true)]
-        public static extern bool RegisterHotKey(IntPtr last, int sizecaller, KeyModifiers helper, Keys setup2);
+        public static extern bool RegisterHotKey(IntPtr hWnd, int id, KeyModifiers fsModifiers, Keys vk);
 
         [DllImport("user32.dll")]
         public static extern int ReleaseCapture();
@@ -213,48 +213,48 @@ namespace ixnotia.Win32
         /// The "A" entry point is the ANSI form, so the string is marshalled as ANSI text.
         /// </summary>
         [DllImport("user32.dll", EntryPoint = "SendMessageA")]
-        public static extern int SendMessageRect(IntPtr res, int remove_MAPAt, IntPtr temp, string x2);
+        public static extern int SendMessageRect(IntPtr hWnd, int Msg, IntPtr wParam, string lParam);
 
         /// <summary>
         /// The Rectangle goes by pointer, so the receiver sees its fields in X, Y, Width, Height
         /// order.
         /// </summary>
         [DllImport("user32.dll", EntryPoint = "SendMessageA")]
-        public static extern int SendMessageRect(IntPtr var1, int selection_amount, IntPtr tag, ref Rectangle item2);
+        public static extern int SendMessageRect(IntPtr hWnd, int Msg, IntPtr wParam, ref Rectangle lParam);
 
         [DllImport("user32.dll")]
-        public static extern IntPtr SendMessage(IntPtr init, uint pred_Y, IntPtr serv, IntPtr vis2);
+        public static extern IntPtr SendMessage(IntPtr hWnd, uint Msg, IntPtr wParam, IntPtr lParam);
 
         [DllImport("user32.dll", EntryPoint = "SendMessageA", CharSet = CharSet.Auto)]
-        public static extern IntPtr SendMessage(IntPtr ident, int max_visitor, int length_tag, int instance2_offset);
+        public static extern IntPtr SendMessage(IntPtr hWnd, int Msg, int wParam, int lParam);
 
         [DllImport("user32.dll")]
-        public static extern IntPtr SendMessage(IntPtr res, int next_map, int templateamount, ref NativeMethods.RECT task2);
+        public static extern IntPtr SendMessage(IntPtr hWnd, int Msg, int wParam, ref NativeMethods.RECT lParam);
 
         [DllImport("user32.dll")]
-        public static extern bool SetCursorPos(POINT setup);
+        public static extern bool SetCursorPos(POINT pt);
 
         [DllImport("user32.dll")]
-        public static extern bool SetCursorPos(int version_item, int position_visitor);
+        public static extern bool SetCursorPos(int X, int Y);
 
         [DllImport("user32.dll")]
-        public static extern bool SetWindowPos(IntPtr i, int cfgamount, int proc, int indexinstance2, int spec3_High, int indexOf_pol4, uint def5offset);
+        public static extern bool SetWindowPos(IntPtr hWnd, int hWndInsertAfter, int X, int Y, int cx, int cy, uint uFlags);
 
         [DllImport("user32.dll")]
-        public static extern int SetWindowRgn(IntPtr instance, int sum_cfg, bool iscomp);
+        public static extern int SetWindowRgn(IntPtr hWnd, int hRgn, bool bRedraw);
 
         [DllImport("user32.dll", SetLastError = true)]
-        public static extern bool UnregisterHotKey(IntPtr instance, int pred_Position);
+        public static extern bool UnregisterHotKey(IntPtr hWnd, int id);
 
         /// <summary>
         /// The first handle is the layered window. The point and size give its new screen position
         /// and extent.
         /// </summary>
         [DllImport("user32.dll", ExactSpelling = true, SetLastError = true)]
-        public static extern bool UpdateLayeredWindow(IntPtr last, IntPtr connection, ref POINT serv, ref SIZE first2, IntPtr init3, ref POINT selection4, int no_cfg5, ref BLENDFUNCTION ord6, int first7_size);
+        public static extern bool UpdateLayeredWindow(IntPtr hWnd, IntPtr hdcDst, ref POINT pptDst, ref SIZE psize, IntPtr hdcSrc, ref POINT pptSrc, int crKey, ref BLENDFUNCTION pblend, int dwFlags);
 
         [DllImport("user32.dll")]
-        public static extern IntPtr WindowFromPoint(POINT res);
+        public static extern IntPtr WindowFromPoint(POINT pt);
 
         /// <summary>
         /// Keep a reference to the HookProc delegate for as long as the hook is installed. If the
@@ -262,49 +262,49 @@ namespace ixnotia.Win32
         /// of 0 means the hook was not installed.
         /// </summary>
         [DllImport("user32.dll")]
-        public static extern int SetWindowsHookEx(HookType spec, HookProc vis, IntPtr util, int ident2_Position);
+        public static extern int SetWindowsHookEx(HookType idHook, HookProc lpfn, IntPtr hMod, int dwThreadId);
 
         [DllImport("user32.dll")]
-        public static extern int UnhookWindowsHookEx(int first);
+        public static extern int UnhookWindowsHookEx(int hhk);
 
         /// <summary>
         /// Call this from the hook procedure so that other hooks in the chain still see the event.
         /// </summary>
         [DllImport("user32.dll")]
-        public static extern int CallNextHookEx(int init, int position_vis, int flags_third, IntPtr value2);
+        public static extern int CallNextHookEx(int hhk, int nCode, int wParam, IntPtr lParam);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static int MakeLParam(int referenceoffset, int visitorZ)
+        public static int MakeLParam(int LoWord, int HiWord)
         {
             return 0;
         }
 
         [DllImport("gdi32.dll", ExactSpelling = true, SetLastError = true)]
-        public static extern IntPtr CreateCompatibleDC(IntPtr i);
+        public static extern IntPtr CreateCompatibleDC(IntPtr hDC);
 
         [DllImport("gdi32.dll", ExactSpelling = true, SetLastError = true)]
-        public static extern bool DeleteDC(IntPtr info);
+        public static extern bool DeleteDC(IntPtr hdc);
 
         [DllImport("gdi32.dll", ExactSpelling = true, SetLastError = true)]
-        public static extern bool DeleteObject(IntPtr ident);
+        public static extern bool DeleteObject(IntPtr hObject);
 
         [DllImport("gdi32.dll", ExactSpelling = true, SetLastError = true)]
-        public static extern IntPtr SelectObject(IntPtr item, IntPtr selection);
+        public static extern IntPtr SelectObject(IntPtr hDC, IntPtr hObject);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static int LOWORD(int columnconfig)
+        public static int LOWORD(int value)
         {
             return 0;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static int HIWORD(int no__value)
+        public static int HIWORD(int value)
         {
             return 0;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string GetLastErrorString(int resmax)
+        public static string GetLastErrorString(int errorCode)
         {
             return null;
         }
@@ -377,23 +377,23 @@ namespace ixnotia.Win32
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            public RECT(int offset_i, int visitor_Position, int previous_util, int insert_CALLER2At) : this()
+            public RECT(int left, int top, int right, int bottom) : this()
             {
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            public RECT(Rectangle i) : this()
+            public RECT(Rectangle rect) : this()
             {
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            public static NativeMethods.RECT FromXYWH(int length_def, int token_offset, int third_counter, int num_instance2)
+            public static NativeMethods.RECT FromXYWH(int x, int y, int width, int height)
             {
                 return default(NativeMethods.RECT);
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            public static NativeMethods.RECT FromRectangle(Rectangle key)
+            public static NativeMethods.RECT FromRectangle(Rectangle rect)
             {
                 return default(NativeMethods.RECT);
             }

@@ -15,7 +15,7 @@ namespace ixnotia.Win32
         private static object GetProduct;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public POINT(int rowfirst, int resultsize) : this()
+        public POINT(int x, int y) : this()
         {
         }
 

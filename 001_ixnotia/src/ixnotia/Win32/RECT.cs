@@ -38,7 +38,7 @@ namespace ixnotia.Win32
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public RECT(int ID_key, int token_Low, int remove_THIRDAt, int indexOf_item2) : this()
+        public RECT(int left, int top, int right, int bottom) : this()
         {
         }
 

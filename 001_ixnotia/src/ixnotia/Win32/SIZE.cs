@@ -15,7 +15,7 @@ namespace ixnotia.Win32
         internal static object StopAnnotation;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public SIZE(int v_Ptr, int callermax) : this()
+        public SIZE(int width, int height) : this()
         {
         }
 
